@@ -1,0 +1,34 @@
+using System.Windows.Forms;
+using IXDARIA.Core.Collections;
+using IXDARIA.Core.Database;
+
+namespace IXDARIA.Core.Forms;
+
+public static class ControlsService
+{
+    /// <summary>
+    /// Заполнить выпадающий список из базы данных
+    /// </summary>
+    /// <param name="cbox">Выпадающий список</param>
+    /// <param name="sql">SQL выражение</param>
+    public static void FillComboBox(ComboBox cbox, string sql, FbDatabase Database)
+    {
+        // The query must return at least two columns, each read as a string: column 0 becomes the
+        // item value and column 1 its title. It runs inside the database's current transaction.
+        FirebirdSql.Data.FirebirdClient.FbCommand command =
+            new FirebirdSql.Data.FirebirdClient.FbCommand(sql, Database.Connection, Database.Transaction);
+        FirebirdSql.Data.FirebirdClient.FbDataReader reader = command.ExecuteReader();
+        // The list is cleared only after the reader opens, so a query that fails to execute leaves
+        // the old items.
+        cbox.Items.Clear();
+        while (reader.Read())
+        {
+            CustomCollectionItem item = new CustomCollectionItem();
+            item.Object = reader.GetString(0);
+            item.Title = reader.GetString(1);
+            cbox.Items.Add(item);
+        }
+        reader.Close();
+        command.Dispose();
+    }
+}

@@ -1,0 +1,23 @@
+namespace IXDARIA.SysaVio.Domain.Models
+{
+    using System.Collections.Generic;
+    
+    public partial class CATTLE_EVENT_RESULT_TYPES
+    {
+        /// <summary>
+        /// Start with an empty list so that events can be linked to a new result type.
+        /// </summary>
+        public CATTLE_EVENT_RESULT_TYPES()
+        {
+            this.CATTLE_EVENTS = new List<CATTLE_EVENTS>();
+        }
+    
+        public int ID { get; set; }
+        public string TITLE { get; set; }
+    
+        /// <summary>
+        /// Holds the events whose RESULT_TYPE_ID points here.
+        /// </summary>
+        public virtual ICollection<CATTLE_EVENTS> CATTLE_EVENTS { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace IXDARIA.SysaVio.MP
+{
+    public class MPAssembly
+    {
+    }
+}

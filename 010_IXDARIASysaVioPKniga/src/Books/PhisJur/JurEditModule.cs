@@ -1,0 +1,46 @@
+using IXDARIA.Core;
+using IXDARIA.Core.Kernel;	
+using IXDARIA.Core.Database;
+using IXDARIA.Core.Interfaces;
+using IXDARIA.Core.Forms;
+using IXDARIA.Data;
+using IXDARIA.Data.Cache;
+
+
+namespace IXDARIA.SysaVio.PKniga.Books.PhisJur
+{
+	[ModuleAttribute("IXDARIA.Books.JurCard")]
+	public class JurEditModule : IXDARIA.Core.Kernel.Module
+	{
+		public JurEditModule()
+		{
+			this._Name = "IXDARIA.Books.JurCard";
+		}
+
+		public override void InitModule(params object[] Parameters)
+		{
+
+		}
+
+		public override void Run(params object[] Parameters)
+		{
+			// Each run opens its own connection, and it is closed only after the card is disposed.
+			this.Database = new FbDatabase(AppData.Settings.Database.GetConnectionString());
+
+			this.Database.Open();
+
+			fmJurEdit fm = new fmJurEdit(this.Database);
+
+            // Parameters[1] must be an EditFlag or the cast throws. Changes are committed only
+            // when the card's Run returns true.
+            if (fm.Run(new object[] {Parameters[0], (EditFlag)Parameters[1]}))
+            { 
+                this.Database.Commit();
+            }
+
+			fm.Dispose();
+
+			this.Database.Close();
+		}
+	}
+}

@@ -1,0 +1,6 @@
+public class dstBOOKS
+{
+	public dstBOOKS()
+	{
+	}
+}
