@@ -3,10 +3,17 @@
 # SYSDBA password that the program's settings and the tests use (SetDatabase defaults).
 set -eu
 PW=${RMO_FB_PASSWORD:-masterkey}
-if ! pgrep -x firebird >/dev/null; then
+# the schema declares STRLEN/SUBSTR from ib_udf, as 2.5 databases did
+conf=/etc/firebird/3.0/firebird.conf
+up() { (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null; }
+if ! grep -q '^UdfAccess = Restrict UDF' "$conf"; then
+  sed -i 's/^UdfAccess = .*/UdfAccess = Restrict UDF/' "$conf"
+  pkill -x firebird && sleep 1 || true
+fi
+if ! up; then
   /usr/sbin/firebird >/tmp/firebird.log 2>&1 &
   for i in $(seq 1 50); do
-    (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null && break
+    up && break
     sleep 0.2
   done
 fi
