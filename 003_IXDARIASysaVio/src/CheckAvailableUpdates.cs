@@ -1,5 +1,5 @@
 using IXDARIA.Data;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using System;
 using System.IO;
 using System.Net;

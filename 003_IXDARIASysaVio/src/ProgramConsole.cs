@@ -38,7 +38,7 @@ namespace IXDARIA.SysaVio
         /// </summary>
         public void Run()
         {
-            Data.SettingsItems.Load();
+            IXDARIA.Data.SettingsItems.Load();
             Autofac.IContainer container = new AutofacContainerBuilder(AppData.Settings).Build();
             // The container has to be registered before any of the Init calls below, since they
             // resolve from AppData.Container.
@@ -681,7 +681,7 @@ namespace IXDARIA.SysaVio
                     }
                     else
                     {
-                        Data.fmLicenseManager f = new Data.fmLicenseManager();
+                        IXDARIA.Data.fmLicenseManager f = new IXDARIA.Data.fmLicenseManager();
                         f.OnlyRestart = true;
                         f.Run(null, EventArgs.Empty);
                         // Declining the licence shown opens the licence manager in restart mode,

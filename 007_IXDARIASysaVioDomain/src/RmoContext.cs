@@ -8,7 +8,7 @@ namespace IXDARIA.SysaVio.Domain
     /// Entity Framework context that also hands out repositories bound to itself.
     /// </summary>
     public class RmoContext
-        : DbContext, IDbContext
+        : DbContext, IDbContext, IDbSetContext
     {
         private readonly Func<Type, IDbSetContext, object> _repositoryResolver;
 

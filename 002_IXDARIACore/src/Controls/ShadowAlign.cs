@@ -8,6 +8,12 @@ namespace IXDARIA.Core.Controls
     public enum ShadowAlign
     {
         Outter,
-        Inner
+        Inner,
+        Outer = Outter,
+        TopLeft,
+        Right,
+        BottomRight,
+        Under,
+        Far
     }
 }

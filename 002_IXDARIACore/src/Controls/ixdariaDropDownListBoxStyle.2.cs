@@ -11,6 +11,7 @@ namespace IXDARIA.Core.Controls
     public enum ixdariaDropDownListBoxStyle
     {
         Default,
-        Simple
+        Simple,
+        MenuList
     }
 }

@@ -9,7 +9,20 @@ namespace IXDARIA.Core.Controls
         BlueGray,
         Green,
         Orange,
-        Gray
+        Gray,
+        Default,
+        Standart,
+        Vista,
+        SkyBlue,
+        Indigo,
+        Silver,
+        White,
+        Lighter,
+        Selected,
+        GridBorder,
+        ControlCaptionFocused,
+        colorGrayHeader,
+        colorLightNavy
     }
 
     /// <summary>

@@ -13,6 +13,9 @@ namespace IXDARIA.Core.Forms
     {
         First,
         Second,
-        Close
+        Close,
+        One = First, Action1 = First, Select1 = First, Operation1 = First, Main = First,
+        Action2 = Second, Select2 = Second, Operation2 = Second,
+        Cancel = Close, Operation3 = Close, Select = Close
     }
 }

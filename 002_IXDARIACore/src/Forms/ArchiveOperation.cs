@@ -13,6 +13,8 @@ namespace IXDARIA.Core.Forms
     {
         View,
         Add,
-        Close
+        Close,
+        OpenHistoryForm = View, OperationHistory = View,
+        CreateNewArchiveValue = Add, OperationAddNew = Add
     }
 }

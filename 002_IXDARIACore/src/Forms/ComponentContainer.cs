@@ -124,7 +124,7 @@ namespace IXDARIA.Core.Forms
         {
             // Unknown names are ignored. Keys are stored upper-cased, so adding the same name
             // twice in any case throws from Dictionary.Add.
-            ComponentInfo ci = IXDARIA.Core.Kernel.SystemManager.Instance.GetComponentInfo(name);
+            ComponentInfo ci = IXDARIA.Core.SystemManager.Instance.GetComponentInfo(name);
             if (ci == null)
                 return;
             Infos.Add(ci.Name.ToUpper(), ci);
@@ -151,7 +151,7 @@ namespace IXDARIA.Core.Forms
             // Built once, wired to this container and parented here, then cached. The cache key is
             // the component's own ComponentName, so it must equal the requested name ignoring case
             // for the cache to be hit.
-            IFormComponent ifc = IXDARIA.Core.Kernel.SystemManager.Instance.GetComponent(name, this);
+            IFormComponent ifc = IXDARIA.Core.SystemManager.Instance.GetComponent(name, this);
             ifc.ComponentContainer = this;
             ifc.SetParentControl(this);
             this.Builded.Add(ifc.ComponentName.ToUpper(), ifc);

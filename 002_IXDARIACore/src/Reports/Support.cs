@@ -40,5 +40,9 @@ namespace IXDARIA.Core.Reports
         /// reordered; MSExcel2003 is 4.
         /// </summary>
         MSExcel2003=4,
+        Stimulsoft, Stimul, Interactive, Preview, PrintPreview, DesignReport, DotMatrix, Итоги,
+        Word, Word2007, Docx, docx, MicrosoftWordXml, Rtf, Odt, odf,
+        Excel, Excel97, Excel2007, Excel2010, XLS, Xls, Xlsx, xlsx, MSExcel, MS_Excel, RxLsx, OpenDocumentSpreadsheet,
+        Pdf, PDF, pdf, Adobe, Html, HTML, SHTM, TXT, Image, Frx,
     }
 }

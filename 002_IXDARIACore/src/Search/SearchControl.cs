@@ -12,7 +12,6 @@ using IXDARIA.Core.Collections;
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Controls;
 using System.Collections;
-using IXDARIA.Core.Settings;
 
 namespace IXDARIA.Core.Search
 {

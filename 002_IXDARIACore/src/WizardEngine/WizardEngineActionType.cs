@@ -7,6 +7,12 @@ namespace IXDARIA.Core.WizardEngine
     {
         Next,
         Previous,
-        Close
+        Close,
+        /// <summary>
+        /// Переход вперед: страница показывается заново (а не по возврату кнопкой Назад)
+        /// </summary>
+        New = Next,
+        Create = Next,
+        Install = Next
     }
 }

@@ -11,7 +11,7 @@ using IXDARIA.Core.Compression;
 using IXDARIA.Core.Controls;
 using System.Collections.Generic;
 using System.Diagnostics;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 
 namespace IXDARIA.Books.PKniga
 {
@@ -780,7 +780,7 @@ namespace IXDARIA.Books.PKniga
                     {
                         string Ext = Path.GetExtension(dir[0].FilenameInZip);
 
-                        tempFilename = Path.Combine(Constants.Paths.ReportsExportFolder, "{" + Guid.NewGuid().ToString() + "}" + Ext);
+                        tempFilename = Path.Combine(IXDARIA.Data.AppData.Constants.Paths.ReportsExportFolder, "{" + Guid.NewGuid().ToString() + "}" + Ext);
 
                         using (FileStream streamWriter = new FileStream(tempFilename, FileMode.Create))
                         {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using IXDARIA.Core.Forms;
-using AppData.Constants;
 
 namespace IXDARIA.Data.Settings
 {
@@ -17,7 +16,7 @@ namespace IXDARIA.Data.Settings
         private void LoadData()
         {
             lv.Clear();            
-            DirectoryInfo di = new DirectoryInfo(Paths.DatabaseFolder);
+            DirectoryInfo di = new DirectoryInfo(AppData.Constants.Paths.DatabaseFolder);
             foreach (FileInfo fi in di.GetFiles("*.fdb"))
                lv.Items.Add(fi.Name, 0);
         }
@@ -28,7 +27,7 @@ namespace IXDARIA.Data.Settings
             if (MessageBox.Show("Удалить файл базы данных \"" + lv.SelectedItems[0].Text + "\"?", "Удаление файла базы данных", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {                
                 WaitForm.Show("Удаление файла. Пожалуйста подождите...");
-                if (ElevatedOperations.DeleteFile(Path.Combine(Paths.DatabaseFolder, lv.SelectedItems[0].Text)) != 0)
+                if (ElevatedOperations.DeleteFile(Path.Combine(AppData.Constants.Paths.DatabaseFolder, lv.SelectedItems[0].Text)) != 0)
                 {
                     MessageBox.Show("Во время удаления файла возникла ошибка.");
                     WaitForm.Close();
@@ -46,7 +45,7 @@ namespace IXDARIA.Data.Settings
             od.Filter = "Файлы баз данных Firebird|*.fdb";
             od.Title = "Добавление базы данных";
             if (od.ShowDialog() == DialogResult.OK)            
-                if (ElevatedOperations.CopyFile(od.FileName, Path.Combine(Paths.DatabaseFolder, new FileInfo(od.FileName).Name)) != 0)
+                if (ElevatedOperations.CopyFile(od.FileName, Path.Combine(AppData.Constants.Paths.DatabaseFolder, new FileInfo(od.FileName).Name)) != 0)
                 {
                     MessageBox.Show("Во время копирования файла возникла ошибка.");
                     return;
@@ -69,7 +68,7 @@ namespace IXDARIA.Data.Settings
                         WaitForm.Close();
                         return;
                     }
-                File.Copy(Path.Combine(Paths.DatabaseFolder, lv.SelectedItems[0].Text), Path.Combine(fb.SelectedPath, lv.SelectedItems[0].Text), true);
+                File.Copy(Path.Combine(AppData.Constants.Paths.DatabaseFolder, lv.SelectedItems[0].Text), Path.Combine(fb.SelectedPath, lv.SelectedItems[0].Text), true);
                 WaitForm.Close();
                 LoadData();
             }
@@ -81,7 +80,7 @@ namespace IXDARIA.Data.Settings
             {
                 try
                 {
-                    File.Move(Path.Combine(Paths.DatabaseFolder, lv.SelectedItems[0].Text), Path.Combine(Paths.DatabaseFolder, e.Label));
+                    File.Move(Path.Combine(AppData.Constants.Paths.DatabaseFolder, lv.SelectedItems[0].Text), Path.Combine(AppData.Constants.Paths.DatabaseFolder, e.Label));
                     LoadData();
                 }
                 catch (Exception ex)

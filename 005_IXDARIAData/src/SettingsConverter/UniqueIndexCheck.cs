@@ -1,7 +1,6 @@
 using System;
 using IXDARIA.Data;
 using System.Windows.Forms;
-using proveralNet;
 using System.Management;
 using IXDARIA.Core.Database;
 

@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.Logging;
 using IXDARIA.Core.Forms;
 using System.Management;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.Core.InstallApplication;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace IXDARIA.Data.SettingsConverter

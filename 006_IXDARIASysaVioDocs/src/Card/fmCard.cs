@@ -13,7 +13,6 @@ using IXDARIA.Core.Controls;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core;
 using IXDARIA.SysaVio.Docs.Card.Files;
-using IXDARIA.Core.Internet;
 
 namespace IXDARIA.SysaVio.Docs.Card
 {

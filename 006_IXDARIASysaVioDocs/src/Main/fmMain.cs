@@ -9,7 +9,6 @@ using IXDARIA.Core.Database;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.Docs;
 using IXDARIA.Data.Search;
 using IXDARIA.Core.Forms;
 using FirebirdSql.Data.FirebirdClient;

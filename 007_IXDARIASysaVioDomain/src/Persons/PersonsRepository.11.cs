@@ -18,11 +18,11 @@ namespace IXDARIA.SysaVio.Domain.Persons
         /// </summary>
         public IQueryable<PERSON> GetArrived(string okato, DateTime dateFrom, DateTime dateTo, PersonRegistrationType type, bool inFarm = false, bool needFilter = true)
         {
-            var registrationPredicate = ((AdHocSpecification<PersonWithDetails>)
+            var registrationPredicate = (new AdHocSpecification<PersonWithDetails>
                 (x => (x.Reg.DATE_FROM >= dateFrom && x.Reg.DATE_FROM <= dateTo) &&
                       x.Reg.NEWCOMER_REASON_ID == (int?)2)
                     );
-            var tempRegistrationPredicate = ((AdHocSpecification<PersonWithDetails>)
+            var tempRegistrationPredicate = (new AdHocSpecification<PersonWithDetails>
                 (x => (x.TempReg.DATE_FROM >= dateFrom && x.TempReg.DATE_FROM <= dateTo) &&
                       x.TempReg.NEWCOMER_REASON_ID == (int?)2)
                     );
@@ -65,20 +65,20 @@ namespace IXDARIA.SysaVio.Domain.Persons
         {
             var okatoFilter = GetOkatoFilter(okato, needFilter);
 
-            var registrationPredicate = ((AdHocSpecification<PersonWithDetails>)
+            var registrationPredicate = (new AdHocSpecification<PersonWithDetails>
                 (x => (x.Reg.FALL_DATE >= dateFrom && x.Reg.FALL_DATE <= dateTo) &&
                       x.Reg.FALL_REASON_ID == (int?)2)
                     );
             // A temporary stay counts as a departure if either the actual departure date or the
             // registered end date falls in the range.
-            var tempRegistrationPredicate = ((AdHocSpecification<PersonWithDetails>)
+            var tempRegistrationPredicate = (new AdHocSpecification<PersonWithDetails>
                 (x =>
                             (x.TempReg.FACT_DEPT_DATE >= dateFrom && x.TempReg.FACT_DEPT_DATE <= dateTo) ||
                             (x.TempReg.DATE_TO >= dateFrom && x.TempReg.DATE_TO <= dateTo))
                 );
             // Leaving a household needs a fall date after dateFrom and no later than dateTo, at an
             // address whose OKATO starts with the filter.
-            var farmPredicate = ((AdHocSpecification<PersonWithDetails>)
+            var farmPredicate = (new AdHocSpecification<PersonWithDetails>
                 (x =>
                             x.FarmHistory.FARM_FALL_DATE.HasValue &&
                             x.FarmHistory.FARM_FALL_DATE > dateFrom && x.FarmHistory.FARM_FALL_DATE <= dateTo &&

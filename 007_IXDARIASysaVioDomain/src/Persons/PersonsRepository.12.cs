@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using LinqSpecs;
-using IXDARIA.SysaVio.Domain.DefaultFarm;
 using IXDARIA.SysaVio.Domain.Models;
 
 namespace IXDARIA.SysaVio.Domain.Persons

@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Linq;
-using IXDARIA.SysaVio.Domain.Constants;
 using IXDARIA.SysaVio.Domain.Models;
 
 namespace IXDARIA.SysaVio.Domain.Persons

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using IXDARIA.SysaVio.Domain.Addresses;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Searching;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {
@@ -135,25 +134,25 @@ namespace IXDARIA.SysaVio.Domain.Persons
             // Resident registration counts as active on onDate when it started on or before that
             // day and has no fall date, or falls strictly after it. A fall date equal to onDate
             // excludes the person. HasValue checks keep rows with no start or no address out.
-            Spec<PersonWithDetails> forResidentRegistration = x =>
+            Specification<PersonWithDetails> forResidentRegistration = new AdHocSpecification<PersonWithDetails>(x =>
                                                               x.Reg.DATE_FROM.HasValue &&
                                                               x.Reg.ADDRESS_ID.HasValue &&
                                                               (!x.Reg.FALL_DATE.HasValue || x.Reg.FALL_DATE > onDate) &&
                                                               x.Reg.DATE_FROM <= onDate &&
-                                                              x.Reg.ADDRESS.HashCode == addressHashCode;
+                                                              x.Reg.ADDRESS.HashCode == addressHashCode);
 
             // Temporary registration needs both a start and an end, and the window is inclusive at
             // both ends. For example, with a stay running from day 1 to day 31 and onDate on day
             // 31, the person matches. If the actual departure is on day 31, the person does not
             // match, because departure must be strictly later than onDate.
-            Spec<PersonWithDetails> forTempRegistration = x =>
+            Specification<PersonWithDetails> forTempRegistration = new AdHocSpecification<PersonWithDetails>(x =>
                                                           x.TempReg.DATE_FROM.HasValue &&
                                                           x.TempReg.DATE_TO.HasValue &&
                                                           x.TempReg.ADDRESS_ID.HasValue &&
                                                           (!x.TempReg.FACT_DEPT_DATE.HasValue || x.TempReg.FACT_DEPT_DATE > onDate) &&
                                                           x.TempReg.DATE_FROM <= onDate &&
                                                           x.TempReg.DATE_TO >= onDate &&
-                                                          x.TempReg.ADDRESS.HashCode == addressHashCode;
+                                                          x.TempReg.ADDRESS.HashCode == addressHashCode);
 
             switch (type)
             {

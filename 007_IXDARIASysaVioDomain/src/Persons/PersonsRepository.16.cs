@@ -4,7 +4,6 @@ using System.Data.Entity;
 using IXDARIA.SysaVio.Domain.Models;
 using LinqSpecs;
 using IXDARIA.Core;
-using IXDARIA.SysaVio.Domain.Persons.Requests;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {
@@ -24,7 +23,7 @@ namespace IXDARIA.SysaVio.Domain.Persons
         {
             // The same prefix is applied to both resident and temporary addresses, so one person
             // matches on either registration.
-            var okatoFilter = this.GetOkatoFilter(okato, true);
+            var okatoFilter = GetOkatoFilter(okato, true);
 
             Specification<PersonWithDetails> residentSpec =
                 new AdHocSpecification<PersonWithDetails>(x => x.Reg.DATE_FROM.HasValue 

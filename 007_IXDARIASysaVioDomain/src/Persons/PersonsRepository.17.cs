@@ -7,8 +7,6 @@ using System.Data.Entity.Core.Objects;
 using System.Linq;
 using IXDARIA.SysaVio.Data;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.ViewModels;
-using IXDARIA.SysaVio.Domain.ViewModels.Persons;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {

@@ -2,13 +2,8 @@ using System;
 using System.Linq;
 using LinqSpecs;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Spec.Person;
-using IXDARIA.SysaVio.Domain.Spec.Address;
 using System.Data.Entity;
 using IXDARIA.SysaVio.Domain.Abstractions;
-using Specification = LinqSpecs.Specification;
-using IXDARIA.SysaVio.Domain.Models.Enums;
-using IXDARIA.SysaVio.Domain.Spec.WarCard;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {

@@ -2,12 +2,8 @@ using System;
 using System.Linq.Expressions;
 using LinqSpecs;
 using IXDARIA.Data;
-using IXDARIA.SysaVio.Domain.Dictionary.Specifications;
 using IXDARIA.SysaVio.Domain.Models;
 using IXDARIA.SysaVio.Domain.Persons.Specifications;
-using IXDARIA.Core.Extensions;
-using IXDARIA.SysaVio.Domain.Models.Persons;
-using IXDARIA.SysaVio.Extensions;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {

@@ -15,7 +15,7 @@ namespace IXDARIA.SysaVio.Domain.Persons
         /// </summary>
         public IQueryable<PersonWithDetails> GetRegistredOnDateRange(DateTime datefrom, DateTime dateto, int regtype, string okato)
         {
-            var okatoFilter = this.GetOkatoFilter(okato, true);
+            var okatoFilter = GetOkatoFilter(okato, true);
 
             return Context.Set<PERSON>().Where(x => x.BIRTHDATE != null || x.BIRTHDATE < dateto)
                 .GroupJoin(

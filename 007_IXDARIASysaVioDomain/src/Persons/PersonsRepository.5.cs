@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Data.Entity;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Extensions;
-using IXDARIA.SysaVio.Domain.PersonServices;
 using System.Linq.Expressions;
 
 namespace IXDARIA.SysaVio.Domain.Persons

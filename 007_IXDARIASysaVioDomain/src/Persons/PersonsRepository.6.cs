@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using LinqSpecs;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Specifications;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {

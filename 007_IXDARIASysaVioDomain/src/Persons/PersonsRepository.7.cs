@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Utils;
 using System.Data.Entity.SqlServer;
 
 namespace IXDARIA.SysaVio.Domain.Persons

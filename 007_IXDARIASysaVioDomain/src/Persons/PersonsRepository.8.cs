@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Data.Entity;
 using IXDARIA.Core;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Specifications;
 
 namespace IXDARIA.SysaVio.Domain.Persons
 {

@@ -3,13 +3,9 @@ using System;
 using System.Linq;
 using IXDARIA.SysaVio.Data;
 using IXDARIA.SysaVio.Domain.Abstractions;
-using IXDARIA.SysaVio.Domain.AutoMapper;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.UnitOfWork;
 using System.Linq.Expressions;
 using LinqSpecs;
-using IXDARIA.SysaVio.Domain.Dictionaries;
-using IXDARIA.Core.Linq.Specifications;
 using System.Data.Entity;
 
 namespace IXDARIA.SysaVio.Domain.Persons
@@ -105,7 +101,7 @@ namespace IXDARIA.SysaVio.Domain.Persons
 
             // For any type other than Fact the rows are first narrowed to the okato; for Fact the
             // okato restriction comes only through inFarmFilter in the default branch.
-            var q = type != PersonRegistrationType.Fact ? FilterByOkato(GetPersonRegistrationAndFarmData(), okato, inFarmOnly:true) : GetPersonRegistrationAndFarmData();
+            var q = type != PersonRegistrationType.Fact ? FilterByOkato(GetPersonRegistrationAndFarmData(), okato, inFarm:true) : GetPersonRegistrationAndFarmData();
 
             var resident =
                 new AdHocSpecification<PersonWithDetails>(

@@ -6,14 +6,10 @@ namespace IXDARIA.SysaVio.Domain.Persons
     using System.Linq.Expressions;
     using System.Linq;
     using System.Data.Entity;
-    using IXDARIA.SysaVio.Domain.Persons.Services;
     using IXDARIA.SysaVio.Domain.Abstractions;
     using IXDARIA.SysaVio.Domain.Models;
-    using IXDARIA.SysaVio.Domain.Extensions;
-    using IXDARIA.Core.Specs;
-using IXDARIA.SysaVio.Domain.Services;
 
-    public class PersonsRepository : RepositoryBase, IPersonsRepository
+    public partial class PersonsRepository : RepositoryBase, IPersonsRepository
     {
         public PersonsRepository(IDbSetContext context) : base(context)
         {

@@ -2,10 +2,8 @@ using LinqSpecs;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using IXDARIA.SysaVio.Data.Utils;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Models;
-using IXDARIA.SysaVio.Domain.Content;
 
 namespace IXDARIA.SysaVio.Domain.Reports
 {

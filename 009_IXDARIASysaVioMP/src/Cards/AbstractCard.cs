@@ -17,7 +17,7 @@ using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Operations;
 using IXDARIA.Core.SimpleData;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 
 namespace IXDARIA.SysaVio.MP.Cards
 {
@@ -89,7 +89,7 @@ namespace IXDARIA.SysaVio.MP.Cards
             _dataGridConfig.LoadOnPrepare = true;
             _dataGridConfig.RequiredField = DataGridConfigRequiredField;
             _dataGridConfig.SaveOnMenuExit = true;
-            _dataGridConfig.SavePath = Constants.Paths.InterfaceSettingsFolder;
+            _dataGridConfig.SavePath = IXDARIA.Data.AppData.Constants.Paths.InterfaceSettingsFolder;
             _dataGridConfig.UserPrefix = Service.AuthType.ToString() + "." + Service.UserID.ToString();
             _dataGridConfig.Prepare();
             remCol = FindRemCol();

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using System.Data;
 using System.Drawing;
 using IXDARIA.Core;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using System.Windows.Forms;
 using IXDARIA.Core.Operations;
 using System.IO;
@@ -60,8 +60,8 @@ namespace IXDARIA.SysaVio.MP.GNIExport
             this.checkDst = new DataSet();
             // The schema is read before the data so the rule columns are typed by the xsd. Without
             // it, ReadXml would infer every column as a string.
-            this.checkDst.ReadXmlSchema(Path.Combine(Constants.Paths.GNIExportFolder, "CheckData.xsd"));
-            this.checkDst.ReadXml(Path.Combine(Constants.Paths.GNIExportFolder, "CheckData.xml"));
+            this.checkDst.ReadXmlSchema(Path.Combine(IXDARIA.Data.AppData.Constants.Paths.GNIExportFolder, "CheckData.xsd"));
+            this.checkDst.ReadXml(Path.Combine(IXDARIA.Data.AppData.Constants.Paths.GNIExportFolder, "CheckData.xml"));
             this.checkData = this.checkDst.Tables["DataChecks"];
         }
 

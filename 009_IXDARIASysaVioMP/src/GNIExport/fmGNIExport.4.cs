@@ -11,7 +11,7 @@ using System.Xml.Xsl;
 using IXDARIA.Core;
 using IXDARIA.Core.Forms;
 using IXDARIA.Data;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using IXDARIA.SysaVio.Data;
 
 namespace IXDARIA.SysaVio.MP.GNIExport
@@ -66,8 +66,8 @@ namespace IXDARIA.SysaVio.MP.GNIExport
             DataSet checkdst = new DataSet();
             // The schema is read before the data so the rule table gets its declared columns and
             // types instead of inferred ones. The two files come from different folders.
-            checkdst.ReadXmlSchema(Path.Combine(Constants.Paths.GNIExportFolder, "checkdata.xsd"));
-            checkdst.ReadXml(Path.Combine(Constants.Paths.GNIExportXmlTypesFolder, "checkdata.xml"));
+            checkdst.ReadXmlSchema(Path.Combine(AppData.Constants.Paths.GNIExportFolder, "checkdata.xsd"));
+            checkdst.ReadXml(Path.Combine(AppData.Constants.Paths.GNIExportXmlTypesFolder, "checkdata.xml"));
             return checkdst;
         }
 

@@ -9,7 +9,7 @@ using IXDARIA.Core.Controls;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data.Address;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using IXDARIA.SysaVio.Book;
 
 namespace IXDARIA.SysaVio.MP.GNIExport

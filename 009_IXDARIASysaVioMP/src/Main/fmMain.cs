@@ -20,7 +20,7 @@ using IXDARIA.SysaVio.MP.Filter;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Collections;
 using IXDARIA.Data;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using IXDARIA.Data.Search;
 
 namespace IXDARIA.SysaVio.MP.Main
@@ -219,7 +219,7 @@ namespace IXDARIA.SysaVio.MP.Main
             IModule searchModule = SystemManager.Instance.GetModule("IXDARIA.Core.Search");
 
             searchModule.Parameters["TreeName"] = "IXDARIA.Search.MP";
-            searchModule.Parameters["TreeFileMask"] = Constants.Paths.TreeFileMask;
+            searchModule.Parameters["TreeFileMask"] = AppData.Constants.Paths.TreeFileMask;
             searchModule.Parameters["DEBUG"] = true;
 
             var invk = new PKnigaParams("null", "null");
@@ -227,9 +227,9 @@ namespace IXDARIA.SysaVio.MP.Main
             searchModule.Parameters["AddressItemID"] = Settings.Region.District;
 
             searchModule.Parameters["ShowExportDialog"] = Settings.Reports.ShowExportSerachDialog;
-            searchModule.Parameters["SearchScanFolder"] = Constants.Paths.AppFolder;
-            searchModule.Parameters["CRMetadataFile"] = Constants.Paths.ReportsCRMetadataFile;
-            searchModule.Parameters["SearchExportPath"] = Constants.Paths.ReportsSearchExcelExport;
+            searchModule.Parameters["SearchScanFolder"] = AppData.Constants.Paths.AppFolder;
+            searchModule.Parameters["CRMetadataFile"] = AppData.Constants.Paths.ReportsCRMetadataFile;
+            searchModule.Parameters["SearchExportPath"] = AppData.Constants.Paths.ReportsSearchExcelExport;
 
             // The connection string and licence end date are passed in that order as the run
             // arguments.

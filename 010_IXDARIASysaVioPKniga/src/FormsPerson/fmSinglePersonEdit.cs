@@ -5,7 +5,7 @@ using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using IXDARIA.SysaVio.PKniga.Books.PhisJur;
 using IXDARIA.SysaVio.PKniga.Properties;
 using System;
@@ -122,7 +122,7 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         private void AddAllPanelsToNav()
         {
             //открывает файл дерева
-            System.Xml.XmlDocument xm = TreeStorageManager.LoadTree(Constants.Paths.GetTreeFileName(this.Name));
+            System.Xml.XmlDocument xm = TreeStorageManager.LoadTree(AppData.Constants.Paths.GetTreeFileName(this.Name));
             
             //список всех элементов дерева
             List<TreeStorageItem> items = TreeStorageManager.CreatePlainList(xm);

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Permissions;
 using System.Threading.Tasks;
-using IXDARIA.Common.Log;
 using IXDARIA.Updater.Common.Mvvm;
 
 namespace IXDARIA.Updater.Common.Data

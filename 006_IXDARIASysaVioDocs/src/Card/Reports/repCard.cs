@@ -4,7 +4,6 @@ namespace IXDARIA.SysaVio.Docs.Card.Reports
     using System.Windows.Forms;
     using IXDARIA.Core;
     using IXDARIA.Core.Reports;
-    using IXDARIA.Core.DB;
     using System.Data;
     using FirebirdSql.Data.FirebirdClient;
 

@@ -6,7 +6,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps D_DOCS in the Firebird schema; author and executor both point at user records, so each
     /// needs its own navigation pair to keep the two links apart.
     /// </summary>
-    public class D_DOCSMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.D_DOCS>
+    public class D_DOCSMap : EntityTypeConfiguration<D_DOCS>
     {
         public D_DOCSMap()
         {

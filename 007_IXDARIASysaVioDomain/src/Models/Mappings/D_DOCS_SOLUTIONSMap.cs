@@ -6,7 +6,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps decisions recorded against a document, each with an optional author and an optional
     /// owning document.
     /// </summary>
-    public class D_DOCS_SOLUTIONSMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.D_DOCS_SOLUTIONS>
+    public class D_DOCS_SOLUTIONSMap : EntityTypeConfiguration<D_DOCS_SOLUTIONS>
     {
         public D_DOCS_SOLUTIONSMap()
         {

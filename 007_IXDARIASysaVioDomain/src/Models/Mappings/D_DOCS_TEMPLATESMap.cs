@@ -6,7 +6,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps reusable document templates, which carry the same journal, correspondent and base
     /// fields as D_DOCS but no dates or people.
     /// </summary>
-    public class D_DOCS_TEMPLATESMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.D_DOCS_TEMPLATES>
+    public class D_DOCS_TEMPLATESMap : EntityTypeConfiguration<D_DOCS_TEMPLATES>
     {
         public D_DOCS_TEMPLATESMap()
         {

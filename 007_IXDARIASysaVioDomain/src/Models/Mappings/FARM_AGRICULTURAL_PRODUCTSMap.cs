@@ -6,7 +6,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps yearly produced and sold figures per farm and produce type; no length limits are set
     /// because no text columns are mapped.
     /// </summary>
-    public class FARM_AGRICULTURAL_PRODUCTSMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.FARM_AGRICULTURAL_PRODUCTS>
+    public class FARM_AGRICULTURAL_PRODUCTSMap : EntityTypeConfiguration<FARM_AGRICULTURAL_PRODUCTS>
     {
         public FARM_AGRICULTURAL_PRODUCTSMap()
         {

@@ -7,7 +7,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps blob-sized change values for one logged change; each field name appears at most once
     /// per log entry because of the composite key.
     /// </summary>
-    public class IBE_LOG_BLOB_FIELDSMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.IBE_LOG_BLOB_FIELDS>
+    public class IBE_LOG_BLOB_FIELDSMap : EntityTypeConfiguration<IBE_LOG_BLOB_FIELDS>
     {
         public IBE_LOG_BLOB_FIELDSMap()
         {

@@ -7,7 +7,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps ordinary changed-field values for a log entry, keyed by log entry and field name so a
     /// field is recorded once per change.
     /// </summary>
-    public class IBE_LOG_FIELDSMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.IBE_LOG_FIELDS>
+    public class IBE_LOG_FIELDSMap : EntityTypeConfiguration<IBE_LOG_FIELDS>
     {
         public IBE_LOG_FIELDSMap()
         {

@@ -6,7 +6,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// <summary>
     /// Maps the key columns identifying the changed row for a log entry, one row per key field.
     /// </summary>
-    public class IBE_LOG_KEYSMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.IBE_LOG_KEYS>
+    public class IBE_LOG_KEYSMap : EntityTypeConfiguration<IBE_LOG_KEYS>
     {
         public IBE_LOG_KEYSMap()
         {

@@ -7,7 +7,7 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
     /// Maps the header row of each logged change, which the field, blob field and key tables refer
     /// to by LOG_TABLES_ID.
     /// </summary>
-    public class IBE_LOG_TABLESMap : EntityTypeConfiguration<IXDARIA.SysaVio.Data.IBE_LOG_TABLES>
+    public class IBE_LOG_TABLESMap : EntityTypeConfiguration<IBE_LOG_TABLES>
     {
         public IBE_LOG_TABLESMap()
         {

@@ -2,8 +2,7 @@ using LinqSpecs;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using IXDARIA.SysaVio.Domain.Persons.Repositories;
-using static IXDARIA.SysaVio.Domain.Persons.Repositories.PersonsRepository;
+using static IXDARIA.SysaVio.Domain.Persons.PersonsRepository;
 
 namespace IXDARIA.SysaVio.Domain.Persons.Specifications
 {

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using Dapper;
-using IXDARIA.Domain.Database.ResidentRecord.ResidentAccounts;
-using IXDARIA.Domain.Database.Address;
 
 namespace IXDARIA.Core.Database.BaseFusion.WizardPanels
 {

@@ -8,7 +8,7 @@ using IXDARIA.Core.Database;
 using IXDARIA.Core.Database.BaseFusion;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 using FusionModule = IXDARIA.Core.Database.BaseFusion.FusionModule;
 
 namespace IXDARIA.SysaVio.Data.Commands

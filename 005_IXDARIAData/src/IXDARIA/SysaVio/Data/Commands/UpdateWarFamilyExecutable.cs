@@ -7,7 +7,7 @@ using IXDARIA.Core.Database;
 using IXDARIA.Core.Database.BaseFusion;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
-using IXDARIA.Data.AppData;
+using static IXDARIA.Data.AppData;
 
 namespace IXDARIA.SysaVio.Data.Commands
 {

@@ -6,7 +6,7 @@ namespace Microsoft.Office.Interop.Word
   /// The runtime treats this interface as the same type as Word's own Documents interface only
   /// while this GUID matches, so the GUID must not be edited.
   /// </summary>
-  [global::System.Runtime.InteropServices.ComImport, global::System.Reflection.DefaultMember("Item"), global::System.Runtime.InteropServices.Guid("0002096C-0000-0000-C000-000000000046"), global::System.Runtime.CompilerServices.TypeIdentifier]
+  [global::System.Runtime.InteropServices.ComImport, global::System.Reflection.DefaultMember("Item"), global::System.Runtime.InteropServices.Guid("0002096C-0000-0000-C000-000000000046"), global::System.Runtime.InteropServices.TypeIdentifier]
   public interface Documents : global::System.Collections.IEnumerable
   {
     /// <summary>
@@ -23,7 +23,7 @@ namespace Microsoft.Office.Interop.Word
   /// Only Text is declared. The GUID ties this interface to Word's Range, so the object returned by
   /// GoTo can be used through it.
   /// </summary>
-  [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("0002095E-0000-0000-C000-000000000046"), global::System.Reflection.DefaultMember("Text"), global::System.Runtime.CompilerServices.TypeIdentifier]
+  [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("0002095E-0000-0000-C000-000000000046"), global::System.Reflection.DefaultMember("Text"), global::System.Runtime.InteropServices.TypeIdentifier]
   public interface Range
   {
     /// <summary>
@@ -42,7 +42,7 @@ namespace Microsoft.Office.Interop.Word
     }
   }
 
-  [global::System.Runtime.InteropServices.ComImport, global::System.Reflection.DefaultMember("Text"), global::System.Runtime.InteropServices.Guid("00020975-0000-0000-C000-000000000046"), global::System.Runtime.CompilerServices.TypeIdentifier]
+  [global::System.Runtime.InteropServices.ComImport, global::System.Reflection.DefaultMember("Text"), global::System.Runtime.InteropServices.Guid("00020975-0000-0000-C000-000000000046"), global::System.Runtime.InteropServices.TypeIdentifier]
   public interface Selection
   {
     /// <summary>
@@ -73,7 +73,7 @@ namespace Microsoft.Office.Interop.Word
   /// This enum is matched to Word's by the scope GUID and full name in TypeIdentifier. The values
   /// reach Word as plain integers, so no member may be renumbered.
   /// </summary>
-  [global::System.Runtime.CompilerServices.TypeIdentifier("00020905-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Word.WdGoToDirection"), global::System.Runtime.InteropServices.Guid("A1D2A478-67C7-3491-9E7E-64C6E8D43738")]
+  [global::System.Runtime.InteropServices.TypeIdentifier("00020905-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Word.WdGoToDirection"), global::System.Runtime.InteropServices.Guid("A1D2A478-67C7-3491-9E7E-64C6E8D43738")]
   public enum WdGoToDirection
   {
     wdGoToFirst = 1,

@@ -5,7 +5,7 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
-using IXDARIA.Data.AppData;
+using IXDARIA.Data;
 using IXDARIA.Data.Settings;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Addresses;

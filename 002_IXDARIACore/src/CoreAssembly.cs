@@ -1,0 +1,9 @@
+namespace IXDARIA.Core
+{
+    /// <summary>
+    /// Маркер сборки IXDARIA.Core
+    /// </summary>
+    public class CoreAssembly
+    {
+    }
+}

@@ -1,0 +1,56 @@
+namespace IXDARIA.Books.Properties {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Resources() {
+        }
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("IXDARIA.Books.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static System.Drawing.Bitmap add {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("add", resourceCulture)));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap delete {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("delete", resourceCulture)));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap pencil {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("pencil", resourceCulture)));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap printer {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("printer", resourceCulture)));
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using FirebirdSql.Data.FirebirdClient;
+
+namespace IXDARIA.Tests
+{
+    /// <summary>A database made by db/create-db.sh, once a test run.</summary>
+    public static class TestDatabase
+    {
+        private static readonly Lazy<string> file = new Lazy<string>(() => Create("tests"));
+
+        public static string Root
+        {
+            get
+            {
+                var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location));
+                while (!System.IO.File.Exists(Path.Combine(dir.FullName, "RegistrMO.sln")))
+                    dir = dir.Parent;
+                return dir.FullName;
+            }
+        }
+
+        public static string File => file.Value;
+
+        public static string ConnectionString => ConnectionStringFor(File);
+
+        public static string Create(string name)
+        {
+            var path = Path.Combine(Path.GetTempPath(), $"rmo_{name}_{Process.GetCurrentProcess().Id}.fdb");
+            var psi = new ProcessStartInfo("bash", $"\"{Path.Combine(Root, "db", "create-db.sh")}\" --force \"{path}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var p = Process.Start(psi))
+            {
+                var err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                if (p.ExitCode != 0)
+                    throw new InvalidOperationException("create-db.sh failed: " + err);
+            }
+            return path;
+        }
+
+        public static string ConnectionStringFor(string path) => new FbConnectionStringBuilder
+        {
+            DataSource = "localhost",
+            Database = path,
+            UserID = "SYSDBA",
+            Password = "masterkey",
+            Charset = "WIN1251"
+        }.ToString();
+    }
+}
