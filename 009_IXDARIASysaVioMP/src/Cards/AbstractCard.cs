@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using FirebirdSql.Data.FirebirdClient;
 
-using IXDARIA.Controls;
 using IXDARIA.Core;
 using IXDARIA.Core.Collections;
 using IXDARIA.Core.Controls;
@@ -16,7 +15,6 @@ using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Operations;
-using IXDARIA.Core.SimpleData;
 using static IXDARIA.Data.AppData;
 
 namespace IXDARIA.SysaVio.MP.Cards

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IXDARIA.Core.Interfaces;
 
 namespace IXDARIA.SysaVio.MP.Filter
 {

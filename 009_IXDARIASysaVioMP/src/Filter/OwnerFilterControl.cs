@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using IXDARIA.SysaVio.MP.Data;
-using IXDARIA.Core.Enums;
-using IXDARIA.Core.Classes;
-using IXDARIA.Core.Consts;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.Dialogs;
 using IXDARIA.Core.Controls;
 
 namespace IXDARIA.SysaVio.MP.Filter

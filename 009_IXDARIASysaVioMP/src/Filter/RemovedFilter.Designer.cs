@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using IXDARIA.Core.Controls;
-using IXDARIA.Core.Classes;
-using IXDARIA.Core.Registry;
 using System.ComponentModel;
 
 namespace IXDARIA.SysaVio.MP.Filter

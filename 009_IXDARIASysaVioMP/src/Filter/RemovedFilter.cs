@@ -4,11 +4,8 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using IXDARIA.SysaVio.MP.Data;
-using IXDARIA.SysaVio.Books.Classes;
-using IXDARIA.Core.Classes;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.Consts;
 
 namespace IXDARIA.SysaVio.MP.Filter
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using IXDARIA.SysaVio.MP.Filter.FiltersTableAdapters;
 using IXDARIA.Core.Controls;
-using IXDARIA.Data.OE.Controls;
 
 namespace IXDARIA.SysaVio.MP.Filter
 {

@@ -1,4 +1,3 @@
-using IXDARIA.SysaVio.Books;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;

@@ -6,8 +6,6 @@ using IXDARIA.Data;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Forms;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Data.Forms;
-using IXDARIA.SysaVio.Data.Classes;
 using System.Data;
 using System.Text;
 using FirebirdSql.Data.FirebirdClient;
@@ -128,10 +126,6 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 				dic.Add(items[0], items[1]);
 			}
 			sr.Close();
-		}
-
-		private void fmGNIExport_Load(object sender, EventArgs e)
-		{
 		}
 
 		private void fmGNIExport_FormClosed(object sender, FormClosedEventArgs e)

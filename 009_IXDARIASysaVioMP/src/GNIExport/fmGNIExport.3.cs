@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
-using IXDARIA.SysaVio.Books.EGRP_Registry.EGRP_Book;
-using op = IXDARIA.Core.op;
 
 namespace IXDARIA.SysaVio.MP.GNIExport
 {

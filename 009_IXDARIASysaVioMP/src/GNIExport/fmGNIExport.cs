@@ -8,9 +8,7 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
-using IXDARIA.Data.Address;
 using static IXDARIA.Data.AppData;
-using IXDARIA.SysaVio.Book;
 
 namespace IXDARIA.SysaVio.MP.GNIExport
 {

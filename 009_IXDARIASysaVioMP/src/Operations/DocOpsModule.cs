@@ -3,10 +3,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Data;
-using IXDARIA.Design.Service;
-using IXDARIA.Design.Service.Components.Form.FormBlockParam;
-using IXDARIA.SysaVio.Books.ClassRegister;
-using IXDARIA.SysaVio.Data.Settings;
 
 namespace IXDARIA.SysaVio.MP.Operations
 {

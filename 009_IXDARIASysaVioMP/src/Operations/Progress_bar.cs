@@ -2,8 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.Extensions;
-using IXDARIA.Data.Controls;
 using IXDARIA.Core.Operations;
 using FirebirdSql.Data.FirebirdClient;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using IXDARIA.SysaVio.MP.Books;
 
 namespace IXDARIA.SysaVio.MP.Cards.Transport
 {

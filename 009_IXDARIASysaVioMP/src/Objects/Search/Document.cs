@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Linq;
 using IXDARIA.Core.Search;
 using IXDARIA.SysaVio.MP;
-using IXDARIA.SysaVio.Books;
 
 namespace IXDARIA.SysaVio.MP.Objects.Search
 {

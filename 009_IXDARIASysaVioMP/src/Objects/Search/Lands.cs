@@ -8,7 +8,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Collections;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Search;
-using IXDARIA.SysaVio.Data.General;
 
 namespace IXDARIA.SysaVio.MP.Objects.Search
 {

@@ -1,6 +1,5 @@
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Database;
-using IXDARIA.SysaVio.MP.Operations.Interfaces;
 using IXDARIA.SysaVio.MP.Operations.Calculations;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Tax;
 

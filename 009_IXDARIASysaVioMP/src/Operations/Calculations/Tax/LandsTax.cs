@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Database;
-using IXDARIA.SysaVio.MP.Operations.Interfaces;
 using IXDARIA.SysaVio.MP.Operations.Calculations;
 
 namespace IXDARIA.SysaVio.MP.Operations.Calculations.Tax

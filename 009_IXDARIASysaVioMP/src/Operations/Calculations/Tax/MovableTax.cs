@@ -1,5 +1,4 @@
 using IXDARIA.Core.Database;
-using IXDARIA.SysaVio.MP.Operations.Interfaces;
 using IXDARIA.SysaVio.MP.Operations.Calculations;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Tax;
 

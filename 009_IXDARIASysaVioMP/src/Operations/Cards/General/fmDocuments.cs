@@ -8,7 +8,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Kernel;
 using System.Data;
-using IXDARIA.SysaVio.Data.TableAdapters;
 using IXDARIA.SysaVio.MP;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Forms;

@@ -1,5 +1,4 @@
 using IXDARIA.Core;
-using IXDARIA.SysaVio.Books;
 
 namespace IXDARIA.SysaVio.MP.Operations.Cards.General
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.DataProvider;
 
 namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
 {

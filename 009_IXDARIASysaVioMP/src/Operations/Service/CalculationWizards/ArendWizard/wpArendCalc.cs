@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.DataProvider;
-using IXDARIA.Core.PluginEngine;
 using IXDARIA.Core.WizardEngine;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Arend;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using IXDARIA.Core;
-using IXDARIA.Core.BaseObjects;
 using IXDARIA.Core.WizardEngine;
-using IXDARIA.SysaVio.MP.Books.DataModel;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Arend;
 using IXDARIA.Core.Forms;
 
