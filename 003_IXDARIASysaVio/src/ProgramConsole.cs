@@ -377,8 +377,8 @@ namespace IXDARIA.SysaVio
                                 connResult = true;
                             }
                             // The check is a substring test on the server version text. Any
-                            // version that does not contain "v2.5" is rejected.
-                            if (!fbd.Connection.ServerVersion.ToLower().Contains("v2.5"))
+                            // version that contains neither "v2.5" nor "v3.0" (which stands in for 2.5) is rejected.
+                            if (!fbd.Connection.ServerVersion.ToLower().Contains("v2.5") && !fbd.Connection.ServerVersion.ToLower().Contains("v3.0"))
                             {
                                 MessageBox.Show("Для корректной работы ВИР.Регистр МО необходим сервер баз данных Firebird 2.5.\r\nТекущая версия сервера: " + fbd.Connection.ServerVersion + ". Обратитесь к разработчику за консультацией.");
                                 throw new Exception("Неверная версия СУБД Firebird. Необходима версия 2.5.х.");

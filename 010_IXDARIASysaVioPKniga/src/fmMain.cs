@@ -1733,7 +1733,7 @@ namespace IXDARIA.SysaVio.PKniga
 
         private void ShowPrintedReports(object sender, EventArgs e)
         {
-            IModule m = SystemManager.Instance.GetModule("IXDARIA.Books");
+            IModule m = SystemManager.Instance.GetModule("IXDARIA.References.Books");
             m.Parameters["FarmID"] = Parameters["FarmID"];
             // The title with the account number is set only when the farm has one.
             if (dst.PKNIGA_FARMS.Rows[0]["ACCOUNT_NUMBER"] != null &&
@@ -1742,7 +1742,7 @@ namespace IXDARIA.SysaVio.PKniga
                 m.Parameters["Title"] = "Журнал регистрации справок для ЛС №" +
                     dst.PKNIGA_FARMS.Rows[0]["ACCOUNT_NUMBER"].ToString();
             }
-            m.Run("PKniga.RegJournal");
+            m.Run(Database, "PKniga.RegJournal");
         }
 
         private void dgvPersons_SelectionChanged(object sender, EventArgs e)

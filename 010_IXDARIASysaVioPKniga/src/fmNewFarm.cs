@@ -102,7 +102,7 @@ namespace IXDARIA.SysaVio.PKniga
 
         private void button3_Click(object sender, EventArgs e)
         {
-            SystemManager.Instance.GetModule("IXDARIA.Books").Run("PKniga.PKnigaBooks");
+            SystemManager.Instance.GetModule("IXDARIA.References.Books").Run(db, "PKniga.PKnigaBooks");
             LoadBooks();
         }
 

@@ -168,7 +168,13 @@ namespace IXDARIA.Core.Database
         public object ExecuteSQLScalar(string sql, params object[] args)
         {
             using (FbCommand cmd = CreateCommand(sql, args))
-                return cmd.ExecuteScalar();
+            {
+                object value = cmd.ExecuteScalar();
+                // Сервер 2.5 возвращал COUNT как INTEGER (вызывающие приводят результат к int), 3.0 - как BIGINT
+                if (value is long l && l >= int.MinValue && l <= int.MaxValue)
+                    return (int)l;
+                return value;
+            }
         }
 
         public int ExecuteSQLNonQuery(string sql, params object[] args)

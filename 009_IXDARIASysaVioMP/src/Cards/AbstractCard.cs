@@ -15,6 +15,7 @@ using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Operations;
+using IXDARIA.SysaVio.MP.Operations;
 using static IXDARIA.Data.AppData;
 
 namespace IXDARIA.SysaVio.MP.Cards

@@ -8,8 +8,6 @@ using IXDARIA.SysaVio.PKniga.FormsPerson.dstPensionPrivTableAdapters;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Forms;
-using IXDARIA.Core.Utils;
-using IXDARIA.Core.Common;
 using IXDARIA.Core.Database;
 
 namespace IXDARIA.SysaVio.PKniga.FormsPerson

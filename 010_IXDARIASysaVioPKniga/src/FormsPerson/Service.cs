@@ -11,7 +11,6 @@ using IXDARIA.SysaVio.PKniga.FormsPerson.dstServiceTableAdapters;
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
-using IXDARIA.Core.Forms.User;
 using System.Drawing.Printing;
 using Dapper;
 

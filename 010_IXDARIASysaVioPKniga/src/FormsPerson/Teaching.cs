@@ -8,7 +8,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
-using IXDARIA.SysaVio.Book.Class;
 using IXDARIA.SysaVio.MP;
 
 namespace IXDARIA.SysaVio.PKniga.FormsPerson

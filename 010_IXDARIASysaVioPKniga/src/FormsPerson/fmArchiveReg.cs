@@ -8,7 +8,6 @@ using IXDARIA.Core.Forms;
 using Dapper;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.SysaVio.PKniga.FormsPerson.dstArchiveTableAdapters;
-using IXDARIA.SysaVio.Domain.Model;
 
 namespace IXDARIA.SysaVio.PKniga.FormsPerson
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Database;
 using IXDARIA.Core;
-using IXDARIA.Core.Localization;
 
 namespace IXDARIA.SysaVio.PKniga.FormsWar
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Database;
-using IXDARIA.SysaVio.Books;
 
 namespace IXDARIA.SysaVio.PKniga.FormsWar {
   [Component("PKniga.FormsWar.MilitaryTraining", "Сборы", "")]

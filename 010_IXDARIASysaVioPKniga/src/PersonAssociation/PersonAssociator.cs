@@ -5,7 +5,6 @@ namespace IXDARIA.SysaVio.PKniga.PersonAssociation {
 	using IXDARIA.Core.Database;
     using IXDARIA.Core;
     using IXDARIA.SysaVio.PKniga.PersonSelect;
-    using IXDARIA.SysaVio.Books;
 
 	/// <summary>
 	/// Moves a resident's linked records from the duplicate persons to the primary person; each

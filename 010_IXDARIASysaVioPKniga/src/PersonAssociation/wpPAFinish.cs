@@ -5,7 +5,6 @@ namespace IXDARIA.SysaVio.PKniga.PersonAssociation {
 	using IXDARIA.Core;
 	using IXDARIA.Core.WizardEngine;
 	using IXDARIA.SysaVio.Data;
-	using IXDARIA.SysaVio.Books;
     using AutoMapper;
     using Dapper;
 	using PersonSelect;

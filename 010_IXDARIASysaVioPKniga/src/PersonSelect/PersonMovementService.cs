@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
-using IXDARIA.SysaVio.Domain.Entities;
 using IXDARIA.SysaVio.PKniga.FormsPerson;
 using IXDARIA.SysaVio.MP;
 

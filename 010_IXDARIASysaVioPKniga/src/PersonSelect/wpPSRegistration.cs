@@ -618,7 +618,7 @@ namespace IXDARIA.SysaVio.PKniga.PersonSelect
 				}
 
 				// регистрация
-				data.RegType = (rbReg.Checked) ? PersonRegistrationType.Living : PersonRegistrationType.Temporary;
+				data.RegType = (rbReg.Checked) ? PersonRegistrationType.Constant : PersonRegistrationType.Temporary;
 				data.RegAddrId = addrReg.ID.ToNullableInt();
 				data.RegDate = (DateTime?)dtpRegFrom.Value;
 

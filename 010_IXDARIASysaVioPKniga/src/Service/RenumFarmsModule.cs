@@ -1,6 +1,5 @@
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Kernel;
-using IXDARIA.Core.Utility;
 using IXDARIA.Data;
 using IXDARIA.Core.Controls;
 

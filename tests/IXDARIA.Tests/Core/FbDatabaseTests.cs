@@ -26,6 +26,16 @@ namespace IXDARIA.Tests.Core
         }
 
         [Fact]
+        public void CountReadsAsAnIntegerAsCallersCastIt()
+        {
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                Assert.Equal(8, (int)db.ExecuteSQLScalar("select count(*) from AUTH_USERS"));
+            }
+        }
+
+        [Fact]
         public void GenIdGivesTheNextValue()
         {
             using (var db = new FbDatabase(TestDatabase.ConnectionString))

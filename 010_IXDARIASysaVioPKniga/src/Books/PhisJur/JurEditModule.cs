@@ -1,10 +1,8 @@
 using IXDARIA.Core;
 using IXDARIA.Core.Kernel;	
 using IXDARIA.Core.Database;
-using IXDARIA.Core.Interfaces;
 using IXDARIA.Core.Forms;
 using IXDARIA.Data;
-using IXDARIA.Data.Cache;
 
 
 namespace IXDARIA.SysaVio.PKniga.Books.PhisJur

@@ -6,7 +6,6 @@ using IXDARIA.Core.Controls;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Database;
 using IXDARIA.Data;
-using IXDARIA.Data.Cache;
 
 namespace IXDARIA.SysaVio.PKniga.Books.PhisJur
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core.Forms;
-using IXDARIA.SysaVio.PK;
 
 namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
 {

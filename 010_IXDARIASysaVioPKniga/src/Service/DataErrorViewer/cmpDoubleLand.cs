@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Forms;
-using IXDARIA.Core.Localization;
 
 namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
 {

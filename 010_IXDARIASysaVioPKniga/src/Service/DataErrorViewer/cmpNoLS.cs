@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using IXDARIA.Data;
 using IXDARIA.Core.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.Core.Classes;
 
 namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
 {

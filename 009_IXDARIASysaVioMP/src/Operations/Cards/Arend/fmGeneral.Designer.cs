@@ -262,7 +262,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // toolStripMenuItem12
             // 
-            this.toolStripMenuItem12.Image = global::IXDARIA.SysaVio.MP.MainResources.edit;
+            this.toolStripMenuItem12.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.edit;
             this.toolStripMenuItem12.Name = "toolStripMenuItem12";
             this.toolStripMenuItem12.Size = new System.Drawing.Size(227, 22);
             this.toolStripMenuItem12.Text = "Редактировать";
@@ -270,7 +270,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // toolStripMenuItem13
             // 
-            this.toolStripMenuItem13.Image = global::IXDARIA.SysaVio.MP.MainResources.delete2;
+            this.toolStripMenuItem13.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.delete2;
             this.toolStripMenuItem13.Name = "toolStripMenuItem13";
             this.toolStripMenuItem13.Size = new System.Drawing.Size(227, 22);
             this.toolStripMenuItem13.Text = "Удалить";
@@ -278,7 +278,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // создатьПлатежToolStripMenuItem1
             // 
-            this.создатьПлатежToolStripMenuItem1.Image = global::IXDARIA.SysaVio.MP.MainResources.money2;
+            this.создатьПлатежToolStripMenuItem1.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.money2;
             this.создатьПлатежToolStripMenuItem1.Name = "создатьПлатежToolStripMenuItem1";
             this.создатьПлатежToolStripMenuItem1.Size = new System.Drawing.Size(227, 22);
             this.создатьПлатежToolStripMenuItem1.Text = "Создать платеж";
@@ -321,7 +321,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // toolStripMenuItem17
             // 
-            this.toolStripMenuItem17.Image = global::IXDARIA.SysaVio.MP.MainResources.mail2;
+            this.toolStripMenuItem17.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.mail2;
             this.toolStripMenuItem17.Name = "toolStripMenuItem17";
             this.toolStripMenuItem17.Size = new System.Drawing.Size(193, 22);
             this.toolStripMenuItem17.Text = "Создать извещение";
@@ -341,7 +341,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // toolStripMenuItem19
             // 
-            this.toolStripMenuItem19.Image = global::IXDARIA.SysaVio.MP.MainResources.folder_document;
+            this.toolStripMenuItem19.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.folder_document;
             this.toolStripMenuItem19.Name = "toolStripMenuItem19";
             this.toolStripMenuItem19.Size = new System.Drawing.Size(193, 22);
             this.toolStripMenuItem19.Text = "Реестр извещений";
@@ -413,7 +413,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // редактироватьToolStripMenuItem
             // 
-            this.редактироватьToolStripMenuItem.Image = global::IXDARIA.SysaVio.MP.MainResources.document_edit;
+            this.редактироватьToolStripMenuItem.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.document_edit;
             this.редактироватьToolStripMenuItem.Name = "редактироватьToolStripMenuItem";
             this.редактироватьToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.редактироватьToolStripMenuItem.Text = "Редактировать";
@@ -510,7 +510,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // перерасчетНачисленийToolStripMenuItem
             // 
-            this.перерасчетНачисленийToolStripMenuItem.Image = global::IXDARIA.SysaVio.MP.MainResources.calculator;
+            this.перерасчетНачисленийToolStripMenuItem.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.calculator;
             this.перерасчетНачисленийToolStripMenuItem.Name = "перерасчетНачисленийToolStripMenuItem";
             this.перерасчетНачисленийToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
             this.перерасчетНачисленийToolStripMenuItem.Text = "Перерасчет начислений";
@@ -539,7 +539,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // создатьУведомлениеToolStripMenuItem1
             // 
-            this.создатьУведомлениеToolStripMenuItem1.Image = global::IXDARIA.SysaVio.MP.MainResources.form_yellow;
+            this.создатьУведомлениеToolStripMenuItem1.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.form_yellow;
             this.создатьУведомлениеToolStripMenuItem1.Name = "создатьУведомлениеToolStripMenuItem1";
             this.создатьУведомлениеToolStripMenuItem1.Size = new System.Drawing.Size(234, 22);
             this.создатьУведомлениеToolStripMenuItem1.Text = "Создать уведомление";
@@ -552,7 +552,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             // реестрИзвещенийToolStripMenuItem
             // 
-            this.реестрИзвещенийToolStripMenuItem.Image = global::IXDARIA.SysaVio.MP.MainResources.folder_document;
+            this.реестрИзвещенийToolStripMenuItem.Image = global::IXDARIA.SysaVio.MP.Operations.MainResources.folder_document;
             this.реестрИзвещенийToolStripMenuItem.Name = "реестрИзвещенийToolStripMenuItem";
             this.реестрИзвещенийToolStripMenuItem.Size = new System.Drawing.Size(234, 22);
             this.реестрИзвещенийToolStripMenuItem.Text = "Реестр извещений";

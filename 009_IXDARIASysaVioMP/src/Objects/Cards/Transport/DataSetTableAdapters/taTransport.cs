@@ -1,0 +1,17 @@
+using IXDARIA.SysaVio.MP.Data;
+
+namespace IXDARIA.SysaVio.MP.Objects.Cards.Transport.DataSetTableAdapters
+{
+    /// <summary>
+    /// A vehicle record, filled by its GID.
+    /// </summary>
+    public class taTransport : FbTableAdapter
+    {
+        public taTransport()
+            : base("SELECT GID, TITLE, BOOK_CARS_ID, ISSUE_YEAR, MOTOR_NUMBER, BODY_NUMBER, CHASSIS_NUMBER, STATE_NUMBER, LOG_SERIES, LOG_NUMBER, CERTIFICATE, REGISTRY_DATE, CONDITION_ID, NOT_PROPERLY, FARM_ID FROM MP_TRANSPORT WHERE GID = @GID",
+                  null,
+                  "UPDATE MP_TRANSPORT SET TITLE = @TITLE, BOOK_CARS_ID = @BOOK_CARS_ID, ISSUE_YEAR = @ISSUE_YEAR, MOTOR_NUMBER = @MOTOR_NUMBER, BODY_NUMBER = @BODY_NUMBER, CHASSIS_NUMBER = @CHASSIS_NUMBER, STATE_NUMBER = @STATE_NUMBER, LOG_SERIES = @LOG_SERIES, LOG_NUMBER = @LOG_NUMBER, CERTIFICATE = @CERTIFICATE, REGISTRY_DATE = @REGISTRY_DATE, CONDITION_ID = @CONDITION_ID, NOT_PROPERLY = @NOT_PROPERLY, FARM_ID = @FARM_ID WHERE GID = @Original_GID")
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace IXDARIA.SysaVio.PKniga.FormsPerson.dstWorkTableAdapters
+{
+    /// <summary>
+    /// Читает справочник BOOK_APPOINTMENT
+    /// </summary>
+    public class tbaBOOK_APPOINTMENT : FbTableAdapter
+    {
+        public tbaBOOK_APPOINTMENT()
+            : base("SELECT ID, TITLE FROM BOOK_APPOINTMENT ORDER BY TITLE")
+        {
+        }
+
+        public int Fill(dstWork.BOOK_APPOINTMENTDataTable dataTable)
+        {
+            return FillTable(dataTable);
+        }
+    }
+}
