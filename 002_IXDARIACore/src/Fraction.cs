@@ -101,6 +101,11 @@ namespace IXDARIA.Core
             return IsEmpty ? 0 : Num / Den;
         }
 
+        public static explicit operator double(Fraction f)
+        {
+            return (double)f.ToDecimal();
+        }
+
         public static Fraction operator +(Fraction a, Fraction b)
         {
             if (a == null || a.IsEmpty)

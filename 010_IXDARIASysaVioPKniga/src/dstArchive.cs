@@ -27,7 +27,6 @@ namespace IXDARIA.SysaVio.PKniga
                 Columns.Add("PAGE", typeof(int));
                 Columns.Add("BOOK", typeof(string));
                 Columns.Add("ADD_DATE", typeof(DateTime));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
     }

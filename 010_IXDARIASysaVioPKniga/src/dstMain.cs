@@ -43,7 +43,6 @@ namespace IXDARIA.SysaVio.PKniga
                 Columns.Add("ELECTION_DISTRICT", typeof(string));
                 Columns.Add("HOUSE_BOOK_DATE", typeof(DateTime));
                 Columns.Add("HOUSE_BOOK_NUMBER", typeof(string));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 

@@ -66,6 +66,14 @@ namespace IXDARIA.Core.Controls
         }
 
         /// <summary>
+        /// Узел, выбранный сейчас в выпадающем дереве
+        /// </summary>
+        public TreeNode SelectNode()
+        {
+            return _Tree.SelectedNode;
+        }
+
+        /// <summary>
         /// Текст поля по выбранному узлу (полный путь через BranchSeparator при ShowFullPath)
         /// </summary>
         public void SetTreeViewText(object sender, EventArgs e)

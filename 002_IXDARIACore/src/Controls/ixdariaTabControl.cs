@@ -10,6 +10,15 @@ namespace IXDARIA.Core.Controls
     {
         public delegate void CurrentPageChangedEventHandler();
 
+        /// <summary>
+        /// Внутренние отступы элемента (у TabControl Padding - отступы заголовков вкладок)
+        /// </summary>
+        public new Padding Padding
+        {
+            get { return ((Control)this).Padding; }
+            set { ((Control)this).Padding = value; }
+        }
+
         public enum TabPosition
         {
             Top,

@@ -421,7 +421,7 @@ namespace IXDARIA.Core.Search
         /// </summary>
         public enum CheckModel
         {
-            UncheckAll = 0, CheckAll = 1, Reverse = 2
+            UncheckAll = 0, CheckAll = 1, Reverse = 2, Unchecked = UncheckAll, Clear = UncheckAll
         }
 
         #region выполнение запросов

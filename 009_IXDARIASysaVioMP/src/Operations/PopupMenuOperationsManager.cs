@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -17,7 +16,10 @@ namespace IXDARIA.SysaVio.MP.Operations
         private readonly DataGridView _grid;
         private readonly GridSelectMode _selectMode;
         private readonly bool _showOperations;
-        private readonly List<ToolStripItem> _operationItems = new List<ToolStripItem>();
+        /// <summary>
+        /// Метка пунктов операций: меню общее для карточек, пункты убирает любой менеджер
+        /// </summary>
+        private static readonly object OperationsTag = new object();
 
         public PopupMenuOperationsManager(FbDatabase database, ContextMenuStrip menu, DataGridView grid, GridSelectMode selectMode, bool showOperations)
         {
@@ -34,12 +36,9 @@ namespace IXDARIA.SysaVio.MP.Operations
         public void ShowMenu(int id, Point point)
         {
             SelectAt(point);
-            foreach (ToolStripItem item in _operationItems)
-            {
-                _menu.Items.Remove(item);
-                item.Dispose();
-            }
-            _operationItems.Clear();
+            for (int i = _menu.Items.Count - 1; i >= 0; i--)
+                if (_menu.Items[i].Tag == OperationsTag)
+                    _menu.Items.RemoveAt(i);
             if (_showOperations && id != -1)
                 AddOperations(id);
             _menu.Show(_grid, point);
@@ -66,7 +65,7 @@ namespace IXDARIA.SysaVio.MP.Operations
             OperationManager manager = new OperationManager(_database, table);
             if (manager.List.Count == 0)
                 return;
-            ToolStripMenuItem root = new ToolStripMenuItem("Операции");
+            ToolStripMenuItem root = new ToolStripMenuItem("Операции") { Tag = OperationsTag };
             ToolStripItemCollection items = root.DropDownItems;
             foreach (AbstractOperation operation in manager.List.Values)
             {
@@ -80,9 +79,8 @@ namespace IXDARIA.SysaVio.MP.Operations
                 AbstractOperation op = operation;
                 items.Add(op.Name, op.Icon, (s, e) => RunOperation(op, gid));
             }
-            _operationItems.Add(new ToolStripSeparator());
-            _operationItems.Add(root);
-            _menu.Items.AddRange(_operationItems.ToArray());
+            _menu.Items.Add(new ToolStripSeparator { Tag = OperationsTag });
+            _menu.Items.Add(root);
         }
 
         /// <summary>

@@ -30,7 +30,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("CITEZENSHIP_ID", typeof(int));
                 Columns.Add("POMI", typeof(string));
                 Columns.Add("INN", typeof(string));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
     }

@@ -42,7 +42,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("NEWCOME_FROM", typeof(string));
                 Columns.Add("NEWCOME_REASON", typeof(string));
                 Columns.Add("NEWCOME_REASON_ID", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
 
             protected override Type GetRowType()
@@ -159,7 +158,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("DISTRIB_WHO", typeof(string));
                 Columns.Add("DEP_CODE", typeof(string));
                 Columns.Add("CHANGE_REASON_ID", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 

@@ -27,7 +27,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             {
                 Columns.Add("ID", typeof(int));
                 Columns.Add("MAIN_PROFESSION_ID", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 
@@ -44,7 +43,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("DIPLOMA_NUMBER", typeof(string));
                 Columns.Add("DIPLOMA_SERIA", typeof(string));
                 Columns.Add("GRADUATE_YEAR", typeof(string));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
     }

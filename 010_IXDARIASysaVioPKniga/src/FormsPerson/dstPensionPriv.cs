@@ -50,7 +50,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("SERIA", typeof(string));
                 Columns.Add("NUMBER", typeof(string));
                 Columns.Add("ARCHIVED", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 
@@ -67,7 +66,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("SERIA", typeof(string));
                 Columns.Add("NUMBER", typeof(string));
                 Columns.Add("ARCHIVED", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 

@@ -35,7 +35,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("FALL_PLACE_FORMATED", typeof(int));
                 Columns.Add("ARCHIVED", typeof(int));
                 Columns.Add("EXTERNAL_ADDRESS", typeof(string));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
     }

@@ -29,7 +29,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("PERSON_ID", typeof(int));
                 Columns.Add("SERVICE_ID", typeof(int));
                 Columns.Add("SERVICE_DATE", typeof(DateTime));
-                PrimaryKey = new[] { Columns["ID"] };
             }
 
             public DataColumn IDColumn

@@ -32,7 +32,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("TEACH_PLACE", typeof(string));
                 Columns.Add("GRADE", typeof(string));
                 Columns.Add("ARCHIVED", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 

@@ -31,7 +31,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("RETURN_DATE", typeof(DateTime));
                 Columns.Add("FALL_REASON", typeof(int));
                 Columns.Add("ARCHIVED", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
         }
 

@@ -38,7 +38,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 Columns.Add("TAKING_DATE", typeof(DateTime));
                 Columns.Add("FIRED_DATE", typeof(DateTime));
                 Columns.Add("ARCHIVED", typeof(int));
-                PrimaryKey = new[] { Columns["ID"] };
             }
 
             protected override Type GetRowType()

@@ -32,7 +32,7 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.vistaHeaderPanel1 = new IXDARIA.Core.Controls.ixdariaHeaderPanel();
             this.cboxEdu = new IXDARIA.Core.Controls.ixdariaComboBox();
             this.bsEdu = new System.Windows.Forms.BindingSource(this.components);
-            this.dst = new IXDARIA.SysaVio.PKniga.FormsPerson.dstBOOKS();
+            this.dst = new IXDARIA.SysaVio.PKniga.dstBOOKS();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.cboxSpec = new IXDARIA.Core.Controls.ixdariaComboBox();

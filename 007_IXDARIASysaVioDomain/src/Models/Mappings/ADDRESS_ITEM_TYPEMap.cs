@@ -38,6 +38,11 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
             this.Property(t => t.ADDRESS_ITEM_TYPE_S_NAME).HasColumnName("ADDRESS_ITEM_TYPE_S_NAME");
             this.Property(t => t.ADDRESS_ITEM_TYPE_LOCATION).HasColumnName("ADDRESS_ITEM_TYPE_LOCATION");
             this.Property(t => t.ADDRESS_ITEM_TYPE_CODE).HasColumnName("ADDRESS_ITEM_TYPE_CODE");
+
+            // Relationships
+            this.HasMany(t => t.BOOK_REGIONS)
+                .WithOptional(t => t.ADDRESS_ITEM_TYPE)
+                .HasForeignKey(d => d.TYPE_ID);
         }
     }
 }

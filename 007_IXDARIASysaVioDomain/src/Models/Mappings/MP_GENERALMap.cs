@@ -55,6 +55,9 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
             HasOptional(t => t.MP_GENERAL2)
                 .WithMany(t => t.MP_GENERAL1)
                 .HasForeignKey(d => d.PARENT_ID);
+            HasMany(t => t.MP_ARCHIVE)
+                .WithOptional(t => t.MP_GENERAL)
+                .HasForeignKey(d => d.GID);
         }
     }
 }

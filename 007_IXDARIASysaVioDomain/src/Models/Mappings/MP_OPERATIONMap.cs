@@ -30,6 +30,9 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
             HasOptional(t => t.MP_GENERAL)
                 .WithMany(t => t.MP_OPERATION)
                 .HasForeignKey(d => d.GID);
+            HasMany(t => t.MP_ARCHIVE)
+                .WithOptional(t => t.MP_OPERATION)
+                .HasForeignKey(d => d.OID);
         }
     }
 }

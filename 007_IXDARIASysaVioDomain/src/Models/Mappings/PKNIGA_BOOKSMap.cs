@@ -28,6 +28,11 @@ namespace IXDARIA.SysaVio.Domain.Models.Mappings
             this.Property(t => t.CREATE_DATE).HasColumnName("CREATE_DATE");
             this.Property(t => t.COMMENT).HasColumnName("COMMENT");
             this.Property(t => t.TO_DATE).HasColumnName("TO_DATE");
+
+            // Relationships
+            this.HasMany(t => t.PKNIGA_FARMS)
+                .WithOptional(t => t.PKNIGA_BOOKS)
+                .HasForeignKey(d => d.BOOK_ID);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Controls.Elements
                                WHERE (GID = {0} AND OPER_TYPE = 29) ORDER BY BEGIN_DATE DESC) op2 ON (1=1)
                 WHERE COALESCE(op1.BEGIN_DATE, CAST('01.01.1950' AS DATE)) <= '{1}' AND (op2.ID IS NULL
                 or (OP2.ID IS NOT NULL AND op2.END_DATE > '{1}'))", ObjectID.Value.ToString(), DateTime.Today.ToShortDateString());
-            return (int)command.ExecuteScalar() > 0;
+            return Convert.ToInt32(command.ExecuteScalar()) > 0;
         }
 
         private bool getFlagChecked()

@@ -49,7 +49,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.ChangeState.ChangesCards
         public override void Save()
         {
             Database.Execute(@"INSERT INTO MP_WEAR (GID, WEAR_DATE, ""PERCENT"", STATE, COST)
-                SELECT @gid, o.BEGIN_DATE, @percent, @state, @cost FROM MP_OPERATION o WHERE o.ID = @oid",
+                VALUES (@gid, (SELECT o.BEGIN_DATE FROM MP_OPERATION o WHERE o.ID = @oid), @percent, @state, @cost)",
                 new { gid = GID, oid = OID, percent = (int)nudPercent.Value, state = cboxState.SelectedValue, cost = ToNumber(tbCost.Text) });
         }
     }
