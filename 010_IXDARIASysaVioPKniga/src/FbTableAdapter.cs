@@ -83,13 +83,6 @@ namespace IXDARIA.SysaVio.PKniga
             return Adapter.Fill(dataTable);
         }
 
-        protected DataTable GetTable(DataTable dataTable, params object[] values)
-        {
-            ClearBeforeFill = true;
-            FillTable(dataTable, values);
-            return dataTable;
-        }
-
         public virtual int Update(DataTable dataTable)
         {
             return Adapter.Update(dataTable);

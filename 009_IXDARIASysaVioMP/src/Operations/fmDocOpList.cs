@@ -51,7 +51,7 @@ namespace IXDARIA.SysaVio.MP.Operations
         {
             DataTable table = new DataTable();
             table.Load(Database.QueryReader(@"SELECT d.ID, d.OID, d.DOC_DATE AS ""Дата"", d.NUM AS ""Номер"", t.TITLE AS ""Вид документа"",
-                  d.SIGNATURE AS ""Кем выдан"", b.NAME AS ""Операция"", g.REGISTER_NUMBER AS ""Реестровый номер"",
+                  d.SIGNATURE AS ""Кем выдан"", b.NAME AS ""Операция"", g.REGISTER_NUMBER AS ""Реестр. номер"",
                   (SELECT TEXT FROM MP_GET_DOC_OWNERS_AS_TEXT(d.ID)) AS ""Правообладатели""
                 FROM MP_DOCS d
                 LEFT JOIN BOOK_LANDS_DOCUMENTS t ON t.ID = d.DOC_TYPE

@@ -1,13 +1,12 @@
 namespace IXDARIA.SysaVio.PKniga.dstBOOKSTableAdapters
 {
     /// <summary>
-    /// Читает специальности с кодом в названии
+    /// Читает справочник специальностей
     /// </summary>
     public class tbaVW_BOOK_SPECIALITY_LIST : FbTableAdapter
     {
         public tbaVW_BOOK_SPECIALITY_LIST()
-            : base("SELECT ID, COALESCE(CODE || ' ', '') || TITLE AS TITLE, PARENT_ID FROM BOOK_SPECIALITY ORDER BY " +
-                   "CODE, TITLE")
+            : base("SELECT ID, TITLE, PARENT_ID FROM BOOK_SPECIALITY ORDER BY TITLE")
         {
         }
 

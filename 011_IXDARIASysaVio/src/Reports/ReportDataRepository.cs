@@ -5,7 +5,6 @@ using IXDARIA.SysaVio.Domain.Models;
 using IXDARIA.Core;
 using IXDARIA.SysaVio.Reports.ПХК.Справки;
 using System.Data;
-using IXDARIA.SysaVio.Domain.DbModels;
 using IXDARIA.SysaVio.Reports.ПХК.Справки.Справки;
 
 namespace IXDARIA.SysaVio.Reports

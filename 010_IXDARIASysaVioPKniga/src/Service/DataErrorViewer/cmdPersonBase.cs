@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using IXDARIA.Core;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Database;

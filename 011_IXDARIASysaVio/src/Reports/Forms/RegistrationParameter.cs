@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using IXDARIA.SysaVio.DAL;
 using IXDARIA.SysaVio.Domain.Persons;
-using IXDARIA.SysaVio.Domain.Scopes;
-using IXDARIA.SysaVio.MP.Queries.Persons;
-using IXDARIA.SysaVio.Reports.ReportData;
 
 namespace IXDARIA.SysaVio.Reports.Forms
 {

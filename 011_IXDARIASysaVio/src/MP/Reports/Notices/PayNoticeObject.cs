@@ -3,7 +3,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
-using IXDARIA.Core.Extensions;
 using IXDARIA.Core.Reports;
 using IXDARIA.Core.Forms;
 

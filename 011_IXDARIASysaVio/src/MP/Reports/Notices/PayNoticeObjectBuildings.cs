@@ -3,7 +3,6 @@ using System.Linq;
 using IXDARIA.Core.Database;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.MP.Utils;
 using Dapper;
 using IXDARIA.SysaVio.MP;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Text;
-using IXDARIA.SysaVio.Data.Mapping;
 using IXDARIA.Core.Database;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.SysaVio.Domain.Entities;
 using System.Data;
 
 namespace IXDARIA.SysaVio.MP.Reports.Notices

@@ -5,7 +5,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Reports;
 using IXDARIA.Core.Forms;
-using IXDARIA.SysaVio.MP.Reports.Services;
 
 namespace IXDARIA.SysaVio.MP.Reports.Reports
 {

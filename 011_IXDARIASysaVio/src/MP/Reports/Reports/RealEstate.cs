@@ -5,7 +5,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.MP.Reports.Services;
 using IXDARIA.Data;
 using IXDARIA.SysaVio.MP.Reports.Objects;
 

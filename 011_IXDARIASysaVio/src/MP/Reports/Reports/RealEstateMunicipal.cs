@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.MP.Reports.Objects;
-using IXDARIA.SysaVio.MP.Reports.Services;
 
 namespace IXDARIA.SysaVio.MP.Reports.Reports
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.MP.Reports.Services;
 
 namespace IXDARIA.SysaVio.MP.Reports.Reports
 {

@@ -1,4 +1,3 @@
-using IXDARIA.Core.Objects;
 using System;
 using System.Windows.Forms;
 using IXDARIA.Core.Database;

@@ -4,8 +4,6 @@ using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Data;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Reports.Forms;
-using IXDARIA.SysaVio.Reports.Infrastructure.Extensions;
-using IXDARIA.SysaVio.Utils;
 
 namespace IXDARIA.SysaVio.Reports.ВУ.Ведомости
 {

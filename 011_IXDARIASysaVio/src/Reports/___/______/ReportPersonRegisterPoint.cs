@@ -7,7 +7,6 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.Classes;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
 {

@@ -13,8 +13,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Collections;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
-using IXDARIA.Core.IXDARIAApplication;
-using IXDARIA.Core.Domain;
 using IXDARIA.Data;
 using IXDARIA.SysaVio.Data;
 using System.Drawing;

@@ -1,8 +1,6 @@
 using System;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Data.Models;
 using AutoMapper;
-using IXDARIA.SysaVio.Reports.ПВС.Отчеты.Сведения_для_регистра_избирателей;
 using IXDARIA.SysaVio.Domain.Models;
 
 namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты

@@ -3,13 +3,9 @@ using LinqSpecs;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Addresses;
-using IXDARIA.SysaVio.Domain.Commons;
-using IXDARIA.SysaVio.Domain.Dictionaries;
 using IXDARIA.SysaVio.Domain.Farms;
 using IXDARIA.SysaVio.Domain.Persons;
-using IXDARIA.SysaVio.Domain.ReportFields;
 using IXDARIA.SysaVio.Domain.Reports;
-using IXDARIA.SysaVio.Domain.Services;
 using IXDARIA.SysaVio.MP;
 using IXDARIA.SysaVio.Reports.Forms;
 

@@ -5,12 +5,7 @@ using IXDARIA.Core.Reports;
 using System.Windows.Forms;
 using IXDARIA.Core.Forms;
 using System.Drawing;
-using IXDARIA.SysaVio.Domain.Service_Layer;
 using IXDARIA.Data;
-using IXDARIA.SysaVio.Domain.Model;
-using IXDARIA.SysaVio.Data.Contexts;
-using IXDARIA.SysaVio.Domain.Repositories;
-using IXDARIA.Core.Utils;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
 {

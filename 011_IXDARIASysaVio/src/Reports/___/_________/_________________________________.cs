@@ -4,7 +4,6 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.SysaVio.Domain.Manager;
 using IXDARIA.SysaVio.MP.Reports.Reports;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости

@@ -8,7 +8,6 @@ using Stimulsoft.Report.Components;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.Registry;
 using IXDARIA.SysaVio.Domain.Abstractions;
 
 namespace IXDARIA.SysaVio.Reports.МунСтат.Скот

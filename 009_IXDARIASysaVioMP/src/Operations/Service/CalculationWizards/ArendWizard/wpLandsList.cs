@@ -48,7 +48,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
             }
             DataTable table = new DataTable();
             table.Columns.Add("Расчет", typeof(bool)).DefaultValue = true;
-            table.Load(Database.QueryReader(@"SELECT o.ID, li.CADASTRE_NUM AS ""Кадастровый номер"",
+            table.Load(Database.QueryReader(@"SELECT o.ID, li.CADASTRE_NUM AS ""Кадастр. номер"",
                   (SELECT TEXT FROM GET_ADDRESS_TEXT(li.ADDRESS_ID, 1)) AS ""Адрес"",
                   (SELECT TEXT FROM MP_GET_OWNERS_AS_TEXT(o.ID)) AS ""Арендаторы"", o.BEGIN_DATE AS ""Начало аренды""
                 FROM LANDS_ITEM li

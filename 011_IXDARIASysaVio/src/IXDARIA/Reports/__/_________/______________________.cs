@@ -12,8 +12,6 @@ using IXDARIA.SysaVio.Domain.Addresses;
 using IXDARIA.SysaVio.Domain.Farms;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Domain.Persons.Specifications;
-using IXDARIA.SysaVio.Domain.Persons.Specifications.Ext;
-using IXDARIA.SysaVio.Domain.Persons.Specifications.Ext.War.Registration;
 using IXDARIA.SysaVio.Domain.Reports;
 using IXDARIA.SysaVio.Reports.Forms;
 

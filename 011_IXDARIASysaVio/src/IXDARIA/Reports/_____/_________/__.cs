@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using Stimulsoft.Report;
 using IXDARIA.Core.Reports;
-using IXDARIA.Core.Utils;
 
 namespace IXDARIA.Reports.Земли.Ведомости
 {

@@ -7,7 +7,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.Classes;
 using IXDARIA.SysaVio.Reports.ПХК.Справки;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты.Документы_похозяйственного_учета

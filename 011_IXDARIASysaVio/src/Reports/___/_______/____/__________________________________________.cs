@@ -5,7 +5,6 @@ using System.Linq;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.Domain.Utils;
 using IXDARIA.SysaVio.Reports.ПХК.Справки.Справки;
 using System.Data.Entity;
 using System.Windows.Forms;

@@ -5,9 +5,7 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Data.Logic;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.Domain.Entities;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
 {

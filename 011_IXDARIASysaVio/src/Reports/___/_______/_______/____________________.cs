@@ -3,7 +3,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Reports;
 using System.Windows.Forms;
-using IXDARIA.SysaVio.Forms;
 using IXDARIA.Core;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки

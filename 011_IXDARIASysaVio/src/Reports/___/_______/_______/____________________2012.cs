@@ -5,7 +5,6 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Reports.ПХК.Базовые;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using IXDARIA.Core.Reports;
 using System.Windows.Forms;
-using IXDARIA.SysaVio.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using Dapper;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Forms;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 {

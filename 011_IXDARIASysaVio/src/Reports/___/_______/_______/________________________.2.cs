@@ -3,7 +3,6 @@ using System.Data;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.SysaVio.Data.Models;
 using System.Data.Common;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core.Reports;
-using IXDARIA.Core.Utils;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Reports.ПХК.Базовые;
 using System.Globalization;
 using IXDARIA.Core;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
 using IXDARIA.Core.Reports;
-using IXDARIA.Core.Domain;
 using FirebirdSql.Data.FirebirdClient;
 using Dapper;
 

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
-using IXDARIA.Core.Utils;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Reports.ПХК.Базовые;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 {

@@ -4,9 +4,7 @@ using System.Data.Common;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.SysaVio.MP.RepositoriesMP;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.SysaVio.Reports.DataSets;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 {

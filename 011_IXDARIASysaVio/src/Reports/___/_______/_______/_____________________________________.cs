@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Data.Logic;
 using System.Data;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.Domain.Entities;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки

@@ -5,7 +5,6 @@ using System.Linq;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.SysaVio.Data.Repositories;
 using Dapper;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки

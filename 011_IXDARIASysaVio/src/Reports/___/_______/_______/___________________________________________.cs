@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Reports.ПХК.Базовые;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 {

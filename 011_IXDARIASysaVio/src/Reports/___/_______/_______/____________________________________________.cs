@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Domain.Models.Consts.enums;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
 {

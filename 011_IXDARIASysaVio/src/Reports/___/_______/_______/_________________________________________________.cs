@@ -4,17 +4,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using IXDARIA.Core;
-using IXDARIA.Core.Infrastructure;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Data.Reports;
 using IXDARIA.SysaVio.Domain;
 using IXDARIA.SysaVio.Domain.Abstractions;
-using IXDARIA.SysaVio.Domain.Expressions;
 using IXDARIA.SysaVio.Domain.Farms;
 using IXDARIA.SysaVio.Domain.Models;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Domain.Reports;
-using IXDARIA.SysaVio.Reports.ФФМ.Справки.Справки;
 using static IXDARIA.SysaVio.Domain.Farms.FarmsRepositoryMapper.FamilyMemberMapper;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки

@@ -11,8 +11,6 @@ using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.Domain.Tables;
-using IXDARIA.SysaVio.Reports.HelpClasses;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 {

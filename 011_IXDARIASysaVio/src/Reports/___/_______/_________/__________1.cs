@@ -6,11 +6,8 @@ using IXDARIA.Data;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Reports;
-using IXDARIA.Core.Interfaces;
-using IXDARIA.SysaVio.Domain.BookObjects.MP;
 using IXDARIA.SysaVio.Domain;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.SysaVio.Domain.Registry;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Извещения
 {

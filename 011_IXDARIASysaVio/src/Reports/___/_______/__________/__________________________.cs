@@ -8,9 +8,7 @@ using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.Core.Reports.ReportWizard;
 using IXDARIA.SysaVio.Reports;
-using IXDARIA.Core.Interfaces;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.Domain.BookObjects.MP;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Декларации

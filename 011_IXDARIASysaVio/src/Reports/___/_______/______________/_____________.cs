@@ -7,14 +7,8 @@ using IXDARIA.Core.Forms;
 using System.Windows.Forms;
 
 
-using IXDARIA.SysaVio.Domain.Entities;
-using IXDARIA.SysaVio.Domain.Services;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Data.EF;
-using IXDARIA.SysaVio.Domain.DomainServices;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.MP.ГлавноеМеню;
-using IXDARIA.SysaVio.Reports.fmPrints;
 
 
 

@@ -2,22 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.FarmersBook;
-using IXDARIA.SysaVio.FarmersBook.Reports.Objects;
 using IXDARIA.SysaVio.MP;
-using IXDARIA.SysaVio.BL.SpecsBL.Farmer;
-using IXDARIA.SysaVio.GeneralData.Specifications.Generic;
-using IXDARIA.SysaVio.BL.SpecsBL.Address;
-using IXDARIA.SysaVio.BL.SpecsBL.Kladr;
-using IXDARIA.SysaVio.BL.SpecsBL.Lands;
-using IXDARIA.Domain.SpecsBL.GeneralData;
 using Stimulsoft.Report.Components;
 using FirebirdSql.Data.FirebirdClient;
 using Stimulsoft.Report;
 using System.Data;
 using IXDARIA.Data;
 using System.Reflection;
-using IXDARIA.SysaVio.Domain.Entities;
 using IXDARIA.SysaVio.Data;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_листы

@@ -7,16 +7,11 @@ using System.Reflection;
 using IXDARIA.Core.Reports;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Events;
-using Stimulsoft.Report.Dialogs;
-using Stimulsoft.Controls;
 using System.Data;
 using IXDARIA.Core;
 using System.Windows.Forms;
-using IXDARIA.Data.Design;
-using IXDARIA.Data.WizardAPI;
 using IXDARIA.Data;
 using System.Dynamic;
-using IXDARIA.Data.Winforms.Controls;
 using IXDARIA.SysaVio.Data;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_листы

@@ -3,14 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using IXDARIA.Data;
 using IXDARIA.Core;
-using IXDARIA.Core.Interfaces;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Reports;
-using IXDARIA.SysaVio.Domain.BookObjects.MP;
-using IXDARIA.SysaVio.Domain.Views;
 using FirebirdSql.Data.FirebirdClient;
-using IXDARIA.SysaVio.Domain.Registry;
-using IXDARIA.SysaVio.Domain.Administration;
 
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Нотариальные_формы

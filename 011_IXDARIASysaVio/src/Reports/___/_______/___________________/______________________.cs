@@ -3,7 +3,6 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Domain.Models.Consts.enums;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Персональные_данные
 {

@@ -6,7 +6,6 @@ using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
 using IXDARIA.SysaVio.Domain;
-using IXDARIA.SysaVio.Specifications;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using System.Data;

@@ -1,4 +1,3 @@
-using IXDARIA.Core.Dictionaries;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Data;
 using IXDARIA.SysaVio.Domain.Models;

@@ -1,10 +1,7 @@
 using System;
 using System.Data.Entity;
-using IXDARIA.Core.Extensions;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
-using IXDARIA.SysaVio.Data.Sql;
-using IXDARIA.SysaVio.DataToSql;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Reports.Forms;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using IXDARIA.SysaVio.Domain.Reports;
 using IXDARIA.SysaVio.Domain.Models;
 using IXDARIA.SysaVio.Domain.Farms;
 using IXDARIA.SysaVio.Reports.Forms;
-using IXDARIA.SysaVio.Domain.Organizations;
 namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Пенсионеры
 {
     [ReportAttribute("ПХК.Ведомости.Пенсионеры.Сводная ведомость по видам пенсий", "Сводная ведомость по видам пенсий")]

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Domain.PksModels;
 using IXDARIA.SysaVio.MP;
 using IXDARIA.SysaVio.Reports.Forms;
 using Stimulsoft.Report;

@@ -4,7 +4,6 @@ using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Addresses;
 using IXDARIA.SysaVio.Domain.Farms;
-using IXDARIA.SysaVio.Domain.Helpers;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Domain.Persons.Specifications;
 using IXDARIA.SysaVio.Domain.Reports;

@@ -9,13 +9,10 @@ using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Addresses;
 using IXDARIA.SysaVio.Domain.Farms;
-using IXDARIA.SysaVio.Domain.OperationsSP;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Domain.Persons.Specifications;
 using IXDARIA.SysaVio.Domain.Reports;
-using IXDARIA.SysaVio.Domain.Subjects;
 using IXDARIA.SysaVio.Reports.Forms;
-using IXDARIA.SysaVio.Reports.ЛСХ;
 
 namespace IXDARIA.SysaVio.Reports.ПХК.Статистика.Население
 {

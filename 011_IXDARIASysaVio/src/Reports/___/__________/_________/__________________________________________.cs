@@ -9,7 +9,6 @@ using IXDARIA.Core.Reports;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Addresses;
 using IXDARIA.SysaVio.Domain.Persons;
-using IXDARIA.SysaVio.Domain.Organizations;
 using IXDARIA.SysaVio.Domain.Reports;
 using IXDARIA.SysaVio.Reports.Forms;
 

@@ -6,7 +6,6 @@ using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Domain.Reports;
 using IXDARIA.SysaVio.Domain.Persons.Specifications;
-using IXDARIA.SysaVio.Domain.SharedContext.Fees;
 using IXDARIA.SysaVio.Reports.Forms;
 using System.Collections.Generic;
 using System.Linq;

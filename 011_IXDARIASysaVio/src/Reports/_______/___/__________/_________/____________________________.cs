@@ -10,7 +10,6 @@ using IXDARIA.Core;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.Registry;
 using IXDARIA.SysaVio.Domain.Abstractions;
 using IXDARIA.SysaVio.Domain.Addresses;
 using IXDARIA.SysaVio.Domain.Farms;
@@ -18,7 +17,6 @@ using IXDARIA.SysaVio.Domain.Models;
 using IXDARIA.SysaVio.Domain.Persons;
 using IXDARIA.SysaVio.Domain.Persons.Specifications;
 using IXDARIA.SysaVio.Domain.Reports;
-using IXDARIA.SysaVio.Extensions;
 using IXDARIA.SysaVio.Reports.Forms;
 
 namespace IXDARIA.SysaVio.Reports.Графики.ПХК.Статистика.Население

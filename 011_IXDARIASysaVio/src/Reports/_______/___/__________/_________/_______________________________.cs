@@ -5,7 +5,6 @@ using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
-using IXDARIA.Data.Registry;
 using IXDARIA.SysaVio.Domain.Abstractions;
 
 namespace IXDARIA.SysaVio.Reports.Графики.ПХК.Статистика.Население
