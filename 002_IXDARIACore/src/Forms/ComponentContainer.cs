@@ -441,7 +441,7 @@ namespace IXDARIA.Core.Forms
             }
             return result;
         }
-        public object InvokeMethod(string methodName, object[] Parameters)
+        public object InvokeMethod(string methodName, params object[] Parameters)
         {
             // skipIfAbsent defaults to false, so a missing method throws.
             return InvokeMethod(methodName, Parameters, false);

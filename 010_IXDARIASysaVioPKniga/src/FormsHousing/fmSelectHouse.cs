@@ -35,22 +35,25 @@ namespace IXDARIA.SysaVio.PKniga.FormsHousing
                 MultiSelect = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
+                AutoGenerateColumns = false,
                 BackgroundColor = Color.White,
                 DataSource = bs
             };
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "KIND", HeaderText = "Объект" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ADDR", HeaderText = "Адрес" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ACCOUNT_NUMBER", HeaderText = "№ЛС" });
             dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OkClick(); };
             Controls.Add(dgv);
             ClientSize = new Size(584, 350);
 
             DataTable dt = new DataTable();
-            dt.Load(db.QueryReader(@"select m.gid as id, iif(m.buildings_id = 1, 'дом', 'квартира') as ""Объект"",
-                    (select text from get_address_text(m.address_id)) as ""Адрес"", pf.account_number as ""№ЛС""
+            dt.Load(db.QueryReader(@"select m.gid as id, iif(m.buildings_id = 1, 'дом', 'квартира') as kind,
+                    (select text from get_address_text(m.address_id)) as addr, pf.account_number
                 from mp_buildings m
                 left join pkniga_farms pf on (pf.id = m.farm_id)
                 where m.buildings_id in (1, 8) and (select res from compare_addresses(m.address_id, @aid)) = 1",
                 new { aid = int.Parse(addressId) }));
             bs.DataSource = dt;
-            dgv.DataBindingComplete += (s, e) => dgv.Columns["ID"].Visible = false;
         }
 
         public override string CheckData()

@@ -35,22 +35,25 @@ namespace IXDARIA.SysaVio.PKniga.FormsLands
                 MultiSelect = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
+                AutoGenerateColumns = false,
                 BackgroundColor = Color.White,
                 DataSource = bs
             };
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "CADASTRE_NUM", HeaderText = "Кадастровый номер" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "SQUARE", HeaderText = "Площадь" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ADDR", HeaderText = "Адрес" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ACCOUNT_NUMBER", HeaderText = "№ЛС" });
             dgv.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OkClick(); };
             Controls.Add(dgv);
             ClientSize = new Size(584, 350);
 
             DataTable dt = new DataTable();
-            dt.Load(db.QueryReader(@"select li.id, li.cadastre_num as ""Кадастровый номер"", li.square as ""Площадь"",
-                    (select text from get_address_text(li.address_id)) as ""Адрес"", pf.account_number as ""№ЛС""
+            dt.Load(db.QueryReader(@"select li.id, li.cadastre_num, li.square, (select text from get_address_text(li.address_id)) as addr, pf.account_number
                 from lands_item li
                 left join pkniga_farms pf on (pf.id = li.general_id)
                 where (select res from compare_addresses(li.address_id, @aid)) = 1",
                 new { aid = int.Parse(addressId) }));
             bs.DataSource = dt;
-            dgv.DataBindingComplete += (s, e) => dgv.Columns["ID"].Visible = false;
         }
 
         public override string CheckData()

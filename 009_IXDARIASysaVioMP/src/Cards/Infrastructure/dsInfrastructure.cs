@@ -31,6 +31,8 @@ namespace IXDARIA.SysaVio.MP.Cards.Infrastructure
                 Columns.Add("ID", typeof(int));
                 Columns.Add("ELIMINATED", typeof(short));
                 Columns.Add("REGISTER_NUMBER_SORT", typeof(int));
+                Columns.Add("PARENT_ID", typeof(int));
+                Columns.Add("IS_ROOT", typeof(int));
             }
         }
     }

@@ -13,5 +13,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
         }
 
         protected override string FarmColumn => "farm_id";
+
+        protected override string PersonColumn => null;
     }
 }

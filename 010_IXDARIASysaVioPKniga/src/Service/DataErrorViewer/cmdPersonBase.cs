@@ -32,7 +32,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
         protected virtual string FarmColumn => "farmid";
 
         /// <summary>
-        /// Столбец запроса с ИД жителя.
+        /// Столбец запроса с ИД жителя; null - строка не описывает жителя.
         /// </summary>
         protected virtual string PersonColumn => "id";
 
@@ -114,7 +114,8 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             var m = SystemManager.Instance.GetModule("IXDARIA.PKniga.Main");
             m.Parameters["AddressItemID"] = this.ComponentContainer.Parameters["AddressItemID"];
             m.Parameters["FarmID"] = row[FarmColumn];
-            m.Parameters["NavigateToPerson"] = row[PersonColumn];
+            if (PersonColumn != null)
+                m.Parameters["NavigateToPerson"] = row[PersonColumn];
             m.Run();
         }
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
@@ -35,7 +36,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Infrastructure
 
 		/// <summary>
 		/// Добавляет строку с полем, привязанным к свойству field. Числовое поле (numeric) принимает
-		/// точку как запятую, а нечисловой текст сбрасывает в пустое значение.
+		/// точку и запятую как десятичный разделитель, а нечисловой текст сбрасывает в пустое значение.
 		/// </summary>
 		protected void AddField(string caption, string field, string unit, bool numeric, bool wide = false)
 		{
@@ -61,7 +62,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Infrastructure
 
 		private void OnNumberBindingParse(object sender, ConvertEventArgs e)
 		{
-			e.Value = e.Value.ToString().Replace('.', ',');
+			string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+			e.Value = e.Value.ToString().Replace(".", separator).Replace(",", separator);
 			if (!StringUtils.IsDouble(e.Value.ToString()))
 			{
 				e.Value = string.Empty;
