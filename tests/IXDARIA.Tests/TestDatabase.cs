@@ -14,10 +14,11 @@ namespace IXDARIA.Tests
         {
             get
             {
-                var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location));
-                while (!System.IO.File.Exists(Path.Combine(dir.FullName, "RegistrMO.sln")))
-                    dir = dir.Parent;
-                return dir.FullName;
+                foreach (var start in new[] { Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location), Directory.GetCurrentDirectory() })
+                    for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                        if (System.IO.File.Exists(Path.Combine(dir.FullName, "RegistrMO.sln")))
+                            return dir.FullName;
+                throw new DirectoryNotFoundException("RegistrMO.sln");
             }
         }
 

@@ -49,7 +49,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             // dataTable1
             //
             this.dataTable1.Columns.Add("FarmID", typeof(int));
-            this.dataTable1.Columns.Add("Account");
+            this.dataTable1.Columns.Add("account");
             this.dataTable1.Columns.Add("Book");
             this.dataTable1.Columns.Add("Page", typeof(int));
             this.dataTable1.Columns.Add("BookType", typeof(int));
@@ -63,9 +63,8 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             //
             // bsFarms
             //
-            this.bsFarms.DataMember = "Farms";
             this.bsFarms.DataSource = this.dst;
-            this.bsFarms.Sort = "account";
+            this.bsFarms.DataMember = "Farms";
             //
             // dgvF
             //
@@ -76,7 +75,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             this.dgvF.BackgroundColor = System.Drawing.Color.White;
             this.dgvF.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvF.Columns.Add(DataErrorViewerColumns.Create("FarmID", "FarmID", false));
-            this.dgvF.Columns.Add(DataErrorViewerColumns.Create("Account", "№ЛС"));
+            this.dgvF.Columns.Add(DataErrorViewerColumns.Create("account", "№ЛС"));
             this.dgvF.Columns.Add(DataErrorViewerColumns.Create("Book", "Книга"));
             this.dgvF.Columns.Add(DataErrorViewerColumns.Create("Page", "Страница"));
             this.dgvF.Columns.Add(DataErrorViewerColumns.Create("BookType", "Тип книги"));
@@ -155,6 +154,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             ((System.ComponentModel.ISupportInitialize)(this.bsFarms)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            this.bsFarms.Sort = "account";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

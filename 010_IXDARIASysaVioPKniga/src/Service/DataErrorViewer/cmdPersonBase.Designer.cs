@@ -66,9 +66,8 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             //
             // bsPersons
             //
-            this.bsPersons.DataMember = "Persons";
             this.bsPersons.DataSource = this.dst;
-            this.bsPersons.Sort = "account";
+            this.bsPersons.DataMember = "Persons";
             //
             // dgvP
             //
@@ -142,6 +141,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             ((System.ComponentModel.ISupportInitialize)(this.bsPersons)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            this.bsPersons.Sort = "account";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1,0 +1,7 @@
+namespace IXDARIA.SysaVio.Frontend.War
+{
+    /// <summary>
+    /// Возврат к панели, открытой до поиска
+    /// </summary>
+    public delegate void GoBack(string param);
+}
