@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using IXDARIA.Core;
-using IXDARIA.Core.Constants;
+using static IXDARIA.Core.Constants;
 using IXDARIA.Core.Controls;
 using IXDARIA.Core.Database;
 using IXDARIA.Data;

@@ -199,7 +199,10 @@ namespace IXDARIA.Core.Reports
             if (DataSet != null)
             {
                 ReportInstance.Dictionary.ImportXMLSchema(DataSet);
-                ReportInstance.RegData(DataSet);
+                // таблица шаблона не заменяет данные, уже зарегистрированные под ее именем через RegisterData
+                foreach (DataTable table in DataSet.Tables)
+                    if (!ReportInstance.Data.TryGetValue(table.TableName, out object registered) || registered is DataTable)
+                        ReportInstance.RegData(table.TableName, table);
             }
         }
 

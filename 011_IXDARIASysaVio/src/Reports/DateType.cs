@@ -7,6 +7,7 @@ namespace IXDARIA.SysaVio.Reports
         /// </summary>
         Default = 0,
         PrivatisationDate = 1,
-        OwnerDeathDate = 2
+        OwnerDeathDate = 2,
+        RegDate = Default
     }
 }

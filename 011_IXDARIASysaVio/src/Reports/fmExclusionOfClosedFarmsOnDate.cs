@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IXDARIA.Core.Controls;
 
-namespace IXDARIA.SysaVio.Reports
+namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
 {
     /// <summary>
     /// Yes and No close the dialog through their DialogResult, and callers read DateClosed

@@ -13,7 +13,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки
         /// <summary>
         /// Values are stored as given, with no check that dateFrom precedes dateTo.
         /// </summary>
-        public FamilyMemberParameters(int? personId, int? farmId, DateTime?  dateFrom, DateTime? dateTo) {
+        public FamilyMemberParameters(int? personId, int? farmId, DateTime?  dateFrom, DateTime? dateTo = null) {
             PersonId = personId;
             FarmId = farmId;
             DateFrom = dateFrom;

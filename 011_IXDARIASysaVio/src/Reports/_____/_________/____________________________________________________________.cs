@@ -20,7 +20,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости
         {
 
             //Диалог выбора даты
-            if (!Forms.DialogDate.Run())
+            if (!Core.Forms.DialogDate.Run())
                 return;
 
             IModule WbPhysic = SystemManager.Instance.GetModule("IXDARIA.PKniga.PhisJurList");
@@ -54,7 +54,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости
             cmd.Parameters.AddWithValue("@id", ID ?? DBNull.Value);
             // Only the date part is passed, so the time of day from the dialog never affects which
             // contracts are selected.
-            cmd.Parameters.AddWithValue("@date", Forms.DialogDate.Value.Date);
+            cmd.Parameters.AddWithValue("@date", Core.Forms.DialogDate.Value.Date);
             cmd.Parameters.AddWithValue("@isjur", isJur ?? DBNull.Value);
 
             FbDataReader reader = cmd.ExecuteReader();
@@ -69,7 +69,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости
             header["AddrFrom"] = AppData.Settings.Administration.Address;
             header["Phone"] = AppData.Settings.Administration.Phone;
             header["Mail"] = AppData.Settings.Administration.EMail;
-            header["Year"] = Forms.DialogDate.Value.Year.ToString();
+            header["Year"] = Core.Forms.DialogDate.Value.Year.ToString();
 
             ShowReport(ReportExportFormat.MSExcel);
         }

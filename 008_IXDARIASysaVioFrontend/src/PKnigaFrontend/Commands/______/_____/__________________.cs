@@ -3,10 +3,7 @@ using System.Drawing;
 using IXDARIA.Core;
 using IXDARIA.Core.Kernel;
 using System.Windows.Forms;
-using IXDARIA.SysaVio.Frontend.PKnigaFrontend.Forms;
-using IXDARIA.Core.DatabaseSupport;
 using IXDARIA.SysaVio.Data;
-using IXDARIA.SysaVio.Frontend.PKnigaFrontend.Commands.Отчёты;
 
 
 namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend.Commands.Правка.Поиск
@@ -37,7 +34,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend.Commands.Правка.Поис
         {
             Execute();
         }
-        public System.Drawing.Image Icon { get { return Frontend.PKnigaFrontend.Properties.resComands.Поиск; } }
+        public System.Drawing.Image Icon { get { return resComands.Поиск; } }
         public IModule WorkModule { set; get; }
     }
 }

@@ -123,7 +123,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             DataSet.Tables["Category"].Clear();
             // Takes the newest non-archived category of a building with appointment 3; with no
             // match the cell gets null.
-            FbDataAdapter adapterCategory = new FbDataAdapter(string.Format(@"SELECT FIRST 1
+            FbDataAdapter adapterCategory = new FbDataAdapter(new FbCommand(string.Format(@"SELECT FIRST 1
                 h.TITLE
               FROM
                MP_BUILDINGS b
@@ -131,7 +131,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
                INNER JOIN BOOK_HOUSING_CATEGORY h ON h.ID = c.CATEGORYIMPROVEMENT
               WHERE
                b.FARM_ID = {0} and b.appointment = 3 AND COALESCE(c.ARCHIVED, 0) = 0
-              ORDER BY c.ID DESC", _familyList.FarmId), Database.Connection, Database.Transaction);
+              ORDER BY c.ID DESC", _familyList.FarmId), Database.Connection, Database.Transaction));
 
             DataRow rowCategory = DataSet.Tables["Category"].Rows.Add();
             rowCategory["Category"] = adapterCategory.SelectCommand.ExecuteScalar();

@@ -91,7 +91,7 @@ where
 
         private void CreateReport()
         {
-            IXDARIA.SysaVio.Data.fmSelectLands SelectLands = new fmSelectLands(null, _familyList.PersonId.ToString(), this.Database);
+            fmSelectLands SelectLands = new fmSelectLands(null, _familyList.PersonId.ToString(), this.Database);
             // With no plots the wait form is closed before the message box, so the warning is not
             // hidden behind it.
             if (SelectLands.Get_Count_Lands() == 0)

@@ -377,7 +377,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
         /// <summary>
         /// A code of 0 applies the reference title; any other value applies the extract title.
         /// </summary>
-        public fmOnDeathReport UseTitle(string TitleReference, string TitleExtract, int code = 0)
+        public fmOnDeathReport UseTitle(string TitleReference, string TitleExtract, TypeTitle code = 0)
         {
             this.TitleReference = TitleReference;
             this.TitleExtract = TitleExtract;

@@ -11,7 +11,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
         /// One row of the report. Every column is a string, so dates, ages and document numbers are
         /// already formatted text when they reach the report.
         /// </summary>
-        public class Data
+        public partial class Data
         {
             public string Town { get; set; }
             public string Fio { get; set; }

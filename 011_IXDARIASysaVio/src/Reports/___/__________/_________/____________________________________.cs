@@ -43,7 +43,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Статистика.Население
         {
             // This must run before ShowDialog so the in-farm option is available when the user
             // fills in the parameters.
-            _reportParameters.GetParameter<RegistrationParameter>().InFarmEnable(true);
+            _reportParameters.GetParameter<RegistrationParameter>().InFarmEnable(true, true, false);
             if (this._reportParameters.ShowDialog() != DialogResult.OK)
             {
                 return;

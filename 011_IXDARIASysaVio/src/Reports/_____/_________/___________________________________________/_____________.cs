@@ -42,7 +42,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости.Своды_по_
             }
 
             //Ввод года
-            Forms.fmInputValue fmYear = new Forms.fmInputValue("Введите год");
+            Core.Forms.fmInputValue fmYear = new Core.Forms.fmInputValue("Введите год");
             // The field is filled in with the current year. The value stays a string and is passed
             // to the procedure as is.
             fmYear.Value = System.DateTime.Now.Year.ToString();
@@ -70,7 +70,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости.Своды_по_
             header["AddrFrom"] = AppData.Settings.Administration.Address;
             header["Phone"] = AppData.Settings.Administration.Phone;
             header["Mail"] = AppData.Settings.Administration.EMail;
-            header["Year"] = Forms.DialogDate.Value.Year.ToString();
+            header["Year"] = Core.Forms.DialogDate.Value.Year.ToString();
 
 
             ShowReport(ReportExportFormat.MSExcel);

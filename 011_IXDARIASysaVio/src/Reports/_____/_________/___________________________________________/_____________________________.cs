@@ -32,7 +32,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости.Своды_по_
 
             InitReportInstance();
             // Запуск отчета
-            DateTime date = Forms.DialogDate.Value.Date;
+            DateTime date = Core.Forms.DialogDate.Value.Date;
 
             // The adapter opens no transaction of its own, so it is given the shared one before
             // Fill.
@@ -50,7 +50,7 @@ namespace IXDARIA.SysaVio.Reports.Земли.Ведомости.Своды_по_
             header["Phone"] = AppData.Settings.Administration.Phone;
             header["Mail"] = AppData.Settings.Administration.EMail;
             // The header year comes from the date chosen in the dialog above.
-            header["Year"] = Forms.DialogDate.Value.Year.ToString();
+            header["Year"] = Core.Forms.DialogDate.Value.Year.ToString();
 
             ShowReport(ReportExportFormat.MSExcel);
         }
