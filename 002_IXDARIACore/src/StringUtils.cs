@@ -22,7 +22,7 @@ namespace IXDARIA.Core
         /// <summary>
         /// Дата в виде дд.мм.гггг
         /// </summary>
-        public static string DateToString(DateTime date)
+        public static string DateToString(this DateTime date)
         {
             return date.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
@@ -30,11 +30,19 @@ namespace IXDARIA.Core
         /// <summary>
         /// Строка с заглавной первой буквой
         /// </summary>
-        public static string StartFromUpperCase(string value)
+        public static string StartFromUpperCase(this string value)
         {
             if (string.IsNullOrEmpty(value))
                 return value;
             return char.ToUpper(value[0]) + value.Substring(1);
+        }
+
+        /// <summary>
+        /// Строка, обрамленная с обеих сторон (например, кавычками)
+        /// </summary>
+        public static string WrapIn(this string value, string wrapper)
+        {
+            return wrapper + value + wrapper;
         }
 
         /// <summary>

@@ -26,7 +26,8 @@ namespace IXDARIA.SysaVio.Domain.Persons
         IQueryable<PersonsRepository.InfantData> GetInfantsFarmsInfo(string okato, DateTime onDate,
             PersonRegistrationType type, bool inFarm = false, int age = 16, bool inFarmByAddress = false, bool needFilter = true);
         IQueryable<PersonWithDetails> GetPersonsWithDetailsAndFarmHistory(string okato, DateTime onDate,
-            PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true);
+            PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true,
+            bool isOnlyDead = false, bool includeFarm = false, bool includeFarmHistory = true);
         /// <summary>
         /// This ADDRESS overload has no needFilter parameter, unlike the okato overload with the
         /// same name.
@@ -48,9 +49,10 @@ namespace IXDARIA.SysaVio.Domain.Persons
         IQueryable<PERSON> GetPersons(string okato, DateTime onDate, PersonRegistrationType type,
             bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true);
         IQueryable<PersonWithDetails> GetPersonsWithDetails(string okato, DateTime onDate, PersonRegistrationType type,
-            bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true);
+            bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true,
+            bool isOnlyDead = false, bool includeFarm = false, bool includeFarmHistory = false);
         IQueryable<PersonWithDetails> GetPersonsWithDetailsArrivedInPeriod(string okato, DateTime fromDate, DateTime toDate, PersonRegistrationType type,
-            bool inFarm = false, bool inFarmByAddress = false);
+            bool inFarm = false, bool inFarmByAddress = false, bool forPerson = false, bool forTempReg = false);
         IQueryable<PersonWithDetails> GetPersonsWithDetailsDeparturedInPeriod(string okato, DateTime fromDate, DateTime toDate, PersonRegistrationType type,
             bool inFarm = false, bool inFarmByAddress = false);
         /// <summary>
@@ -134,6 +136,28 @@ namespace IXDARIA.SysaVio.Domain.Persons
         Resident = 1,
         Temporary = 2,
         Fact = 3,
-        FactNoDepartured = 4
+        FactNoDepartured = 4,
+        /// <summary>
+        /// Члены хозяйства по адресу с временной регистрацией по любому адресу.
+        /// </summary>
+        ByAnyTemporaryAddress = 5,
+        All = ResidentAndTemporary,
+        Все = ResidentAndTemporary,
+        Registered = ResidentAndTemporary,
+        Primary = ResidentAndTemporary,
+        Permanent = Resident,
+        Permanet = Resident,
+        Secondary = Resident,
+        Owner = Resident,
+        ByFarmAddress = Resident,
+        Living = Fact,
+        Live = Fact,
+        TEMPORAR_STAY = Fact,
+        InFarm = Fact,
+        Farm = Fact,
+        RegistrationOrTempResidense = Fact,
+        PNCP = Fact,
+        NoRegistration = Fact,
+        Произошедшие = Fact
     }
 }

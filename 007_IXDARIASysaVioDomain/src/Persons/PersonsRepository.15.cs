@@ -19,6 +19,14 @@ namespace IXDARIA.SysaVio.Domain.Persons
             return persons.Where(x => !x.Person.DEATH_DATE.HasValue || x.Person.DEATH_DATE > onDate);
         }
 
+        /// <summary>
+        /// Только умершие к onDate (включительно) - обратное FilterByDeathDate.
+        /// </summary>
+        private IQueryable<PersonWithDetails> FilterByDiedDate(IQueryable<PersonWithDetails> persons, DateTime onDate)
+        {
+            return persons.Where(x => x.Person.DEATH_DATE.HasValue && x.Person.DEATH_DATE <= onDate);
+        }
+
         private IQueryable<PersonWithWarInfoExtended> FilterByDeathDate(IQueryable<PersonWithWarInfoExtended> persons, DateTime onDate)
         {
             return persons.Where(x => !x.Person.DEATH_DATE.HasValue || x.Person.DEATH_DATE > onDate);
@@ -154,6 +162,16 @@ namespace IXDARIA.SysaVio.Domain.Persons
                                                           x.TempReg.DATE_TO >= onDate &&
                                                           x.TempReg.ADDRESS.HashCode == addressHashCode);
 
+            Specification<PersonWithDetails> forAnyTempRegistration = new AdHocSpecification<PersonWithDetails>(x =>
+                                                          x.TempReg.DATE_FROM.HasValue &&
+                                                          x.TempReg.DATE_TO.HasValue &&
+                                                          x.TempReg.ADDRESS_ID.HasValue &&
+                                                          (!x.TempReg.FACT_DEPT_DATE.HasValue || x.TempReg.FACT_DEPT_DATE > onDate) &&
+                                                          x.TempReg.DATE_FROM <= onDate &&
+                                                          x.TempReg.DATE_TO >= onDate &&
+                                                          x.Person.FARM_ID.HasValue &&
+                                                          x.Person.Farm.ADDRESS.HashCode == addressHashCode);
+
             switch (type)
             {
                 case PersonRegistrationType.ResidentAndTemporary:
@@ -166,6 +184,9 @@ namespace IXDARIA.SysaVio.Domain.Persons
                     break;
                 case PersonRegistrationType.Temporary:
                     persons = persons.Where(forTempRegistration);
+                    break;
+                case PersonRegistrationType.ByAnyTemporaryAddress:
+                    persons = persons.Where(forAnyTempRegistration);
                     break;
                 default:
                     // Any registration type not listed here is rejected, so a new enum member must

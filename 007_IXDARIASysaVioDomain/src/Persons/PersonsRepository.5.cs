@@ -76,8 +76,14 @@ namespace IXDARIA.SysaVio.Domain.Persons
             return GetPersonsWithDetails(address, onDate, type, inFarm, inFarmByAddress).Select(x => x.Person).Distinct().AsNoTracking();
         }
 
-        public IQueryable<PersonWithDetails> GetPersonsWithDetails(string okato, DateTime onDate, PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true)
+        public IQueryable<PersonWithDetails> GetPersonsWithDetails(string okato, DateTime onDate, PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true,
+            bool isOnlyDead = false, bool includeFarm = false, bool includeFarmHistory = false)
         {
+            if (includeFarmHistory)
+            {
+                return GetPersonsWithDetailsAndFarmHistory(okato, onDate, type, inFarm, inFarmByAddress, needFilter, isOnlyDead, includeFarm);
+            }
+
             if (type == PersonRegistrationType.Fact || type == PersonRegistrationType.FactNoDepartured)
             {
                 return GetLivingInFarms(okato, onDate, type == PersonRegistrationType.FactNoDepartured)
@@ -89,13 +95,19 @@ namespace IXDARIA.SysaVio.Domain.Persons
             // needFilter is passed only to this okato filter; the address overloads have no such
             // switch.
             result = FilterByDateAndRegistrationTypeAndOkato(result, onDate, type, okato, inFarm, needFilter);
-            result = FilterInFarmByOkato(result, okato, inFarmByAddress);
-            result = FilterByDeathDate(result, onDate);
+            result = FilterInFarmByOkato(result, okato, inFarmByAddress || includeFarm);
+            result = isOnlyDead ? FilterByDiedDate(result, onDate) : FilterByDeathDate(result, onDate);
             return result;
         }
 
-        public IQueryable<PersonWithDetails> GetPersonsWithDetailsArrivedInPeriod(string okato, DateTime fromDate, DateTime toDate, PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false)
+        public IQueryable<PersonWithDetails> GetPersonsWithDetailsArrivedInPeriod(string okato, DateTime fromDate, DateTime toDate, PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false,
+            bool forPerson = false, bool forTempReg = false)
         {
+            // forPerson - прибытие по постоянной регистрации (PERSON_REGISTRATION), forTempReg - по временной.
+            if (forPerson || forTempReg)
+                type = forPerson && forTempReg ? PersonRegistrationType.ResidentAndTemporary
+                    : forPerson ? PersonRegistrationType.Resident : PersonRegistrationType.Temporary;
+
             var result = GetPersonRegistrationAndFarmData();
 
             result = FilterArrivedInPeriodAndRegistrationTypeAndOkato(result, fromDate, toDate, type, okato, inFarm);

@@ -14,7 +14,8 @@ namespace IXDARIA.SysaVio.Domain.Persons
     {
         #region Queries
         
-        public IQueryable<PersonWithDetails> GetPersonsWithDetailsAndFarmHistory(string okato, DateTime onDate, PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true)
+        public IQueryable<PersonWithDetails> GetPersonsWithDetailsAndFarmHistory(string okato, DateTime onDate, PersonRegistrationType type, bool inFarm = false, bool inFarmByAddress = false, bool needFilter = true,
+            bool isOnlyDead = false, bool includeFarm = false, bool includeFarmHistory = true)
         {
 
             // Both Fact types bypass registration data, so Reg and TempReg are always null in the
@@ -27,7 +28,7 @@ namespace IXDARIA.SysaVio.Domain.Persons
                     Reg = null, 
                     TempReg = null,
                     Farm = x.Farm, 
-                    FarmHistory = x.FarmHistory, 
+                    FarmHistory = includeFarmHistory ? x.FarmHistory : null, 
                 });
             }
             
@@ -35,8 +36,8 @@ namespace IXDARIA.SysaVio.Domain.Persons
             // The date and type filter runs first and the death date filter runs last; each call
             // narrows the same query, so the order does not change the resulting set.
             q = FilterByDateAndRegistrationTypeAndOkato(q, onDate, type, okato, inFarm, needFilter);
-            q = FilterInFarmByOkato(q, okato, inFarmByAddress);
-            q = FilterByDeathDate(q, onDate);
+            q = FilterInFarmByOkato(q, okato, inFarmByAddress || includeFarm);
+            q = isOnlyDead ? FilterByDiedDate(q, onDate) : FilterByDeathDate(q, onDate);
 
             return q;
         }

@@ -81,10 +81,10 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
         /// <summary>
         /// Same rule as HasAnyPrivileges, applied through the Person of a PersonWithDetails.
         /// </summary>
-        public static Specification<PersonWithDetails> PersonDetailsHaveAnyPrivileges(DateTime onDate)
+        public static Specification<PersonWithDetails> PersonDetailsHaveAnyPrivileges(DateTime date)
         {
             return new AdHocSpecification<PersonWithDetails>(d => d.Person.PERSON_PRIVILEGE.Any(
-                priv => priv.PRIVILEGE_DATE != null && priv.PRIVILEGE_DATE <= onDate && (priv.END_DATE == null || priv.END_DATE > onDate) && (priv.PrivilegeType != null)));
+                priv => priv.PRIVILEGE_DATE != null && priv.PRIVILEGE_DATE <= date && (priv.END_DATE == null || priv.END_DATE > date) && (priv.PrivilegeType != null)));
         }
 
         public static Specification<PersonWithDetails> PersonDetailsHaveAnyPensions(DateTime onDate)

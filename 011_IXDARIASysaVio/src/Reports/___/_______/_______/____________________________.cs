@@ -101,10 +101,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 
         private IEnumerable<FamilyMember> GetFamilyMembers(FamilyMemberParameters p, ADDRESS farmAddress)
         {
-            var ownerPersons = _personsRepository.GetPersons(farmAddress, _familyList.dtpOnDate.Value,
+            var ownerPersons = _personsRepository.GetPersons(farmAddress, (DateTime)_familyList.dtpOnDate.Value,
                 Domain.Persons.PersonRegistrationType.Owner);
 
-            var temporaryPersons = _personsRepository.GetPersons(farmAddress, _familyList.dtpOnDate.Value,
+            var temporaryPersons = _personsRepository.GetPersons(farmAddress, (DateTime)_familyList.dtpOnDate.Value,
                 Domain.Persons.PersonRegistrationType.Temporary);
 
             // Owner and temporary residents are merged, and any person in both lists appears once;

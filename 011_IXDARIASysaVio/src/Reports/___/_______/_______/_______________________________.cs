@@ -177,7 +177,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
                                                  else 'Договор найма (социального найма) '||coalesce(point2fio,'')
                                                end
                                              from
-                                               get_base_life({_familyList.FarmId}, '{_familyList.dtpOnDate.Value.ToShortDateString()}')");
+                                               get_base_life({_familyList.FarmId}, '{((DateTime)_familyList.dtpOnDate.Value).ToShortDateString()}')");
             if (ooo != null && ooo != DBNull.Value)
             {
                 // The negative lookahead puts a line break after a document heading unless a

@@ -91,7 +91,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             _familyList.CreateReportHeader(DataSet.Tables["Header"], this);
             _familyList.CreateReportBase(DataSet.Tables["Base"]);
             var headerRow = DataSet.Tables["Header"].Rows[0];
-            headerRow["Quarter"] = _familyList.dtpOnDate.Value.ToShortDateString();
+            headerRow["Quarter"] = ((DateTime)_familyList.dtpOnDate.Value).ToShortDateString();
             headerRow["DayMounth"] = _familyList.QuarterDate;
             headerRow["Year"] = _familyList.OnYear;
             ShowReport(ReportExportFormat.Html, true);

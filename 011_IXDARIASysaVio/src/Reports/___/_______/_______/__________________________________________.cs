@@ -106,13 +106,13 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 		{
 			var reg = _personsRepository.GetPersons(
 				farmAddress,
-				_familyList.dtpOnDate.Value,
+				(DateTime)_familyList.dtpOnDate.Value,
 				PersonRegistrationType.Permanent
 			);
 
 			var tmp = _personsRepository.GetPersons(
 				farmAddress,
-				_familyList.dtpOnDate.Value,
+				(DateTime)_familyList.dtpOnDate.Value,
 				PersonRegistrationType.Temporary
 			);
 

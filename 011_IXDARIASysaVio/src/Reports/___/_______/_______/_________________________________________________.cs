@@ -82,8 +82,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 
         private IEnumerable<FamilyMember> GetFamilyMembers(FamilyMemberParameters p, ADDRESS farmAddress)
         {
-            var query1 = _personsRepository.GetPersons(farmAddress, _familyList.dtpOnDate.Value, PersonRegistrationType.ByFarmAddress);
-            var query2 = _personsRepository.GetPersons(farmAddress, _familyList.dtpOnDate.Value, PersonRegistrationType.ByAnyTemporaryAddress);
+            var query1 = _personsRepository.GetPersons(farmAddress, (DateTime)_familyList.dtpOnDate.Value, PersonRegistrationType.ByFarmAddress);
+            var query2 = _personsRepository.GetPersons(farmAddress, (DateTime)_familyList.dtpOnDate.Value, PersonRegistrationType.ByAnyTemporaryAddress);
             // Union of permanent registration at the farm address and temporary registration
             // anywhere, on the chosen date. Distinct drops a person who appears in both queries.
             var query3 = query1.Union(query2).Distinct().ProjectTo<FamilyMember>();
@@ -91,7 +91,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             // These fields are filled as a side effect of the source callbacks.
             // GetFamilyMembers(DateType) and CreateReport read them afterwards, so the callbacks
             // must run first.
-            onDate = _familyList.dtpOnDate.Value.ToShortDateString();
+            onDate = ((DateTime)_familyList.dtpOnDate.Value).ToShortDateString();
 
             return query3;
         }
@@ -499,7 +499,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             // the chosen date is written out directly because onDate may not have been set.
             if (_familyList.dsFamily.Tables["TableTo"].Rows.Count == 0)
             {
-                dateRow["onDate"] = _familyList.dtpOnDate.Value.ToShortDateString();
+                dateRow["onDate"] = ((DateTime)_familyList.dtpOnDate.Value).ToShortDateString();
                 var newRow = DataSet.Tables["TableTo"].NewRow();
                 newRow["farm_address"] = Database.ExecuteSQLScalar("select text from get_address_text((select address_id from pkniga_farms where id = {0}))", _farmId);
                 DataSet.Tables["TableTo"].Rows.Add(newRow);

@@ -41,7 +41,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
                 case PersonRegistrationType.Permanent:
                 default:
                     var PersonList = _personsRepository
-                    .GetPersonsWithDetails(Okato, date, RegistrationType, InFarm, isOnlyDead: false, getFarmHistpry: false)
+                    .GetPersonsWithDetails(Okato, date, RegistrationType, InFarm, isOnlyDead: false, includeFarmHistory: false)
                     .Include(x => x.Person.PERSON_PRIVILEGE)
                     .Include(x => x.Person.PERSON_PRIVILEGE.Select(n => n.PrivilegeType.TITLE))
                     .Include(x => x.Person.FarmHistory)
@@ -81,7 +81,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
                         // has at least one benefit in force, so each benefit is checked again
                         // here. A benefit with no end date, or one ending on or after the report
                         // date, counts; one ending the day before is dropped.
-                        items.AddRange(i.Priveleges.Where(x => x.PRIVILEGES_END_DATE == null || x.PRIVILEGES_END_DATE >= date).Select(n => new Data()
+                        items.AddRange(i.Priveleges.Where(x => x.END_DATE == null || x.END_DATE >= date).Select(n => new Data()
                         {
                             PersonAccount = i.Account,
                             RegDate = i.RegDate,
@@ -89,10 +89,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
                             RegTown = i.RegTown,
                             Birthdate = i.Birthdate,
                             PrivilegeText = n.PrivilegeType.TITLE,
-                            PrivilegeNumber = n.PRIVILEGE_NUMBER,
-                            PrivilegeWriteDate = n.PRIVILEGE_WRITE_DATE,
-                            PrivilegeAddress = n.ADDRESS.AddressTextView.Text,
-                            PrivilegeAddressTown = n.ADDRESS.ADDRESS_ITEM.ADDRESS_ITEM_STREET_FLAG ? n.ADDRESS.ADDRESS_ITEM.Parent.TextView.Fullname : n.ADDRESS.ADDRESS_ITEM.TextView.Fullname,   //Город
+                            PrivilegeNumber = n.NUMBER,
+                            PrivilegeWriteDate = n.PRIVILEGE_DATE,
+                            PrivilegeAddress = i.RegAddress,
+                            PrivilegeAddressTown = i.RegTown,   //Город
                             FarmTown = i.FarmHistory.LastOrDefault()?.Farm.ADDRESS.ADDRESS_ITEM.ADDRESS_ITEM_STREET_FLAG == true ? i.FarmHistory.LastOrDefault()?.Farm.ADDRESS.ADDRESS_ITEM.Parent.TextView.Fullname : i.FarmHistory.LastOrDefault()?.Farm.ADDRESS.ADDRESS_ITEM.TextView.Fullname
                         }));
                     }
@@ -101,7 +101,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
                 // address and town may come from a past household rather than the current one.
                 case PersonRegistrationType.All:
                     var PersonListAndFarmHistory = _personsRepository
-                        .GetPersonsWithDetailsAndFarmHistory(Okato, date, RegistrationType, InFarm, isOnlyDead: false, getFarmHistpry: true)
+                        .GetPersonsWithDetailsAndFarmHistory(Okato, date, RegistrationType, InFarm, isOnlyDead: false, includeFarmHistory: true)
                         .Include(x => x.Person.PERSON_PRIVILEGE)
                         .Include(x => x.Person.PERSON_PRIVILEGE.Select(n => n.PrivilegeType.TITLE))
                         .Include(x => x.Person.FarmHistory)
@@ -160,15 +160,15 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
                         // Same rule as the other branch: one output row per benefit with no end
                         // date or ending on or after the report date, so a person with three such
                         // benefits yields three rows with the same account and address.
-                        items.AddRange(i.Priveleges.Where(x => x.PRIVILEGES_END_DATE == null || x.PRIVILEGES_END_DATE >= date).Select(n => new Data()
+                        items.AddRange(i.Priveleges.Where(x => x.END_DATE == null || x.END_DATE >= date).Select(n => new Data()
                         {
                             PersonAccount = i.Account,
                             Birthdate = i.Birthdate,
                             PrivilegeText = n.PrivilegeType.TITLE,
-                            PrivilegeNumber = n.PRIVILEGE_NUMBER,
-                            PrivilegeWriteDate = n.PRIVILEGE_WRITE_DATE,
-                            PrivilegeAddress = n.ADDRESS.AddressTextView.Text,
-                            PrivilegeAddressTown = n.ADDRESS.ADDRESS_ITEM.ADDRESS_ITEM_STREET_FLAG ? n.ADDRESS.ADDRESS_ITEM.Parent.TextView.Fullname : n.ADDRESS.ADDRESS_ITEM.TextView.Fullname,   //Город
+                            PrivilegeNumber = n.NUMBER,
+                            PrivilegeWriteDate = n.PRIVILEGE_DATE,
+                            PrivilegeAddress = i.Address,
+                            PrivilegeAddressTown = i.Town,   //Город
                             PersonAddress = i.Address,
                             PersonTown = i.Town,
                         }));
