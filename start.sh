@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Starts the program (bin/IXDARIA.SysaVio.exe) under Mono: the local Firebird server, the default
+# database at the RMO alias when it is missing, a virtual screen when there is no DISPLAY.
+# Arguments go to the program (e.g. RESETDBLIC, or Elevate <command> ...).
+set -eu
+cd "$(dirname "$0")"
+bash db/firebird-start.sh
+[ -e /var/lib/firebird/3.0/data/rmo.fdb ] || bash db/create-db.sh
+export MONO_IOMAP=all
+cd bin  # the program keeps its time-check file (last_time.dat) in the working folder
+if [ -n "${DISPLAY:-}" ]; then
+  exec mono IXDARIA.SysaVio.exe "$@"
+fi
+exec xvfb-run -a -s "-screen 0 1280x1024x24" mono IXDARIA.SysaVio.exe "$@"
