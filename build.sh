@@ -7,7 +7,7 @@ bash db/firebird-start.sh
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
 set +e
-XDG_CONFIG_HOME=$(mktemp -d) MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
+XDG_CONFIG_HOME=$(mktemp -d) MONO_IOMAP=all timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" \
   mono "$runner" bin/IXDARIA.Tests.dll -noshadow -parallel none -noappdomain 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e

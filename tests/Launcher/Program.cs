@@ -47,13 +47,26 @@ namespace IXDARIA.Launcher
             // как после выбора модуля в окне входа (Splash.doSelectModule)
             AppData.Service.AuthType = ui.AuthType;
             AppData.Service.UserID = ui.ID;
+            var splashField = typeof(ProgramConsole).GetField("splash", BindingFlags.NonPublic | BindingFlags.Instance);
             var splash = AppData.Container.Resolve<Splash>();
-            typeof(ProgramConsole).GetField("splash", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pc, splash);
+            splashField.SetValue(pc, splash);
             Call(pc, "InitReports");
             Call(pc, "InitModule", ui);
             splash.Dispose();
             if (pc.MainForm != null)
                 Application.Run(pc);
+            // смена пользователя или модуля: назад к окну входа, как в цикле ProgramConsole.Run
+            while (AppData.Service.IsUserChanging || AppData.Service.IsModuleChanging)
+            {
+                Core.Kernel.AppContainer.Instance = null;
+                AppData.Service.IsUserChanging = false;
+                splash = AppData.Container.Resolve<Splash>();
+                splashField.SetValue(pc, splash);
+                splash.InitModule = (LoginEventHandler)Delegate.CreateDelegate(typeof(LoginEventHandler), pc, "InitModule");
+                if (splash.ShowDialog() == DialogResult.OK)
+                    Application.Run(pc);
+                splash.Dispose();
+            }
             return 0;
         }
 

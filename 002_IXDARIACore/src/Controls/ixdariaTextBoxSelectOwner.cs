@@ -82,7 +82,10 @@ namespace IXDARIA.Core.Controls
         private object GetValue(string field, object value)
         {
             DataRowView row = CurrentRow;
-            return row != null && !string.IsNullOrEmpty(field) && row.Row.Table.Columns.Contains(field) ? row[field] : value;
+            if (row == null || string.IsNullOrEmpty(field) || !row.Row.Table.Columns.Contains(field))
+                return value;
+            // пустое поле читается как null, как его задает дизайнер (IsJur = null)
+            return row[field] == DBNull.Value ? null : row[field];
         }
 
         private void SetValue(string field, object value)

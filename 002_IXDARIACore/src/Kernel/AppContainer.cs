@@ -91,15 +91,37 @@ namespace IXDARIA.Core.Kernel
 
         public void AddMenuItem(ICommand command)
         {
+            if (!IsInstalled(command))
+                return;
             MenuService.AddMenuItem(MainMenu.Items, command);
         }
 
         public void AddToolbarItem(ICommand command, ToolStripItemDisplayStyle style)
         {
+            if (!IsInstalled(command))
+                return;
             ToolStripButton bt = new ToolStripButton(command.Title, command.Icon, command.Execute);
             bt.DisplayStyle = style;
             bt.ToolTipText = command.Hint;
             MainTool.Items.Add(bt);
+        }
+
+        /// <summary>
+        /// Команда объявлена и ее отчет установлен (заголовок отчетной команды читается из ReportManager.GetInfo)
+        /// </summary>
+        private static bool IsInstalled(ICommand command)
+        {
+            if (command == null)
+                return false;
+            try
+            {
+                _ = command.Title;
+                return true;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

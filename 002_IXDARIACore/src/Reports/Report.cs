@@ -262,7 +262,16 @@ namespace IXDARIA.Core.Reports
             ExportedFileName = GetExportFileName("txt");
             StiPlainExport.Export(ReportInstance, ExportedFileName);
             if (!savePdf)
-                Process.Start(new ProcessStartInfo(ExportedFileName) { UseShellExecute = true });
+            {
+                try
+                {
+                    Process.Start(new ProcessStartInfo(ExportedFileName) { UseShellExecute = true });
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // нет программы, открывающей файл: он остается в папке экспорта
+                }
+            }
         }
 
         public void Dispose()

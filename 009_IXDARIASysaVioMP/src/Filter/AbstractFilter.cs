@@ -27,8 +27,20 @@ namespace IXDARIA.SysaVio.MP.Filter
 		{
 			this.Database = database;
 			this.BackColor = System.Drawing.Color.Transparent;
+			// Mono's Binding constructor drops formattingEnabled, which the designer sets on every filter binding.
+			EnableFormatting(this);
 			// Runs after Database is set, so subclasses can query it.
 			this.InitFilter();
+		}
+
+		private static void EnableFormatting(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				foreach (Binding b in c.DataBindings)
+					b.FormattingEnabled = true;
+				EnableFormatting(c);
+			}
 		}
 
 		///<summary>Инициализация фильтра.</summary>

@@ -81,7 +81,7 @@ namespace IXDARIA.Tests.Domain
             Exec("INSERT INTO BOOK_OFICIAL_SPECIALITY VALUES (97201, @p0)", "Глава");
             Exec("INSERT INTO REGION_CHIEF (ID, NAME, OFFICIAL_SPECIALITY_ID, BASED_ON) VALUES (97211, @p0, 97201, @p1)", "Петров", "Устав");
             Exec("INSERT INTO REGION_CHIEF (ID, NAME) VALUES (97212, @p0)", "Сидоров");
-            AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(new[] { typeof(RmoContext).Assembly }));
+            Assert.NotNull(TestProgram.Container); // the program initializes AutoMapper with its profiles
             using (var context = RmoContextTests.CreateContext())
             {
                 var repository = new FarmsRepository(context);
