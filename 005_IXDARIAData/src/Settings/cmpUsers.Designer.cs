@@ -43,7 +43,6 @@ namespace IXDARIA.Data.Settings
             // 
             this.bs.DataMember = "AUTH_USERS";
             this.bs.DataSource = this.dst;
-            this.bs.Sort = "auth_name";
             // 
             // dgv
             // 
@@ -181,6 +180,8 @@ namespace IXDARIA.Data.Settings
             this.Load += new System.EventHandler(this.cmpUsers_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bs.Sort = "AUTH_NAME";
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             this.ResumeLayout(false);
 
