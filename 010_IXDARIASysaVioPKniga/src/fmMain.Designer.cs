@@ -314,7 +314,6 @@ namespace IXDARIA.SysaVio.PKniga
             this.bsPersons.DataMember = "PERSONS";
             this.bsPersons.DataSource = this.dst;
             this.bsPersons.Filter = "";
-            this.bsPersons.Sort = "relation_id";
             // 
             // dst
             // 
@@ -587,7 +586,6 @@ namespace IXDARIA.SysaVio.PKniga
             this.bsPknigaBooks.DataMember = "PKNIGA_BOOKS";
             this.bsPknigaBooks.DataSource = this.dst;
             this.bsPknigaBooks.Filter = "";
-            this.bsPknigaBooks.Sort = "ID";
             // 
             // panel2
             // 
@@ -941,6 +939,9 @@ namespace IXDARIA.SysaVio.PKniga
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsPknigaBooks)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsPersons.Sort = "RELATION_ID";
+            this.bsPknigaBooks.Sort = "ID";
             this.panel2.ResumeLayout(false);
             this.cmsN.ResumeLayout(false);
             this.cmsDel.ResumeLayout(false);

@@ -1725,7 +1725,7 @@ namespace IXDARIA.SysaVio.PKniga
             else
             {
                 // Default order by relation_id, as set in the designer.
-                bsPersons.Sort = "relation_id";
+                bsPersons.Sort = "RELATION_ID";
             }
             // Sorting reorders the grid rows, so the highlighting is applied again.
             SetPersonColors();

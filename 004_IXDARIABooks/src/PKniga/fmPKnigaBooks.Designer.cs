@@ -224,9 +224,8 @@ namespace IXDARIA.Books.PKniga
             // 
             // bsBooks
             // 
-            this.bsBooks.DataMember = "Books";
             this.bsBooks.DataSource = this.dstBooks;
-            this.bsBooks.Sort = "sort_id ASC";
+            this.bsBooks.DataMember = "Books";
             // 
             // dstBooks
             // 
@@ -394,6 +393,8 @@ namespace IXDARIA.Books.PKniga
             ((System.ComponentModel.ISupportInitialize)(this.dgvBooks)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsBooks)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dstBooks)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsBooks.Sort = "sort_id ASC";
             ((System.ComponentModel.ISupportInitialize)(this.Table)).EndInit();
             this.ResumeLayout(false);
 

@@ -120,7 +120,6 @@ namespace IXDARIA.SysaVio.Docs.Books
       this.bsCat.DataMember = "D_BOOK_JOURNALS";
       this.bsCat.DataSource = this.dst;
       this.bsCat.Filter = "parent_id is null";
-      this.bsCat.Sort = "title";
       this.bsCat.CurrentChanged += new System.EventHandler(this.bsCat_CurrentChanged);
       // 
       // dst
@@ -185,7 +184,6 @@ namespace IXDARIA.SysaVio.Docs.Books
       // 
       this.bsJ.DataMember = "D_BOOK_JOURNALS";
       this.bsJ.DataSource = this.dst;
-      this.bsJ.Sort = "title";
       // 
       // btNewCat
       // 
@@ -272,6 +270,9 @@ namespace IXDARIA.SysaVio.Docs.Books
       ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.bsJ)).EndInit();
+      // Mono sorts only a bound list and matches the column name's case
+      this.bsCat.Sort = "TITLE";
+      this.bsJ.Sort = "TITLE";
       this.ResumeLayout(false);
 
     }

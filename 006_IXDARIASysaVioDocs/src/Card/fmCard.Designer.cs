@@ -393,7 +393,6 @@ namespace IXDARIA.SysaVio.Docs.Card
             // 
             this.bsSol.DataMember = "D_DOCS_SOLUTIONS";
             this.bsSol.DataSource = this.dst;
-            this.bsSol.Sort = "SOL_DATE DESC";
             // 
             // label13
             // 
@@ -699,7 +698,6 @@ namespace IXDARIA.SysaVio.Docs.Card
             // 
             this.bsJ.DataMember = "D_BOOK_JOURNALS";
             this.bsJ.DataSource = this.dst;
-            this.bsJ.Sort = "title";
             // 
             // vistaSeparator1
             // 
@@ -746,7 +744,6 @@ namespace IXDARIA.SysaVio.Docs.Card
             this.bsCat.DataMember = "D_BOOK_JOURNALS";
             this.bsCat.DataSource = this.dst;
             this.bsCat.Filter = "parent_id is null";
-            this.bsCat.Sort = "title";
             // 
             // dtpRegDate
             // 
@@ -988,6 +985,10 @@ namespace IXDARIA.SysaVio.Docs.Card
             ((System.ComponentModel.ISupportInitialize)(this.bsSol)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsJ)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsCat)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsSol.Sort = "SOL_DATE DESC";
+            this.bsJ.Sort = "TITLE";
+            this.bsCat.Sort = "TITLE";
             this.cmsAddit.ResumeLayout(false);
             this.toolStrip2.ResumeLayout(false);
             this.toolStrip2.PerformLayout();

@@ -318,7 +318,6 @@ namespace IXDARIA.SysaVio.Docs.Main
             // 
             this.bs.DataMember = "D_LIST_DOCS";
             this.bs.DataSource = this.dst;
-            this.bs.Sort = "deadline ASC, reg_date DESC, complete_date DESC";
             // 
             // dst
             // 
@@ -667,6 +666,8 @@ namespace IXDARIA.SysaVio.Docs.Main
             this.cmsDgv.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bs.Sort = "DEADLINE ASC, REG_DATE DESC, COMPLETE_DATE DESC";
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);

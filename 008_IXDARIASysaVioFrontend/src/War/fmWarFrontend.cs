@@ -1858,7 +1858,6 @@ namespace IXDARIA.SysaVio.Frontend.War
             bs.DataMember = "VW_WAR_MAIN";
             bs.DataSource = dst;
             bs.Filter = "";
-            bs.Sort = "fullname";
             // 
             // pnSearch
             // 
@@ -2027,6 +2026,8 @@ namespace IXDARIA.SysaVio.Frontend.War
             ((System.ComponentModel.ISupportInitialize)(dgvData)).EndInit();
             cmsData.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(bs)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            bs.Sort = "FULLNAME";
             pnSearch.ResumeLayout(false);
             pnSearch.PerformLayout();
             ResumeLayout(false);

@@ -878,7 +878,6 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 
             this.bsLandsAreaInf.DataMember = "dtLandsAreaInf";
             this.bsLandsAreaInf.DataSource = this.LandsData;
-            this.bsLandsAreaInf.Sort = "KADASTR_NOMER";
             this.bsLandsAreaInf.CurrentChanged += new EventHandler(this.bsLandsAreaInf_CurrentChanged);
 
             this.maskedTextBox4.DataBindings.Add(new Binding("Text", this.bsLandsAreaInf, "OKEI", true));
@@ -1533,7 +1532,6 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 
             this.bsLandUsersInf.DataMember = "dtLandUsersInf";
             this.bsLandUsersInf.DataSource = this.LandsData;
-            this.bsLandUsersInf.Sort = "UNION_NAME";
 
             this.mscDateTimePicker13.CustomFormat = "dd.MM.yyyy";
             this.mscDateTimePicker13.DataBindings.Add(new Binding("Value", this.bsLandUsersInf, "DATA_SM_PRAV", true));
@@ -2719,6 +2717,9 @@ namespace IXDARIA.SysaVio.MP.GNIExport
             this.panel12.ResumeLayout(false);
             this.panel12.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bsLandUsersInf)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsLandsAreaInf.Sort = "KADASTR_NOMER";
+            this.bsLandUsersInf.Sort = "UNION_NAME";
             this.panel6.ResumeLayout(false);
             this.panel6.PerformLayout();
             this.panel16.ResumeLayout(false);

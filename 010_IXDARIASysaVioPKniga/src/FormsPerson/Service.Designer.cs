@@ -69,7 +69,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.bs.DataMember = "PERSON_SERVICE";
             this.bs.DataSource = this.dst;
-            this.bs.Sort = "service_date";
             // 
             // dgvPens
             // 
@@ -195,6 +194,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.Text = "fmDb";
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bs.Sort = "SERVICE_DATE";
             ((System.ComponentModel.ISupportInitialize)(this.dgvPens)).EndInit();
             this.ResumeLayout(false);
 

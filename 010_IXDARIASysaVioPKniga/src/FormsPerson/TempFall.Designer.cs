@@ -242,7 +242,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.bsArchive.DataMember = "PERSON_TEMP_FALL";
             this.bsArchive.DataSource = this.dst;
             this.bsArchive.Filter = "archived = 1";
-            this.bsArchive.Sort = "fall_date";
             // 
             // vlDocArch
             // 
@@ -290,6 +289,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.vistaGroupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsArchive)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsArchive.Sort = "FALL_DATE";
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -163,7 +163,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
 			// 
 			this.bs.DataMember = "VW_PERSON_REGISTRATION_ARCHIVE";
 			this.bs.DataSource = this.dst;
-			this.bs.Sort = "DATE_FROM";
 			// 
 			// dst
 			// 
@@ -274,6 +273,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
 			((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
+			// Mono sorts only a bound list and matches the column name's case
+			this.bs.Sort = "DATE_FROM";
 			this.ResumeLayout(false);
 
 		}

@@ -178,7 +178,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.bs.DataMember = "VW_PERSON_DOCUMENS_ARCHIVE";
             this.bs.DataSource = this.dst;
-            this.bs.Sort = "DISTRIB_DATE";
             // 
             // btDelete
             // 
@@ -260,6 +259,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bs.Sort = "DISTRIB_DATE";
             this.ResumeLayout(false);
         }
 

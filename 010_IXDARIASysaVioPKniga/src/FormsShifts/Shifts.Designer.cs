@@ -109,7 +109,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsShifts
             // 
             this.bs.DataMember = "VW_PKNIGA_FARM_SHIFTS";
             this.bs.DataSource = this.dst;
-            this.bs.Sort = "shift_date";
             // 
             // ixdariaDataGridView1
             // 
@@ -214,6 +213,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsShifts
             this.Text = "fmDb";
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bs.Sort = "SHIFT_DATE";
             ((System.ComponentModel.ISupportInitialize)(this.ixdariaDataGridView1)).EndInit();
             this.ResumeLayout(false);
 

@@ -105,7 +105,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsWar {
       // 
       this.bs.DataMember = "MILITARY_TRAINING_LIST";
       this.bs.DataSource = this.dst;
-      this.bs.Sort = "date_from";
       // 
       // dst
       // 
@@ -185,6 +184,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsWar {
       ((System.ComponentModel.ISupportInitialize)(this.dgvGatherings)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
+      // Mono sorts only a bound list and matches the column name's case
+      this.bs.Sort = "DATE_FROM";
       this.ResumeLayout(false);
 
     }

@@ -616,13 +616,11 @@ namespace IXDARIA.SysaVio.PKniga.Service
             this.bsTowns.DataMember = "ADDRESS_ITEM";
             this.bsTowns.DataSource = this.dst;
             this.bsTowns.Filter = "ADDRESS_ITEM_STREET_FLAG = 0";
-            this.bsTowns.Sort = "ADDRESS_ITEM_NAME";
             // 
             // bsStreets
             // 
             this.bsStreets.DataMember = "ADDRESS_ITEM";
             this.bsStreets.DataSource = this.dst;
-            this.bsStreets.Sort = "ADDRESS_ITEM_NAME";
             // 
             // BookNumberLabel
             // 
@@ -768,6 +766,9 @@ namespace IXDARIA.SysaVio.PKniga.Service
             ((System.ComponentModel.ISupportInitialize)(this.bs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsTowns)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsStreets)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsTowns.Sort = "ADDRESS_ITEM_NAME";
+            this.bsStreets.Sort = "ADDRESS_ITEM_NAME";
             this.ResumeLayout(false);
             this.PerformLayout();
 

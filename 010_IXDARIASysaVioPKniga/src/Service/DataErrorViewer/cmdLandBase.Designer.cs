@@ -138,9 +138,8 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             // 
             // bsFarms
             // 
-            this.bsFarms.DataMember = "Farms";
             this.bsFarms.DataSource = this.dst;
-            this.bsFarms.Sort = "account";
+            this.bsFarms.DataMember = "Farms";
             // 
             // dst
             // 
@@ -389,6 +388,8 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             ((System.ComponentModel.ISupportInitialize)(this.dgvF)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsFarms)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsFarms.Sort = "Account";
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             this.ResumeLayout(false);

@@ -352,7 +352,6 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             this.bsPays.AllowNew = true;
             this.bsPays.DataMember = "MP_OPERATION_PAYS";
             this.bsPays.DataSource = this.dst;
-            this.bsPays.Sort = "pay_date, sort_rule";
             // 
             // lblPeriodInfo
             // 
@@ -624,7 +623,6 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             this.bsPeriods.DataMember = "MP_OPERATION_PAY_PERIODS";
             this.bsPeriods.DataSource = this.dst;
-            this.bsPeriods.Sort = "YEAR";
             // 
             // lblResultBalance
             // 
@@ -762,6 +760,9 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bsPeriods)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsPays.Sort = "PAY_DATE, SORT_RULE";
+            this.bsPeriods.Sort = "YEAR";
             this.ResumeLayout(false);
             this.PerformLayout();
 

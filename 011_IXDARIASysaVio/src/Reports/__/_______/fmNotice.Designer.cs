@@ -126,7 +126,6 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Справки
             // 
             this.bsRanks.DataMember = "WAR_RANKS";
             this.bsRanks.DataSource = this.dst;
-            this.bsRanks.Sort = "TITLE";
             // 
             // dst
             // 
@@ -226,7 +225,6 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Справки
             // 
             this.bsPosts.DataMember = "WAR_POSTS";
             this.bsPosts.DataSource = this.dst;
-            this.bsPosts.Sort = "TITLE";
             // 
             // label8
             // 
@@ -270,7 +268,6 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Справки
             // 
             this.bsVK.DataMember = "WAR_VK";
             this.bsVK.DataSource = this.dst;
-            this.bsVK.Sort = "TITLE";
             // 
             // cbVK
             // 
@@ -286,7 +283,6 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Справки
             // 
             this.bsVK2.DataMember = "WAR_VK";
             this.bsVK2.DataSource = this.dst;
-            this.bsVK2.Sort = "TITLE";
             // 
             // cbVK2
             // 
@@ -345,6 +341,11 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Справки
             ((System.ComponentModel.ISupportInitialize)(this.bsPosts)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsVK)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsVK2)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsRanks.Sort = "TITLE";
+            this.bsPosts.Sort = "TITLE";
+            this.bsVK.Sort = "TITLE";
+            this.bsVK2.Sort = "TITLE";
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -452,9 +452,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             // 
             // bsResponsible
             // 
-            this.bsResponsible.DataMember = "Responsible";
             this.bsResponsible.DataSource = this.dsFamily;
-            this.bsResponsible.Sort = "orderval";
+            this.bsResponsible.DataMember = "Responsible";
             // 
             // btnClose
             // 
@@ -1145,6 +1144,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             ((System.ComponentModel.ISupportInitialize)(this.dataTable5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvResponsible)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsResponsible)).EndInit();
+            // Mono sorts only a bound list and matches the column name's case
+            this.bsResponsible.Sort = "orderval";
             ((System.ComponentModel.ISupportInitialize)(this.dgvFamily)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbCount)).EndInit();
             this.cmsReg.ResumeLayout(false);
