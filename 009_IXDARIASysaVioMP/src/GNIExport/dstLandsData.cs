@@ -121,6 +121,7 @@ namespace IXDARIA.SysaVio.MP.GNIExport
                 : base("dtLandUsersInf")
             {
                 Columns.Add("LAND_ID", typeof(int));
+                Columns.Add("UNION_NAME", typeof(string));
                 Columns.Add("KADASTR_NOM", typeof(string));
                 Columns.Add("IS_JUR", typeof(int));
                 Columns.Add("FAMILIYA", typeof(string));
