@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
-# Creates the program's database through the local Firebird server and fills it with schema.sql
-# and seed.sql. Usage: create-db.sh [--force] [FILE]   (FILE defaults to the RMO alias's file)
+# Creates the program's database through the local Firebird server and fills it with schema.sql,
+# the report procedures in procs/*.sql and seed.sql. Usage: create-db.sh [--force] [FILE]
+# (FILE defaults to the RMO alias's file)
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
 default=/var/lib/firebird/3.0/data/rmo.fdb
@@ -23,8 +24,9 @@ fi
 mkdir -p "$(dirname "$file")"
 echo "CREATE DATABASE 'localhost:$file' USER 'SYSDBA' PASSWORD '$PW' PAGE_SIZE 16384 DEFAULT CHARACTER SET WIN1251;" |
   isql-fb -bail -q
-for f in schema.sql seed.sql; do
-  isql-fb -bail -q -ch UTF8 -user SYSDBA -password "$PW" "localhost:$file" -i "$here/$f"
+for f in "$here/schema.sql" "$here"/procs/*.sql "$here/seed.sql"; do
+  [ -e "$f" ] || continue
+  isql-fb -bail -q -ch UTF8 -user SYSDBA -password "$PW" "localhost:$file" -i "$f"
 done
 if [ "$file" = "$default" ]; then
   conf=/etc/firebird/3.0/databases.conf
