@@ -355,14 +355,14 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
       // 
       // lbFactor
       // 
-      this.lbFactor.DataSource = this.dsFactor;
-      this.lbFactor.DisplayMember = "tFACTOR.cTITLE";
+      this.lbFactor.DataSource = this.tFACTOR;
+      this.lbFactor.DisplayMember = "cTITLE";
       this.lbFactor.FormattingEnabled = true;
       this.lbFactor.Location = new System.Drawing.Point(4, 98);
       this.lbFactor.Name = "lbFactor";
       this.lbFactor.Size = new System.Drawing.Size(278, 82);
       this.lbFactor.TabIndex = 2;
-      this.lbFactor.ValueMember = "tFACTOR.cID";
+      this.lbFactor.ValueMember = "cID";
       // 
       // dsFactor
       // 
