@@ -1,6 +1,8 @@
 // Stand-in for the Stimulsoft rendering engine (Stimulsoft Reports, not served): each enabled page becomes a rendered
 // page of texts; {Source.Field} takes the current (or first) item of registered data, {Name} a registered value,
-// {PageNumber} the page number; a band naming a data source is repeated for each of its items.
+// {PageNumber} the page number; a band naming a data source is repeated for each of its items. A registered business
+// object's members are reached by path: a band over "Data.Persons" repeats for the items of Data's Persons, and
+// {Data.Persons.Surname} / {Data.HouseInfo.Title} read their members.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -72,9 +74,13 @@ namespace Stimulsoft.Report.Engine
                 int dot = expr.IndexOf('.');
                 if (dot < 0)
                     return Convert.ToString(Lookup(expr));
+                // the longest leading path that a band is repeating names the item, the rest its member path
+                for (int i = expr.LastIndexOf('.'); i > 0; i = expr.LastIndexOf('.', i - 1))
+                    if (current.TryGetValue(expr.Substring(0, i), out object cur))
+                        return Convert.ToString(GetPath(cur, expr.Substring(i + 1)));
                 string source = expr.Substring(0, dot);
-                object item = current.TryGetValue(source, out object cur) ? cur : GetItems(source).Cast<object>().FirstOrDefault();
-                return Convert.ToString(GetField(item, expr.Substring(dot + 1)));
+                object item = GetItems(source).Cast<object>().FirstOrDefault();
+                return Convert.ToString(GetPath(item, expr.Substring(dot + 1)));
             });
         }
 
@@ -88,6 +94,9 @@ namespace Stimulsoft.Report.Engine
         private IEnumerable GetItems(string source)
         {
             object data = Lookup(source);
+            int dot = source.IndexOf('.');
+            if (data == null && dot > 0)
+                data = GetPath(GetItems(source.Substring(0, dot)).Cast<object>().FirstOrDefault(), source.Substring(dot + 1));
             if (data == null)
                 return new object[0];
             if (data is DataTable table)
@@ -95,6 +104,13 @@ namespace Stimulsoft.Report.Engine
             if (data is IEnumerable list && !(data is string))
                 return list;
             return new[] { data };
+        }
+
+        private static object GetPath(object item, string path)
+        {
+            foreach (string field in path.Split('.'))
+                item = GetField(item, field);
+            return item;
         }
 
         private static object GetField(object item, string field)

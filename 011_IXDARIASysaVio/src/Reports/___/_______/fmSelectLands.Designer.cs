@@ -166,8 +166,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки
             // 
             // bsLandsList
             // 
-            this.bsLandsList.DataMember = "Lands";
             this.bsLandsList.DataSource = this.LandsList;
+            this.bsLandsList.DataMember = "Lands";
             // 
             // LandsList
             // 

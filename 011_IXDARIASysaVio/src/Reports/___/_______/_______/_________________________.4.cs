@@ -159,14 +159,14 @@ where
                 {
                     // A missing book id or page leaves a single space in its place, so the text
                     // still begins with "№ ".
-                    ret = "№ " + ((book_id.BOOK_ID == null || book_id.BOOK_ID == DBNull.Value) ? " " : book_id.BOOK_ID)
-                        + ((book_id.BOOK_PAGE != null && book_id.BOOK_PAGE != DBNull.Value) ? (", стр. " + book_id.BOOK_PAGE) : " ");
+                    ret = "№ " + ((book_id.BOOK_ID == null || (object)book_id.BOOK_ID == DBNull.Value) ? " " : book_id.BOOK_ID)
+                        + ((book_id.BOOK_PAGE != null && (object)book_id.BOOK_PAGE != DBNull.Value) ? (", стр. " + book_id.BOOK_PAGE) : " ");
 
                     // Only the dates that are present are shown: both give "за период (a - b) г.",
                     // only the start gives "с a г.", only the end gives "по a г.".
-                    if (book_id.CREATE_DATE != null && book_id.CREATE_DATE != DBNull.Value)
+                    if (book_id.CREATE_DATE != null && (object)book_id.CREATE_DATE != DBNull.Value)
                     {
-                        if (book_id.TO_DATE != null && book_id.TO_DATE != DBNull.Value)
+                        if (book_id.TO_DATE != null && (object)book_id.TO_DATE != DBNull.Value)
                         {
                             ret += " за период (" + book_id.CREATE_DATE.ToShortDateString() + " - " + book_id.TO_DATE.ToShortDateString() + ") г.";
                         }
@@ -175,7 +175,7 @@ where
                             ret += " с " + book_id.CREATE_DATE.ToShortDateString() + " г.";
                         }
                     }
-                    else if (book_id.TO_DATE != null && book_id.TO_DATE != DBNull.Value)
+                    else if (book_id.TO_DATE != null && (object)book_id.TO_DATE != DBNull.Value)
                     {
                         ret += " по " + book_id.TO_DATE.ToShortDateString() + " г.";
                     }

@@ -604,8 +604,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             this.fIODataGridViewTextBoxColumn1,
             this.dataGridViewTextBoxColumn1,
             this.dataGridViewTextBoxColumn2});
-            this.dgvFamily.DataMember = "Family";
             this.dgvFamily.DataSource = this.dsFamily;
+            this.dgvFamily.DataMember = "Family";
             this.dgvFamily.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.dgvFamily.Location = new System.Drawing.Point(6, 139);
             this.dgvFamily.Name = "dgvFamily";
@@ -846,8 +846,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             this.hEADRELATIONDataGridViewTextBoxColumn,
             this.fAMILYRELATIONDataGridViewTextBoxColumn,
             this.iDDataGridViewTextBoxColumn});
-            this.dataGridView1.DataMember = "CurrentFamily";
             this.dataGridView1.DataSource = this.dsFamily;
+            this.dataGridView1.DataMember = "CurrentFamily";
             this.dataGridView1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.dataGridView1.Location = new System.Drawing.Point(6, 285);
             this.dataGridView1.Name = "dataGridView1";
