@@ -637,6 +637,18 @@ namespace IXDARIA.SysaVio.Frontend.War
             }
         }
 
+        /// <summary>
+        /// Житель текущей строки видимого списка (жителей или результатов поиска); null, если список не показан или пуст
+        /// </summary>
+        public object CurrentPersonID
+        {
+            get
+            {
+                BindingSource source = pnSearchData.Visible ? dgvSearch.ResultSource : pnData.Visible ? bs : null;
+                return (source?.Current as DataRowView)?.Row["person_id"];
+            }
+        }
+
         private void cbShowPlanningStructure_CheckedChanged(object sender, EventArgs e)
         {
             tvSettle.HiddenNodesIds.Clear();
