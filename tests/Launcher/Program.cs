@@ -33,6 +33,14 @@ namespace IXDARIA.Launcher
             SettingsItems.Load();
             AppData.InitContainer(new AutofacContainerBuilder(AppData.Settings).Build());
             Call(pc, "LoadSharedSettings");
+            // местоположение, которое дала бы лицензия (как его копирует ProgramConsole.SetLicenseLocation):
+            // область, район и сельское поселение из db/seed.sql; файл лицензии не создается
+            AppData.Settings.Region.Region = "1";
+            AppData.Settings.Region.District = "2";
+            AppData.Settings.Region.ShowDistrict = true;
+            AppData.Settings.Region.Settlement = "99201804000";
+            AppData.Settings.Region.ShowSettlement = true;
+            AppData.Settings.SaveSettings();
             Core.SystemManager.Init(AppData.Container);
             Core.Reports.ReportManager.Init(AppData.Container);
             Core.Database.DBEvents.Init();
