@@ -80,13 +80,13 @@ namespace IXDARIA.SysaVio.Frontend.War
             tvSettle.SelectedNode = tvSettle.Nodes[0];
 
             //подготовка формы поиска
+            isFiltering = true;
             dbs.DataFileName = AppData.Constants.Paths.StringSearchWarSchemeFile;
             dbs.HistoryFile = AppData.Constants.Paths.StringSearchWarHistoryFile;
             dbs.HistoryEnabled = true;
             dbs.InitDatabase(Module.Database.ConnectionString);
             dbs.Width = 449;
             //подготовка фильтров
-            isFiltering = true;
             LoadBooks();
 
             TotalCount = AppContainer.Instance.MainStatus.Items.Add("");
@@ -1728,14 +1728,14 @@ namespace IXDARIA.SysaVio.Frontend.War
             // 
             // cboxStuff
             // 
-            cboxStuff.DataSource = dst;
-            cboxStuff.DisplayMember = "BOOK_WAR_STAFF.TITLE";
+            cboxStuff.DataSource = dst.BOOK_WAR_STAFF;
+            cboxStuff.DisplayMember = "TITLE";
             cboxStuff.FormattingEnabled = true;
             cboxStuff.Location = new System.Drawing.Point(512, 19);
             cboxStuff.Name = "cboxStuff";
             cboxStuff.Size = new System.Drawing.Size(113, 21);
             cboxStuff.TabIndex = 7;
-            cboxStuff.ValueMember = "BOOK_WAR_STAFF.ID";
+            cboxStuff.ValueMember = "ID";
             cboxStuff.SelectedIndexChanged += new System.EventHandler(ApplyFilter);
             // 
             // dst
@@ -1755,14 +1755,14 @@ namespace IXDARIA.SysaVio.Frontend.War
             // 
             // cboxMilitary
             // 
-            cboxMilitary.DataSource = dst;
-            cboxMilitary.DisplayMember = "BOOK_PERSON_MILITARIES.TITLE";
+            cboxMilitary.DataSource = dst.BOOK_PERSON_MILITARIES;
+            cboxMilitary.DisplayMember = "TITLE";
             cboxMilitary.FormattingEnabled = true;
             cboxMilitary.Location = new System.Drawing.Point(278, 19);
             cboxMilitary.Name = "cboxMilitary";
             cboxMilitary.Size = new System.Drawing.Size(228, 21);
             cboxMilitary.TabIndex = 5;
-            cboxMilitary.ValueMember = "BOOK_PERSON_MILITARIES.ID";
+            cboxMilitary.ValueMember = "ID";
             cboxMilitary.SelectedIndexChanged += new System.EventHandler(ApplyFilter);
             // 
             // dgvData
