@@ -6,7 +6,8 @@ using IXDARIA.Core.Forms;
 namespace IXDARIA.Core.Controls
 {
     /// <summary>
-    /// Панель ссылок на компоненты формы: щелчок по пункту поднимает ComponentShow
+    /// Панель ссылок на компоненты формы: щелчок по пункту поднимает ComponentShow; с AutoShow контейнер
+    /// затем показывает компоненту пункта
     /// </summary>
     public class ControlPanel : FlowLayoutPanel, IComponentController
     {
@@ -84,6 +85,8 @@ namespace IXDARIA.Core.Controls
             CurrentItem = item;
             item.LinkColor = ixdariaThemeColors.GetColor(ixdariaControlThemeColor.colorLightNavy);
             ComponentShow?.Invoke(item);
+            if (AutoShow && ComponentContainer != null)
+                ComponentContainer.ShowComponent(item.Name);
             AfterShow?.Invoke(this, EventArgs.Empty);
         }
     }

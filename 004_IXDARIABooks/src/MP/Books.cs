@@ -223,8 +223,8 @@ namespace IXDARIA.Books.MP
 		private void RunRegJournal()
 		{
 			// This form gets the whole FbDatabase rather than a connection and transaction. Commit
-			// or rollback still follows its result here.
-			fmRegistrationJournal frm = new fmRegistrationJournal(Database);
+			// or rollback still follows its result here. From a farm card it gets the farm and its title.
+			fmRegistrationJournal frm = new fmRegistrationJournal(Database, Parameters["FarmID"], Parameters["Title"]);
 			if (frm.ShowDialog() == DialogResult.OK)
 				Database.CommitRetaining();
 			else

@@ -10,7 +10,7 @@ namespace IXDARIA.Books.PKniga
 {
     /// <summary>
     /// Journal of issued certificates of one delivery year. Entries are edited in fmEditJournal and
-    /// written back on OK.
+    /// written back on OK. Given a farm, it shows and adds that farm's entries only.
     /// </summary>
     public class fmRegistrationJournal : fmBookGrid
     {
@@ -18,11 +18,13 @@ namespace IXDARIA.Books.PKniga
         private readonly dstPKnigaBooks dataSet = new dstPKnigaBooks();
         private readonly tbaREGISTRATION_JOURNAL taJournal = new tbaREGISTRATION_JOURNAL();
         private readonly NumericUpDown nudYear = new NumericUpDown();
+        private readonly object _farmId;
 
-        public fmRegistrationJournal(FbDatabase db)
-            : base("Журнал регистрации справок", false)
+        public fmRegistrationJournal(FbDatabase db, object farmId = null, object title = null)
+            : base((title ?? "Журнал регистрации справок").ToString(), false)
         {
             _db = db;
+            _farmId = farmId;
             taJournal.Connection = db.Connection;
             taJournal.Transaction = db.Transaction;
             dgv.ReadOnly = true;
@@ -54,7 +56,8 @@ namespace IXDARIA.Books.PKniga
         {
             taJournal.ClearBeforeFill = !dataSet.HasChanges();
             taJournal.Fill(dataSet.REGISTRATION_JOURNAL, (int)nudYear.Value);
-            bs.Filter = "DELIVERY_YEAR = " + nudYear.Value + " OR DELIVERY_YEAR IS NULL";
+            bs.Filter = "(DELIVERY_YEAR = " + nudYear.Value + " OR DELIVERY_YEAR IS NULL)"
+                + (_farmId == null ? string.Empty : " AND FARM_ID = " + _farmId);
         }
 
         private bool Edit(DataRowView row, EditFlag mode)
@@ -83,6 +86,8 @@ namespace IXDARIA.Books.PKniga
             r["ENQUIRY_NUMBER"] = _db.ExecuteSQLScalar("select id from GEN_ENQUIRY_NUMBER").ToString();
             r["DELIVERY_DATE"] = DateTime.Now;
             r["REF_COUNT"] = 1;
+            if (_farmId != null)
+                r["FARM_ID"] = _farmId;
             dataSet.REGISTRATION_JOURNAL.Rows.Add(r);
             foreach (DataRowView view in (DataView)bs.List)
                 if (view.Row == r)

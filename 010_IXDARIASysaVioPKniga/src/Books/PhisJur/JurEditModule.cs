@@ -7,12 +7,12 @@ using IXDARIA.Data;
 
 namespace IXDARIA.SysaVio.PKniga.Books.PhisJur
 {
-	[ModuleAttribute("IXDARIA.Books.JurCard")]
+	[ModuleAttribute("IXDARIA.PKniga.PhisJurBook.EditJur")]
 	public class JurEditModule : IXDARIA.Core.Kernel.Module
 	{
 		public JurEditModule()
 		{
-			this._Name = "IXDARIA.Books.JurCard";
+			this._Name = "IXDARIA.PKniga.PhisJurBook.EditJur";
 		}
 
 		public override void InitModule(params object[] Parameters)
@@ -20,8 +20,19 @@ namespace IXDARIA.SysaVio.PKniga.Books.PhisJur
 
 		}
 
+		/// <summary>
+		/// Run(id, FbDatabase) - правка в транзакции вызывающего, ее завершает вызывающий;
+		/// Run(id, EditFlag) - в своем соединении
+		/// </summary>
 		public override void Run(params object[] Parameters)
 		{
+			if (Parameters[1] is FbDatabase)
+			{
+				using (fmJurEdit card = new fmJurEdit((FbDatabase)Parameters[1]))
+					card.Run(new object[] { Parameters[0], EditFlag.Edit });
+				return;
+			}
+
 			// Each run opens its own connection, and it is closed only after the card is disposed.
 			this.Database = new FbDatabase(AppData.Settings.Database.GetConnectionString());
 
