@@ -38,6 +38,9 @@ namespace IXDARIA.Core.Search.DbStringSearch.Viewers
         public void ShowFoundData(DbStringSearchData data, DataSet dst)
         {
             ResultSource.DataSource = dst.Tables["Data"];
+            // под Mono таблица не перестраивается при смене списка своего BindingSource: привязка заново
+            DataSource = null;
+            DataSource = ResultSource;
             foreach (DbStringSearchTable table in data.Tables)
             {
                 foreach (DbStringSearchField field in table.ResultFields ?? new DbStringSearchField[0])

@@ -201,14 +201,14 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Справки
             this.fIODataGridViewTextBoxColumn1.Name = "fIODataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn2.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.dataGridViewTextBoxColumn2.DataPropertyName = "FAMILYRELATION";
-            this.dataGridViewTextBoxColumn2.DataSource = this.dsFamily;
-            this.dataGridViewTextBoxColumn2.DisplayMember = "Relations.Title";
+            this.dataGridViewTextBoxColumn2.DataSource = this.dataTable2;
+            this.dataGridViewTextBoxColumn2.DisplayMember = "Title";
             this.dataGridViewTextBoxColumn2.FillWeight = 25f;
             this.dataGridViewTextBoxColumn2.HeaderText = "Отношение к призывнику";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             this.dataGridViewTextBoxColumn2.Resizable = DataGridViewTriState.True;
             this.dataGridViewTextBoxColumn2.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.dataGridViewTextBoxColumn2.ValueMember = "Relations.Title";
+            this.dataGridViewTextBoxColumn2.ValueMember = "Title";
             this.vistaSeparator4.BackColor = Color.FromArgb(0x65, 0x93, 0xcf);
             this.vistaSeparator4.ForeColor = Color.FromArgb(0xab, 0xbc, 0xcd);
             this.vistaSeparator4.Location = new Point(6, 0x19d);
