@@ -258,14 +258,14 @@ namespace IXDARIA.Data.Settings
             // 
             this.tbWarPost.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.tbWarPost.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.tbWarPost.DataSource = this.dst;
-            this.tbWarPost.DisplayMember = "BOOK_WAR_RANK.TITLE";
+            this.tbWarPost.DataSource = this.dst.BOOK_WAR_RANK;
+            this.tbWarPost.DisplayMember = "TITLE";
             this.tbWarPost.FormattingEnabled = true;
             this.tbWarPost.Location = new System.Drawing.Point(8, 182);
             this.tbWarPost.Name = "tbWarPost";
             this.tbWarPost.Size = new System.Drawing.Size(559, 21);
             this.tbWarPost.TabIndex = 29;
-            this.tbWarPost.ValueMember = "BOOK_WAR_RANK.ID";
+            this.tbWarPost.ValueMember = "ID";
             // 
             // dst
             // 

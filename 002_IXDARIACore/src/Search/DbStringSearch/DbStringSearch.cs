@@ -219,6 +219,7 @@ namespace IXDARIA.Core.Search.DbStringSearch
                 {
                     this.HistoryBS.RemoveAt(this.HistoryBS.Count - 1);
                 }
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(this.HistoryFile)));
                 this.History.WriteXml(this.HistoryFile, XmlWriteMode.WriteSchema);
             }
         }
