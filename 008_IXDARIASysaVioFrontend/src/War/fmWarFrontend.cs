@@ -441,10 +441,10 @@ namespace IXDARIA.SysaVio.Frontend.War
             // military 4 and clears staff.
             string[] stuff = (sender as Control).Tag.ToString().Split(new char[] { ',' });
             isFiltering = true;
-            cboxMilitary.SelectedValue = stuff[0];
+            cboxMilitary.SelectedValue = int.Parse(stuff[0]);
             if (stuff.Length > 1)
             {
-                cboxStuff.SelectedValue = stuff[1];
+                cboxStuff.SelectedValue = int.Parse(stuff[1]);
             }
             else
             {
