@@ -1340,7 +1340,7 @@ namespace IXDARIA.SysaVio.PKniga
             c.CommandText = "select count(id) from list_opened_farms(current_date) where ACCOUNT_NUMBER = @account_number" +
                 " and id <> " + Parameters["FarmID"] + book_id;
             c.Parameters.AddWithValue("@account_number", tbAccountNumber.Text);
-            int cnt = (int)c.ExecuteScalar();
+            int cnt = Convert.ToInt32(c.ExecuteScalar());
             c.Dispose();
 
             if (cnt > 0)
@@ -1537,7 +1537,7 @@ namespace IXDARIA.SysaVio.PKniga
             c.CommandText = query;
             c.Parameters.AddWithValue("@book_page", tbPage.Text);
             c.Parameters.AddWithValue("@book_id", cboxBookID.Text);
-            int dup = (int)c.ExecuteScalar();
+            int dup = Convert.ToInt32(c.ExecuteScalar());
             c.Dispose();
             string result = string.Empty;
             if (dup > 0)

@@ -118,7 +118,7 @@ namespace IXDARIA.Books.PKniga
             // definite zero.
             if ((result!= null) && (result != DBNull.Value))
             {
-                if ((int)result == 0)
+                if (Convert.ToInt32(result) == 0)
                 {
                     bsBooks.RemoveCurrent();
                     // The removal is written at once rather than on OK. It also writes every other
