@@ -51,7 +51,7 @@ namespace IXDARIA.SysaVio
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Восстановление пароля";
             ShowDialog();
             Dispose();

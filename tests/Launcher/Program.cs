@@ -18,6 +18,9 @@ namespace IXDARIA.Launcher
         [STAThread]
         static int Main(string[] args)
         {
+            // повышенные операции (ElevatedOperations.Run запускает этот же exe с "Elevate ...") - как в Program.Main
+            if (args.Length > 1 && args[0] == "Elevate")
+                return new ElevatedOperations().ProceedArgs(args);
             if (args.Length < 2)
             {
                 Console.Error.WriteLine("usage: Launcher.exe LOGIN MODULE (MODULE: AuthTypes name or number, e.g. MP or 80)");

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -79,7 +80,10 @@ namespace IXDARIA.Core.Forms
                 SaveData();
                 return true;
             }
-            return ShowDialog() == DialogResult.OK;
+            // окно по центру вызвавшего (CenterParent): Mono без явного владельца ставит диалог в угол экрана;
+            // без оконного менеджера (Xvfb) активного окна нет - владелец последнее открытое окно
+            Form owner = ActiveForm ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.TopLevel && f.Visible);
+            return ShowDialog(owner) == DialogResult.OK;
         }
 
         protected virtual bool InitData(params object[] Params)

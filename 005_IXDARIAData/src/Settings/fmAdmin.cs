@@ -93,8 +93,20 @@ namespace IXDARIA.Data.Settings
             {
                 component.Database = Database;
                 component.InitComponent();
+                FitPage((Form)component);
             }
             ShowComponent(item.Name);
+        }
+
+        /// <summary>
+        /// Страница, масштабированная по шрифту (AutoScaleMode.Font; под Mono шрифт крупнее), больше области страниц:
+        /// область и окно растут под нее, кнопки окна привязаны к правому нижнему углу
+        /// </summary>
+        private void FitPage(Form page)
+        {
+            int dw = Math.Max(page.Width - ComponentSize.Width, 0), dh = Math.Max(page.Height - ComponentSize.Height, 0);
+            ComponentSize = new System.Drawing.Size(ComponentSize.Width + dw, ComponentSize.Height + dh);
+            Size = new System.Drawing.Size(Width + dw, Height + dh);
         }
 
         private bool Save()
