@@ -63,8 +63,32 @@ namespace IXDARIA.Data.Settings
         private void InitMenu()
         {
             foreach (string name in new[] { "IXDARIA.Admin.Db.Backup", "IXDARIA.Admin.Db.Restore", "IXDARIA.Admin.Db.StorageBackup", "IXDARIA.Admin.Db.StorageRestore" })
-                MenuService.AddMenuItem(menu.Items, SystemManager.Instance.GetCommand(name));
+            {
+                ICommand command = SystemManager.Instance.GetCommand(name);
+                if (!name.EndsWith("Restore"))
+                    MenuService.AddMenuItem(menu.Items, command);
+                else
+                    // восстановление заменяет файл базы: оно идет после закрытия меню (Mono держит захват мыши меню, пока
+                    // работает обработчик, а диалоги копии с повышенными правами ждут мышь) и без подключений окна
+                    MenuService.AddMenuItem(menu.Items, command.MenuPath, command.Title, (s, e) => BeginInvoke(new Action(() => Restore(command))), command.Icon);
+            }
             MenuService.AddMenuItem(menu.Items, "Сервис", "Управление лицензиями", new fmLicenseManager().Run, null);
+        }
+
+        /// <summary>
+        /// Подключения окна закрываются на время восстановления; после успешного команда перезапускает программу
+        /// </summary>
+        private void Restore(ICommand command)
+        {
+            bool connected = Database.Connection != null && Database.Connection.State == System.Data.ConnectionState.Open;
+            Database.Close();
+            FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+            command.Execute();
+            if (connected)
+            {
+                Database.Open(AppData.Settings.Database.GetConnectionString());
+                Database.BeginTransaction();
+            }
         }
 
         private void InitPanels(string treeName)
