@@ -258,7 +258,8 @@ namespace IXDARIA.SysaVio.PKniga
             this.dgvPersons.ReadOnly = true;
             this.dgvPersons.RowHeadersVisible = false;
             this.dgvPersons.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.dgvPersons.RowTemplate.Height = 18;
+            // Mono draws no text in a selected row lower than 20 pixels
+            this.dgvPersons.RowTemplate.Height = 20;
             this.dgvPersons.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPersons.ShowCellToolTips = false;
             this.dgvPersons.Size = new System.Drawing.Size(258, 169);
@@ -311,8 +312,8 @@ namespace IXDARIA.SysaVio.PKniga
             // 
             // bsPersons
             // 
-            this.bsPersons.DataMember = "PERSONS";
             this.bsPersons.DataSource = this.dst;
+            this.bsPersons.DataMember = "PERSONS";
             this.bsPersons.Filter = "";
             // 
             // dst
@@ -364,8 +365,8 @@ namespace IXDARIA.SysaVio.PKniga
             // 
             // bs
             // 
-            this.bs.DataMember = "PKNIGA_FARMS";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PKNIGA_FARMS";
             // 
             // label9
             // 
@@ -583,8 +584,8 @@ namespace IXDARIA.SysaVio.PKniga
             // 
             // bsPknigaBooks
             // 
-            this.bsPknigaBooks.DataMember = "PKNIGA_BOOKS";
             this.bsPknigaBooks.DataSource = this.dst;
+            this.bsPknigaBooks.DataMember = "PKNIGA_BOOKS";
             this.bsPknigaBooks.Filter = "";
             // 
             // panel2

@@ -326,14 +326,14 @@ namespace IXDARIA.SysaVio.PKniga
             // 
             this.cboxBookNumber.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cboxBookNumber.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.cboxBookNumber.DataSource = this.dstNew;
-            this.cboxBookNumber.DisplayMember = "Books.ID";
+            this.cboxBookNumber.DataSource = this.Table;
+            this.cboxBookNumber.DisplayMember = "ID";
             this.cboxBookNumber.FormattingEnabled = true;
             this.cboxBookNumber.Location = new Point(103, 84);
             this.cboxBookNumber.Name = "cboxBookNumber";
             this.cboxBookNumber.Size = new Size(85, 21);
             this.cboxBookNumber.TabIndex = 5;
-            this.cboxBookNumber.ValueMember = "Books.ID";
+            this.cboxBookNumber.ValueMember = "ID";
             this.cboxBookNumber.SelectedValueChanged += new EventHandler(this.cboxBookNumber_TextChanged);
             this.cboxBookNumber.KeyDown += new KeyEventHandler(this.cboxBookType_KeyDown);
             // 

@@ -181,8 +181,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsCattle
             // 
             // bs
             // 
-            this.bs.DataMember = "PKNIGA_CATTLE";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PKNIGA_CATTLE";
             // 
             // bt3_stock_char
             // 

@@ -343,8 +343,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "PERSON_EDUCATION";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PERSON_EDUCATION";
             // 
             // label1
             // 

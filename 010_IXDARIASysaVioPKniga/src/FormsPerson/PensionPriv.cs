@@ -557,13 +557,13 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bsPens
             // 
-            this.bsPens.DataMember = "PERSON_PENSION";
             this.bsPens.DataSource = this.dst;
+            this.bsPens.DataMember = "PERSON_PENSION";
             // 
             // bsPriv
             // 
-            this.bsPriv.DataMember = "PERSON_PRIVILEGE";
             this.bsPriv.DataSource = this.dst;
+            this.bsPriv.DataMember = "PERSON_PRIVILEGE";
             // 
             // dataGridViewComboBoxColumn1
             // 

@@ -67,8 +67,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "PERSON_SERVICE";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PERSON_SERVICE";
             // 
             // dgvPens
             // 

@@ -328,8 +328,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "PERSON_TEACHING";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PERSON_TEACHING";
             this.bs.Filter = "archived <> 1";
             // 
             // dst
@@ -497,8 +497,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bsArchive
             // 
-            this.bsArchive.DataMember = "PERSON_TEACHING";
             this.bsArchive.DataSource = this.dst;
+            this.bsArchive.DataMember = "PERSON_TEACHING";
             this.bsArchive.Filter = "archived = 1";
             // 
             // vlDocArch

@@ -92,8 +92,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "PERSON_TEMP_FALL";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PERSON_TEMP_FALL";
             this.bs.Filter = "archived <> 1";
             // 
             // dst
@@ -239,8 +239,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bsArchive
             // 
-            this.bsArchive.DataMember = "PERSON_TEMP_FALL";
             this.bsArchive.DataSource = this.dst;
+            this.bsArchive.DataMember = "PERSON_TEMP_FALL";
             this.bsArchive.Filter = "archived = 1";
             // 
             // vlDocArch

@@ -391,14 +391,14 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "PERSON_WORK";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PERSON_WORK";
             this.bs.Filter = "archived <> 1";
             // 
             // bsArchive
             // 
-            this.bsArchive.DataMember = "PERSON_WORK";
             this.bsArchive.DataSource = this.dst;
+            this.bsArchive.DataMember = "PERSON_WORK";
             this.bsArchive.Filter = "archived = 1";
             // 
             // label1

@@ -161,8 +161,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
 			// 
 			// bs
 			// 
-			this.bs.DataMember = "VW_PERSON_REGISTRATION_ARCHIVE";
 			this.bs.DataSource = this.dst;
+			this.bs.DataMember = "VW_PERSON_REGISTRATION_ARCHIVE";
 			// 
 			// dst
 			// 

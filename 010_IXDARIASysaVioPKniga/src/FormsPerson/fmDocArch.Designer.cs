@@ -176,8 +176,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "VW_PERSON_DOCUMENS_ARCHIVE";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "VW_PERSON_DOCUMENS_ARCHIVE";
             // 
             // btDelete
             // 

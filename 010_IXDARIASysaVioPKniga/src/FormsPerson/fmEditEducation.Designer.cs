@@ -102,8 +102,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bsEdu
             // 
-            this.bsEdu.DataMember = "BOOK_EDUCATION";
             this.bsEdu.DataSource = this.dst;
+            this.bsEdu.DataMember = "BOOK_EDUCATION";
             // 
             // dst
             // 
@@ -144,8 +144,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bsSpec
             // 
-            this.bsSpec.DataMember = "VW_BOOK_SPECIALITY_LIST";
             this.bsSpec.DataSource = this.dst;
+            this.bsSpec.DataMember = "VW_BOOK_SPECIALITY_LIST";
             // 
             // tbInst
             // 
@@ -204,8 +204,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bsDiploma
             // 
-            this.bsDiploma.DataMember = "BOOK_DIPLOMA";
             this.bsDiploma.DataSource = this.dst;
+            this.bsDiploma.DataMember = "BOOK_DIPLOMA";
             // 
             // label6
             // 

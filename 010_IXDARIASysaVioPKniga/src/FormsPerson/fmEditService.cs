@@ -120,8 +120,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             // bs
             // 
-            this.bs.DataMember = "BOOK_SERVICES";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "BOOK_SERVICES";
             // 
             // dst
             // 

@@ -107,8 +107,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsShifts
             // 
             // bs
             // 
-            this.bs.DataMember = "VW_PKNIGA_FARM_SHIFTS";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "VW_PKNIGA_FARM_SHIFTS";
             // 
             // ixdariaDataGridView1
             // 

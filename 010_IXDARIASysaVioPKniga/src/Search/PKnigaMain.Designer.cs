@@ -235,8 +235,8 @@ namespace IXDARIA.SysaVio.PKniga.Search
             // 
             // bsStreets
             // 
-            this.bsStreets.DataMember = "Streets";
             this.bsStreets.DataSource = this.dst;
+            this.bsStreets.DataMember = "Streets";
             // 
             // dst
             // 

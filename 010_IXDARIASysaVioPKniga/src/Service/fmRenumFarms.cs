@@ -608,19 +608,19 @@ namespace IXDARIA.SysaVio.PKniga.Service
             // 
             // bs
             // 
-            this.bs.DataMember = "PKNIGA_FARMS";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "PKNIGA_FARMS";
             // 
             // bsTowns
             // 
-            this.bsTowns.DataMember = "ADDRESS_ITEM";
             this.bsTowns.DataSource = this.dst;
+            this.bsTowns.DataMember = "ADDRESS_ITEM";
             this.bsTowns.Filter = "ADDRESS_ITEM_STREET_FLAG = 0";
             // 
             // bsStreets
             // 
-            this.bsStreets.DataMember = "ADDRESS_ITEM";
             this.bsStreets.DataSource = this.dst;
+            this.bsStreets.DataMember = "ADDRESS_ITEM";
             // 
             // BookNumberLabel
             // 

@@ -151,13 +151,13 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             // 
             // bsSpeciality
             // 
-            this.bsSpeciality.DataMember = "speciality";
             this.bsSpeciality.DataSource = this.dst;
+            this.bsSpeciality.DataMember = "speciality";
             // 
             // bsMainProf
             // 
-            this.bsMainProf.DataMember = "app";
             this.bsMainProf.DataSource = this.dst;
+            this.bsMainProf.DataMember = "app";
             // 
             // label6
             // 
@@ -295,8 +295,8 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             // 
             // bsEdu
             // 
-            this.bsEdu.DataMember = "education";
             this.bsEdu.DataSource = this.dst;
+            this.bsEdu.DataMember = "education";
             // 
             // rB_OKSO2016
             // 

@@ -999,8 +999,8 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             // 
             // bsStreets
             // 
-            this.bsStreets.DataMember = "Streets";
             this.bsStreets.DataSource = this.dst;
+            this.bsStreets.DataMember = "Streets";
             // 
             // groupBox2
             // 

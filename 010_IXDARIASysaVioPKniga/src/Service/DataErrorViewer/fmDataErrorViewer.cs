@@ -35,6 +35,7 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
                 treeName += "." + base.Parameters["TreePostfix"];
 
             Controller = navPanel;
+            navPanel.AutoShow = true;
             navPanel.ComponentContainer = this;
             navPanel.ComponentShow += new EventComponentShow(InitComponent);
             // страницы собираются после показа окна (как в модуле администратора)
@@ -48,7 +49,6 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             List<TreeStorageItem> items = TreeStorageManager.CreatePlainList(TreeStorageManager.LoadTree(AppData.Constants.Paths.GetTreeFileName(treeName)));
             foreach (TreeStorageItem item in items)
                 AddComponent(item.ID, true);
-            navPanel.ShowFirst();
         }
 
         /// <summary>
@@ -65,7 +65,6 @@ namespace IXDARIA.SysaVio.PKniga.Service.DataErrorViewer
             }
             else
                 component.UpdateComponent();
-            ShowComponent(item.Name);
         }
 
         private void btClose_Click(object sender, EventArgs e)
