@@ -500,6 +500,20 @@ namespace IXDARIA.Core.Forms
             }
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            // Mono's ShowDialog disables every open form, the component forms placed on the
+            // container (TopLevel false) too, where .NET disables only top-level windows: the
+            // components built before the dialog was shown are enabled again.
+            foreach (IFormComponent component in this.Builded.Values)
+            {
+                Form form = component as Form;
+                if (form != null && !form.TopLevel)
+                    form.Enabled = true;
+            }
+            base.OnLoad(e);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
