@@ -1,3 +1,5 @@
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace IXDARIA.Core.Controls
@@ -19,7 +21,7 @@ namespace IXDARIA.Core.Controls
 
         public string Rtf
         {
-            get { return _TextBox.Rtf; }
+            get { return MendMonoRtf(_TextBox.Rtf, _TextBox.Text); }
             set { _TextBox.Rtf = value; }
         }
 
@@ -31,7 +33,47 @@ namespace IXDARIA.Core.Controls
 
         public void SaveToFile(string fileName)
         {
-            _TextBox.SaveFile(fileName, RichTextBoxStreamType.RichText);
+            File.WriteAllText(fileName, Rtf, Encoding.ASCII);
+        }
+
+        /// <summary>
+        /// Mono's RichTextBox writes a character above 0x7F as \' and its code in hex, so one above 0xFF
+        /// (Cyrillic) gets three or four digits that no reader takes: it is written as \uN? instead. The
+        /// escapes follow the text's characters above 0x7F in order
+        /// </summary>
+        private static string MendMonoRtf(string rtf, string text)
+        {
+            if (rtf.IndexOf(@"{\*\generator Mono RichTextBox;}") < 0)
+                return rtf;
+            StringBuilder sb = new StringBuilder(rtf.Length);
+            int next = 0;
+            for (int i = 0; i < rtf.Length; i++)
+            {
+                if (rtf[i] != '\\' || i + 1 >= rtf.Length)
+                {
+                    sb.Append(rtf[i]);
+                    continue;
+                }
+                if (rtf[i + 1] == '\'')
+                {
+                    while (next < text.Length && text[next] <= 0x7F)
+                        next++;
+                    if (next < text.Length)
+                    {
+                        char c = text[next++];
+                        string hex = ((int)c).ToString("X");
+                        if (c > 0xFF && string.Compare(rtf, i + 2, hex, 0, hex.Length, true) == 0)
+                        {
+                            sb.Append("\\u").Append((short)c).Append('?');
+                            i += 1 + hex.Length;
+                            continue;
+                        }
+                    }
+                }
+                sb.Append(rtf[i]).Append(rtf[i + 1]);
+                i++;
+            }
+            return sb.ToString();
         }
     }
 }
