@@ -43,4 +43,25 @@ INSERT INTO ADDRESS_ITEM (ADDRESS_ITEM_ID, ADDRESS_ITEM_PARENT_ID, ADDRESS_ITEM_
 INSERT INTO ADDRESS_ITEM (ADDRESS_ITEM_ID, ADDRESS_ITEM_PARENT_ID, ADDRESS_ITEM_NAME, ADDRESS_ITEM_TYPE_ID, ADDRESS_ITEM_VISIBLE, ADDRESS_ITEM_OKATO, ADDRESS_ITEM_CODE, ADDRESS_ITEM_STREET_FLAG) VALUES (8, 4, 'Школьный', 7, 1, '99201804001', '99001001001000003', 1);
 ALTER SEQUENCE GEN_ADDRESS_ITEM_ID RESTART WITH 8;
 
+/* Municipal property: the kinds of objects (MP_BOOK_OBJECTS; ids as the code reads them: 1 movables, 2 transport,
+   3 buildings, 5 engineering, 7 land plots, fmFloors.Designer.cs TypeObjects) and the operations on them that the
+   operation menu lists (MP_BOOK_OPERATION: category 1 ownership, which the tax calculation takes; category 3 rent,
+   which the rent wizard takes). The program has no window for these books. */
+INSERT INTO MP_BOOK_OBJECTS (ID, NAME, TABLE_NAME) VALUES (1, 'Прочее движимое имущество', 'MP_MOVABLES');
+INSERT INTO MP_BOOK_OBJECTS (ID, NAME, TABLE_NAME) VALUES (2, 'Транспортное средство', 'MP_TRANSPORT');
+INSERT INTO MP_BOOK_OBJECTS (ID, NAME, TABLE_NAME) VALUES (3, 'Здание, помещение', 'MP_BUILDINGS');
+INSERT INTO MP_BOOK_OBJECTS (ID, NAME, TABLE_NAME) VALUES (5, 'Инженерный объект', 'MP_ENGINEERING');
+INSERT INTO MP_BOOK_OBJECTS (ID, NAME, TABLE_NAME) VALUES (7, 'Земельный участок', 'MP_LANDS');
+ALTER SEQUENCE GEN_MP_BOOK_OBJECTS_ID RESTART WITH 7;
+INSERT INTO MP_BOOK_OPERATION_CAT (ID, TITLE) VALUES (1, 'Право собственности');
+INSERT INTO MP_BOOK_OPERATION_CAT (ID, TITLE) VALUES (3, 'Аренда');
+ALTER SEQUENCE GEN_MP_BOOK_OPERATION_CAT_ID RESTART WITH 3;
+INSERT INTO MP_BOOK_OPERATION (ID, CATEGORY_ID, NAME, DESCRIPTION, TABLE_NAME, EXECUTIVE_CLASS, FROM_TEXT, TO_TEXT)
+  VALUES (1, 1, 'Право собственности', 'Регистрация права собственности на объект', NULL,
+  'IXDARIA.SysaVio.MP.Operations.StandartOperation, IXDARIA.SysaVio.MP', 'Прежний правообладатель', 'Правообладатель');
+INSERT INTO MP_BOOK_OPERATION (ID, CATEGORY_ID, NAME, DESCRIPTION, TABLE_NAME, EXECUTIVE_CLASS, FROM_TEXT, TO_TEXT)
+  VALUES (3, 3, 'Аренда', 'Передача объекта в аренду', NULL,
+  'IXDARIA.SysaVio.MP.Operations.StandartOperation, IXDARIA.SysaVio.MP', 'Арендодатель', 'Арендатор');
+ALTER SEQUENCE GEN_MP_BOOK_OPERATION_ID RESTART WITH 3;
+
 COMMIT;

@@ -84,6 +84,9 @@ namespace IXDARIA.Core.Controls
             CurrentItem = item;
             item.LinkColor = ixdariaThemeColors.GetColor(ixdariaControlThemeColor.colorLightNavy);
             ComponentShow?.Invoke(item);
+            // AutoShow: the panel shows the component of the item itself (the containers' handlers only build and fill it)
+            if (AutoShow && ComponentContainer != null)
+                ComponentContainer.ShowComponent(item.Name);
             AfterShow?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -103,8 +103,7 @@ namespace IXDARIA.SysaVio.MP.Operations
             // 
             // OperationsContainer
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(877, 545);
             this.ComponentLocation = new System.Drawing.Point(270, 5);

@@ -88,7 +88,8 @@ namespace IXDARIA.SysaVio.MP.Operations
 
             // The panels read OperationID, so it must be set before InitPanels.
             this.operation.OperationID = this._object_id.ToNullableInt();
-            this.InitPanels();
+            // Panels are built once the window is shown: Mono blocks forms shown before ShowDialog along with the other windows.
+            this.Shown += (s, e) => this.InitPanels();
             WaitForm.Close();
             if (this.ShowDialog() == DialogResult.OK)
             {

@@ -26,7 +26,8 @@ namespace IXDARIA.SysaVio.MP.Objects.SelectObject
             lbObjects.DoubleClick += (s, e) => OkClick();
             Controls.Add(lbObjects);
             Text = "Новый объект";
-            Database = IXDARIA.Data.AppData.Database;
+            // база главного модуля (MPMain открывает свою; общая AppData.Database в модуле не создается)
+            Database = IXDARIA.Core.Kernel.AppContainer.Instance.Module.Database;
 
             var table = new DataTable();
             using (var adapter = new FbDataAdapter("SELECT ID, NAME, TABLE_NAME FROM MP_BOOK_OBJECTS WHERE TABLE_NAME IS NOT NULL ORDER BY ID", Database.Connection))
