@@ -63,5 +63,14 @@ INSERT INTO MP_BOOK_OPERATION (ID, CATEGORY_ID, NAME, DESCRIPTION, TABLE_NAME, E
   VALUES (3, 3, 'Аренда', 'Передача объекта в аренду', NULL,
   'IXDARIA.SysaVio.MP.Operations.StandartOperation, IXDARIA.SysaVio.MP', 'Арендодатель', 'Арендатор');
 ALTER SEQUENCE GEN_MP_BOOK_OPERATION_ID RESTART WITH 3;
+/* Kinds of vehicles (BOOK_CARS, code "00|0000": group, then item), read-only in the program (Справочники -
+   Марки транспортных средств); the vehicle card asks for one. */
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('010000', 'Автомобили легковые');
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('010001', 'УАЗ');
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('010002', 'ВАЗ');
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('020000', 'Автомобили грузовые');
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('020001', 'ГАЗ');
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('030000', 'Тракторы');
+INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('030001', 'МТЗ');
 
 COMMIT;

@@ -79,7 +79,8 @@ namespace IXDARIA.Core.Controls
 
         private void DateTimePickerEx_ValueChanged(object sender, EventArgs e)
         {
-            _Editor.Text = base.Value.Date.ToString();
+            // only the date the mask holds: Mono's MaskedTextBox keeps the text that does not fit the mask (the time)
+            _Editor.Text = base.Value.Date.ToString("dd.MM.yyyy");
         }
 
         protected override void OnCloseUp(EventArgs eventargs)
@@ -98,7 +99,7 @@ namespace IXDARIA.Core.Controls
                 base.Value = DateTime.Now;
 
             if (!isNull)
-                _Editor.Text = base.Value.Date.ToString();
+                _Editor.Text = base.Value.Date.ToString("dd.MM.yyyy");
             else
                 _Editor.Text = "  .  .";
             _Editor.Show();

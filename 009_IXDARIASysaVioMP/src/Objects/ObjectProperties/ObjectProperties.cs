@@ -153,7 +153,7 @@ namespace IXDARIA.SysaVio.MP.Objects.ObjectProperties
                     Database.Execute("INSERT INTO LANDS_ITEM (GID, GENERAL_ID) VALUES (@gid, @farm)", new { gid, farm });
                     break;
                 case "MP_TRANSPORT":
-                    Database.Execute("INSERT INTO MP_TRANSPORT (GID, FARM_ID) VALUES (@gid, @farm)", new { gid, farm });
+                    Database.Execute("INSERT INTO MP_TRANSPORT (GID, FARM_ID, NOT_PROPERLY) VALUES (@gid, @farm, 0)", new { gid, farm });
                     break;
                 default:
                     Database.Execute("INSERT INTO " + DataTableName + " (GID) VALUES (@gid)", new { gid });
