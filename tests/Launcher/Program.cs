@@ -18,6 +18,9 @@ namespace IXDARIA.Launcher
         [STAThread]
         static int Main(string[] args)
         {
+            // повышенные операции (ElevatedOperations.Run запускает этот же exe с "Elevate ...") - как в Program.Main
+            if (args.Length > 1 && args[0] == "Elevate")
+                return new ElevatedOperations().ProceedArgs(args);
             if (args.Length < 2)
             {
                 Console.Error.WriteLine("usage: Launcher.exe LOGIN MODULE (MODULE: AuthTypes name or number, e.g. MP or 80)");
@@ -33,6 +36,14 @@ namespace IXDARIA.Launcher
             SettingsItems.Load();
             AppData.InitContainer(new AutofacContainerBuilder(AppData.Settings).Build());
             Call(pc, "LoadSharedSettings");
+            // местоположение, которое дала бы лицензия (как его копирует ProgramConsole.SetLicenseLocation):
+            // область, район и сельское поселение из db/seed.sql; файл лицензии не создается
+            AppData.Settings.Region.Region = "1";
+            AppData.Settings.Region.District = "2";
+            AppData.Settings.Region.ShowDistrict = true;
+            AppData.Settings.Region.Settlement = "99201804000";
+            AppData.Settings.Region.ShowSettlement = true;
+            AppData.Settings.SaveSettings();
             Core.SystemManager.Init(AppData.Container);
             Core.Reports.ReportManager.Init(AppData.Container);
             Core.Database.DBEvents.Init();
