@@ -4,6 +4,21 @@ SET TERM ^ ;
 
 /* ---- the person, the farm and its house ---- */
 
+CREATE OR ALTER PROCEDURE DELETE_ZEROS (VAL VARCHAR(255))
+RETURNS (RESULT VARCHAR(255))
+AS
+BEGIN
+  /* a number as text without the trailing zeros of its fraction ("64.50" - "64,5", "3.00" - "3"); empty for none */
+  RESULT = COALESCE(TRIM(VAL), '');
+  IF (POSITION('.' IN RESULT) > 0) THEN
+  BEGIN
+    WHILE (RESULT LIKE '%0') DO RESULT = SUBSTRING(RESULT FROM 1 FOR CHAR_LENGTH(RESULT) - 1);
+    IF (RESULT LIKE '%.') THEN RESULT = SUBSTRING(RESULT FROM 1 FOR CHAR_LENGTH(RESULT) - 1);
+    RESULT = REPLACE(RESULT, '.', ',');
+  END
+  SUSPEND;
+END^
+
 CREATE OR ALTER PROCEDURE TEXTFORNOTE4 (PERSON_ID INTEGER, FARM_ID INTEGER)
 RETURNS (TEXT VARCHAR(3000))
 AS
@@ -249,7 +264,7 @@ BEGIN
     INTO :ORG_NAME, :POST, :APPOINTMENT, :TAKING_DATE, :FIRED_DATE
   DO
   BEGIN
-    TEXT = COALESCE('с ' || TAKING_DATE || ' ', '') || COALESCE('по ' || FIRED_DATE || ' ', IIF(TAKING_DATE IS NULL, '', 'по настоящее время '))
+    TEXT = COALESCE('с ' || TAKING_DATE || ' ', '') || COALESCE('по ' || FIRED_DATE || ' ', IIF(TAKING_DATE IS NULL, '', CAST('по настоящее время ' AS VARCHAR(20))))
       || COALESCE(ORG_NAME, '') || COALESCE(', ' || COALESCE(NULLIF(TRIM(POST), ''), APPOINTMENT), '');
     SUSPEND;
   END
@@ -441,7 +456,7 @@ BEGIN
   SELECT h.GID, h.TITLE FROM REP_BASE_FARM_HOUSE_GID(:FARM_ID) h INTO :GID, :TITLE;
   SELECT b.SQUARE FROM MP_BUILDINGS b WHERE b.GID = :GID INTO :SQUARE;
   SELECT t.TEXT FROM PKNIGA_FARMS f LEFT JOIN GET_ADDRESS_TEXT(f.ADDRESS_ID, 1) t ON 1 = 1 WHERE f.ID = :FARM_ID INTO :ADDR;
-  TEXT = COALESCE(TITLE, 'жилое помещение') || COALESCE(', общей площадью ' || SQUARE || ' кв.м', '') || ', расположенный по адресу: '
+  TEXT = COALESCE(TITLE, 'жилое помещение') || COALESCE(', общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(:SQUARE) z) || ' кв.м', '') || ', расположенный по адресу: '
     || COALESCE(ADDR, '');
   SUSPEND;
 END^
@@ -511,7 +526,7 @@ BEGIN
     DO DOCS = COALESCE(DOCS || ', ', '') || DOC;
     BEGIN_DATE = (SELECT d.STRDATE FROM DATETOSTRING(:BDATE) d);
     SHARE = COALESCE(NULLIF(TRIM(SHARE), ''), '1');
-    TEXT = COALESCE(BUILDING, 'жилое помещение') || ' по адресу: ' || COALESCE(ADDRESS, '') || COALESCE(', общей площадью ' || SQUARE || ' кв.м', '')
+    TEXT = COALESCE(BUILDING, 'жилое помещение') || ' по адресу: ' || COALESCE(ADDRESS, '') || COALESCE(', общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(:SQUARE) z) || ' кв.м', '')
       || IIF(SHARE = '1', '', ', доля в праве ' || SHARE) || COALESCE(', основание: ' || DOCS, '') || COALESCE(', с ' || BEGIN_DATE, '');
     SUSPEND;
   END
@@ -530,7 +545,7 @@ BEGIN
   SELECT t.TEXT FROM PKNIGA_FARMS f LEFT JOIN GET_ADDRESS_TEXT(f.ADDRESS_ID, 1) t ON 1 = 1 WHERE f.ID = :FARM_ID INTO :ADDRESS;
   SELECT h.GID, h.TITLE FROM REP_BASE_FARM_HOUSE_GID(:FARM_ID) h INTO :GID, :TITLE;
   SELECT b.SQUARE, b.ROOM_COUNT FROM MP_BUILDINGS b WHERE b.GID = :GID INTO :SQUARE, :ROOMS;
-  INFO = IIF(GID IS NULL, NULL, COALESCE(TITLE, 'жилое помещение') || COALESCE(' общей площадью ' || SQUARE || ' кв.м', '')
+  INFO = IIF(GID IS NULL, NULL, COALESCE(TITLE, 'жилое помещение') || COALESCE(' общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(:SQUARE) z) || ' кв.м', '')
     || COALESCE(', комнат: ' || ROOMS, ''));
   FOR SELECT 'земельный участок' || COALESCE(' ' || li.CADASTRE_NUM, '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
     FROM LANDS_ITEM li WHERE li.GENERAL_ID = :FARM_ID AND COALESCE(li.CLOSED, 0) = 0 ORDER BY li.ID INTO :LAND
@@ -561,7 +576,7 @@ BEGIN
     FROM GET_FAMILY_LIST(:FARM_ID, :PERSON_ID, :ON_DATE, 0, 1, 1, 0) l INTO :MEMBER
   DO MEMBERS = COALESCE(MEMBERS || ', ', '') || MEMBER;
   RES = 'Дана ' || COALESCE(FIO, '') || COALESCE(', ' || (SELECT d.STRDATE FROM DATETOSTRING(:BDATE) d) || ' г.р.', '')
-    || ', в том, что ' || IIF(SEX = 0, 'она', 'он') || ' по состоянию на ' || (SELECT d.STRDATE FROM DATETOSTRING(:ON_DATE) d) || ' '
+    || ', в том, что ' || IIF(SEX = 0, CAST('она' AS VARCHAR(3)), 'он') || ' по состоянию на ' || (SELECT d.STRDATE FROM DATETOSTRING(:ON_DATE) d) || ' '
     || COALESCE(REG, '') || ', ' || COALESCE(LIVING, '') || '.'
     || COALESCE(' Совместно проживают: ' || MEMBERS || '.', ' Проживает один(а).');
   SUSPEND;
@@ -587,7 +602,7 @@ BEGIN
     SELECT t.TEXT FROM PKNIGA_FARMS f LEFT JOIN GET_ADDRESS_TEXT(f.ADDRESS_ID, 1) t ON 1 = 1 WHERE f.ID = :FARM_ID INTO :ADDR;
   TEXT = COALESCE(FIO, '') || COALESCE(', ' || (SELECT d.STRDATE FROM DATETOSTRING(:BDATE) d) || ' г.р.', '')
     || ', ' || IIF(SEX = 0, 'умершая', 'умерший') || ' ' || COALESCE((SELECT d.STRDATE FROM DATETOSTRING(:DDATE) d), '')
-    || ', на день смерти ' || IIF(SEX = 0, 'была зарегистрирована и проживала', 'был зарегистрирован и проживал')
+    || ', на день смерти ' || IIF(SEX = 0, CAST('была зарегистрирована и проживала' AS VARCHAR(40)), 'был зарегистрирован и проживал')
     || ' по адресу: ' || COALESCE(ADDR, '') || COALESCE(' (с ' || (SELECT d.STRDATE FROM DATETOSTRING(:REG_FROM) d) || ')', '') || '.';
   SUSPEND;
 END^
@@ -658,7 +673,7 @@ BEGIN
   SELECT p.FARM_ID FROM PERSONS p WHERE p.ID = :PERSON_ID INTO :FARM_ID;
   SELECT i.FIO, i.BIRTHDATE, i.WORKPLACE, i.PENSION, i.PRIVILEGES FROM GET_PERSON_INFORMATION(:PERSON_ID) i
   INTO :FIO, :BIRTHDATE, :WORK, :PENSION, :PRIVILEGES;
-  OCCUPATION = COALESCE('работает: ' || WORK, IIF(PENSION IS NULL, 'не работает', 'пенсионер'));
+  OCCUPATION = COALESCE('работает: ' || WORK, IIF(PENSION IS NULL, CAST('не работает' AS VARCHAR(20)), 'пенсионер'));
   SELECT a.ADDRESS, a.HOUSE, a.SQUARE, a.ROOM_COUNT, a.EQUIPMENT, a.LANDS, a.CATTLE, a.PERSONS_COUNT FROM GET_REP_ACT1(:FARM_ID) a
   INTO :ADDRESS, :HOUSE, :SQUARE, :ROOM_COUNT, :EQUIPMENT, :LANDS, :CATTLE, :PERSONS_COUNT;
   SUSPEND;
@@ -679,15 +694,15 @@ BEGIN
   ON_DATE = COALESCE(ON_DATE, CURRENT_DATE);
   Q = COALESCE(QUARTER, (EXTRACT(MONTH FROM ON_DATE) - 1) / 3);
   SELECT h.GID FROM REP_BASE_FARM_HOUSE_GID(:FARM_ID) h INTO :GID;
-  FOR SELECT COALESCE(i.TITLE, 'Жилое помещение') || COALESCE(' общей площадью ' || i.SQUARE || ' кв.м', '')
-      || COALESCE(', жилой площадью ' || i.LIVING_SQUARE || ' кв.м', '') || COALESCE(', комнат: ' || i.ROOM_COUNT, '')
+  FOR SELECT COALESCE(i.TITLE, 'Жилое помещение') || COALESCE(' общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(i.SQUARE) z) || ' кв.м', '')
+      || COALESCE(', жилой площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(i.LIVING_SQUARE) z) || ' кв.м', '') || COALESCE(', комнат: ' || i.ROOM_COUNT, '')
       || COALESCE(', год постройки: ' || i.BUILD_YEAR, '') || '.'
     FROM REP_BASE_HOUSE_MAIN_INFO(:GID) i INTO :TEXT
   DO SUSPEND;
   IF (COALESCE(BASEMENT_INDEX, 0) <> 1) THEN
   BEGIN
-    FOR SELECT 'Земельный участок' || COALESCE(' (' || LOWER(f.TITLE) || ')', '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
-        || COALESCE(', кадастровый номер ' || li.CADASTRE_NUM, '') || IIF(li.GENERAL_ID = :FARM_ID, '', ' (вне хозяйства)') || '.'
+    FOR SELECT 'Земельный участок' || COALESCE(' (' || f.TITLE || ')', '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
+        || COALESCE(', кадастровый номер ' || li.CADASTRE_NUM, '') || IIF(li.GENERAL_ID = :FARM_ID, '', CAST(' (вне хозяйства)' AS VARCHAR(20))) || '.'
       FROM LANDS_ITEM li LEFT JOIN BOOK_LANDS_FUNCTIONS f ON f.ID_CODE = li.FUNCTIONS_ID
       WHERE COALESCE(li.CLOSED, 0) = 0 AND (li.GENERAL_ID = :FARM_ID OR (:LAND_PERSON_ID IS NOT NULL AND EXISTS (SELECT 1
         FROM MP_LAST_OWNER_OPER_ID(li.GID) o JOIN MP_OPERATION_PERSON op ON op.OID = o.OID
@@ -712,7 +727,7 @@ BEGIN
       SUSPEND;
     END
     T = NULL;
-    FOR SELECT COALESCE(bc.TITLE, t.TITLE, 'транспортное средство') || COALESCE(' ' || t.ISSUE_YEAR || ' г.в.', '')
+    FOR SELECT TRIM(COALESCE(bc.TITLE || ' ', '') || COALESCE(t.TITLE, IIF(bc.TITLE IS NULL, 'транспортное средство', ''))) || COALESCE(' ' || t.ISSUE_YEAR || ' г.в.', '')
         || COALESCE(', гос. номер ' || t.STATE_NUMBER, '')
       FROM MP_TRANSPORT t JOIN MP_GENERAL g ON g.ID = t.GID LEFT JOIN BOOK_CARS bc ON bc.ID = t.BOOK_CARS_ID
       WHERE t.FARM_ID = :FARM_ID AND COALESCE(g.ELIMINATED, 0) = 0 INTO :TEXT
@@ -736,7 +751,7 @@ BEGIN
   SELECT SUM(li.SQUARE) FROM LANDS_ITEM li WHERE li.GENERAL_ID = :FARM_ID AND COALESCE(li.CLOSED, 0) = 0 INTO :SQ;
   IF (SQ IS NOT NULL AND COALESCE(BASEMENT_INDEX, 0) <> 1) THEN
   BEGIN
-    TEXT = 'Общая площадь земельных участков хозяйства: ' || SQ || ' кв.м.';
+    TEXT = 'Общая площадь земельных участков хозяйства: ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(:SQ) z) || ' кв.м.';
     SUSPEND;
   END
 END^
@@ -748,7 +763,7 @@ DECLARE T VARCHAR(1000);
 BEGIN
   /* the farm's property in one line: its dwelling and its plots */
   TEXT = NULL;
-  FOR SELECT COALESCE(i.TITLE, 'жилое помещение') || COALESCE(' общей площадью ' || i.SQUARE || ' кв.м', '')
+  FOR SELECT COALESCE(i.TITLE, 'жилое помещение') || COALESCE(' общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(i.SQUARE) z) || ' кв.м', '')
     FROM REP_BASE_FARM_HOUSE_GID(:FARM_ID) h JOIN REP_BASE_HOUSE_MAIN_INFO(h.GID) i ON 1 = 1 INTO :T
   DO TEXT = T;
   FOR SELECT 'земельный участок' || COALESCE(' ' || li.CADASTRE_NUM, '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
@@ -839,7 +854,7 @@ BEGIN
   TEXT = '';
   FOR SELECT COALESCE(bd.TITLE || ' ', '') || COALESCE('№ ' || d.NUM, '') || COALESCE(' от ' || (SELECT s.STRDATE FROM DATETOSTRING(d.DOC_DATE) s), '')
     FROM MP_DOCS d LEFT JOIN BOOK_LANDS_DOCUMENTS bd ON bd.ID = d.DOC_TYPE WHERE d.OID = :OID ORDER BY d.DOC_DATE INTO :T
-  DO TEXT = TEXT || IIF(TEXT = '', '', ', ') || T;
+  DO TEXT = TEXT || IIF(TEXT = '', '', CAST(', ' AS VARCHAR(2))) || T;
   SUSPEND;
 END^
 
@@ -866,7 +881,7 @@ BEGIN
   FOR SELECT w.NAME, COALESCE(NULLIF(TRIM(op.SHARE), ''), '1') FROM MP_OPERATION_PERSON op
       JOIN VW_MP_OWNERS w ON w.ID = op.PID AND w.ISJUR = COALESCE(op.ISJUR, 0)
     WHERE op.OID = :OID AND COALESCE(op.FROM_FACE, 0) = 0 ORDER BY op.ID INTO :OWNER, :SHARE
-  DO RIGHTS = RIGHTS || IIF(RIGHTS = '', '', '; ') || COALESCE(LOWER(OPER), 'собственность') || ', доля ' || SHARE || ', с '
+  DO RIGHTS = RIGHTS || IIF(RIGHTS = '', '', CAST('; ' AS VARCHAR(2))) || COALESCE(LOWER(OPER), 'собственность') || ', доля ' || SHARE || ', с '
     || COALESCE((SELECT d.STRDATE FROM DATETOSTRING(:ODATE) d), '...') || ', ' || OWNER;
   SELECT t.TEXT FROM GET_REP_MSH_SUMMARY_GET_OP_DOCS(:OID) t INTO :DOCS;
   DOCS = COALESCE(DOCS, '');
@@ -1012,7 +1027,7 @@ BEGIN
       :STREET, :HOUSE, :CORP, :FLAT, :ARRIVED_FROM, :ARRIVALDATE, :DOCUMENT
   DO
   BEGIN
-    BASIS = DECODE(FACTOR_ID, 0, 'смена документа', 1, 'прибытие', 2, 'убытие');
+    BASIS = DECODE(FACTOR_ID, 0, CAST('смена документа' AS VARCHAR(20)), 1, 'прибытие', 2, 'убытие');
     IF (FACTOR_ID = 0) THEN SELECT b.TITLE FROM BOOK_DOCUMENT_CHANGE b WHERE b.ID = :FIELD_ID INTO :REASON;
     ELSE SELECT b.TITLE FROM BOOK_NEWCOMERS b WHERE b.ID = :FIELD_ID INTO :REASON;
     SUSPEND;
@@ -1035,7 +1050,7 @@ BEGIN
     INTO :FIO, :SURNAME, :NAME, :PATRONYMIC, :SEX, :BIRTHDATE, :BIRTHPLACE, :CITIZENSHIP, :ADDRESS, :DEPARTED_TO, :DEPARTUREDATE, :DOCUMENT
   DO
   BEGIN
-    BASIS = DECODE(FACTOR_ID, 0, 'смена документа', 1, 'прибытие', 2, 'убытие');
+    BASIS = DECODE(FACTOR_ID, 0, CAST('смена документа' AS VARCHAR(20)), 1, 'прибытие', 2, 'убытие');
     IF (FACTOR_ID = 0) THEN SELECT b.TITLE FROM BOOK_DOCUMENT_CHANGE b WHERE b.ID = :FIELD_ID INTO :REASON;
     ELSE SELECT b.TITLE FROM BOOK_FALLS b WHERE b.ID = :FIELD_ID INTO :REASON;
     REGORG = IIF(ON_REQUEST = 1, 'по запросу органа регистрационного учета' || COALESCE(': ' || DEPARTED_TO, ''), NULL);
@@ -1258,14 +1273,13 @@ RETURNS (OWNER VARCHAR(3000), TITLE VARCHAR(255), CARS_COUNT VARCHAR(20), ISSUE_
 AS
 DECLARE GID INTEGER;
 BEGIN
-  /* the farm's vehicles on the date: KIND 1 motor vehicles, 2 farm machinery (the kinds coded 2.. in the vehicles book),
-     each with its owner (CARS_COUNT the report counts) */
+  /* the farm's vehicles on the date: KIND 1 motor vehicles (cars and lorries, the groups 01 and 02 of the vehicles book),
+     2 farm machinery (its other groups), each with its owner (CARS_COUNT the report counts) */
   FOR SELECT t.GID, COALESCE(bc.TITLE, t.TITLE) || COALESCE(' ' || NULLIF(TRIM(t.TITLE), ''), ''), t.ISSUE_YEAR, t.STATE_NUMBER
     FROM MP_TRANSPORT t JOIN MP_GENERAL g ON g.ID = t.GID LEFT JOIN BOOK_CARS bc ON bc.ID = t.BOOK_CARS_ID
     WHERE t.FARM_ID = :FARM_ID AND COALESCE(g.ELIMINATED, 0) = 0
-      AND IIF(t.BOOK_CARS_ID STARTING WITH '2', 2, 1) = :KIND
-      AND NOT EXISTS (SELECT 1 FROM MP_OPERATION o WHERE o.GID = t.GID AND o.BEGIN_DATE > :ON_DATE
-        AND NOT EXISTS (SELECT 1 FROM MP_OPERATION x WHERE x.GID = t.GID AND x.BEGIN_DATE <= :ON_DATE))
+      AND IIF(t.BOOK_CARS_ID STARTING WITH '01' OR t.BOOK_CARS_ID STARTING WITH '02', 1, 2) = :KIND
+      AND NOT EXISTS (SELECT 1 FROM MP_OPERATION o WHERE o.GID = t.GID AND o.END_DATE <= :ON_DATE)
     ORDER BY t.GID
     INTO :GID, :TITLE, :ISSUE_YEAR, :STATE_NUMBER
   DO
@@ -1327,21 +1341,6 @@ END^
 
 /* ---- the round sheets (обходные листы) and the printed book's title ---- */
 
-CREATE OR ALTER PROCEDURE DELETE_ZEROS (VAL VARCHAR(255))
-RETURNS (RESULT VARCHAR(255))
-AS
-BEGIN
-  /* a number as text without the trailing zeros of its fraction ("64.50" - "64,5", "3.00" - "3"); empty for none */
-  RESULT = COALESCE(TRIM(VAL), '');
-  IF (POSITION('.' IN RESULT) > 0) THEN
-  BEGIN
-    WHILE (RESULT LIKE '%0') DO RESULT = SUBSTRING(RESULT FROM 1 FOR CHAR_LENGTH(RESULT) - 1);
-    IF (RESULT LIKE '%.') THEN RESULT = SUBSTRING(RESULT FROM 1 FOR CHAR_LENGTH(RESULT) - 1);
-    RESULT = REPLACE(RESULT, '.', ',');
-  END
-  SUSPEND;
-END^
-
 CREATE OR ALTER PROCEDURE GET_REP_SUMMARY (FARM_ID INTEGER, PERSON_DATE DATE, EXCLUDE_DEPARTURED SMALLINT = 0,
   PRIMARY_REG_ONLY SMALLINT = 0, DATE_END DATE = NULL)
 RETURNS (SURNAME VARCHAR(255), NAME VARCHAR(255), PATRONYMIC VARCHAR(255), BIRTHDATE DATE, FAMILYRELATION VARCHAR(255),
@@ -1382,7 +1381,7 @@ BEGIN
       REGDATEALL = '';
       FOR SELECT COALESCE(h.REG_DATE, '...') || ' - ' || COALESCE(h.FALL_DATE, '') || ' ' || h.REG_TYPE FROM GET_REP_REG_HISTORY(:PERSON_ID, :PERSON_DATE, :DATE_END) h
         INTO :H
-      DO REGDATEALL = REGDATEALL || IIF(REGDATEALL = '', '', '; ') || H;
+      DO REGDATEALL = REGDATEALL || IIF(REGDATEALL = '', '', CAST('; ' AS VARCHAR(2))) || H;
       SUSPEND;
     END
   END
