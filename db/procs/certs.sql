@@ -547,7 +547,7 @@ BEGIN
   SELECT b.SQUARE, b.ROOM_COUNT FROM MP_BUILDINGS b WHERE b.GID = :GID INTO :SQUARE, :ROOMS;
   INFO = IIF(GID IS NULL, NULL, COALESCE(TITLE, 'жилое помещение') || COALESCE(' общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(:SQUARE) z) || ' кв.м', '')
     || COALESCE(', комнат: ' || ROOMS, ''));
-  FOR SELECT 'земельный участок' || COALESCE(' ' || li.CADASTRE_NUM, '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
+  FOR SELECT 'земельный участок' || COALESCE(' ' || li.CADASTRE_NUM, '') || COALESCE(' площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(li.SQUARE) z) || ' кв.м', '')
     FROM LANDS_ITEM li WHERE li.GENERAL_ID = :FARM_ID AND COALESCE(li.CLOSED, 0) = 0 ORDER BY li.ID INTO :LAND
   DO INFO = COALESCE(INFO || '; ', '') || LAND;
   SUSPEND;
@@ -652,7 +652,7 @@ BEGIN
   /* the family's living conditions: the dwelling, its equipment and owners, the plots, the cattle and how many live there */
   SELECT e.ADDRESS, e.BUILDING, e.SQUARE, e.LIVING_SQUARE, e.ROOM_COUNT, e.EQUIPMENT, e.OWNERS FROM GETBUILDINGEQUIP(:FARM_ID) e
   INTO :ADDRESS, :HOUSE, :SQUARE, :LIVING_SQUARE, :ROOM_COUNT, :EQUIPMENT, :OWNERS;
-  FOR SELECT COALESCE(li.TITLE, 'земельный участок') || COALESCE(' ' || li.SQUARE || ' кв.м', '') FROM LANDS_ITEM li
+  FOR SELECT COALESCE(li.TITLE, 'земельный участок') || COALESCE(' ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(li.SQUARE) z) || ' кв.м', '') FROM LANDS_ITEM li
     WHERE li.GENERAL_ID = :FARM_ID AND COALESCE(li.CLOSED, 0) = 0 ORDER BY li.ID INTO :T
   DO LANDS = COALESCE(LANDS || ', ', '') || T;
   FOR SELECT c.WHO || ' - ' || c."COUNT" FROM GET_REP_CATTLE(:FARM_ID, (EXTRACT(MONTH FROM CURRENT_DATE) - 1) / 3) c INTO :T
@@ -701,7 +701,7 @@ BEGIN
   DO SUSPEND;
   IF (COALESCE(BASEMENT_INDEX, 0) <> 1) THEN
   BEGIN
-    FOR SELECT 'Земельный участок' || COALESCE(' (' || f.TITLE || ')', '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
+    FOR SELECT 'Земельный участок' || COALESCE(' (' || f.TITLE || ')', '') || COALESCE(' площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(li.SQUARE) z) || ' кв.м', '')
         || COALESCE(', кадастровый номер ' || li.CADASTRE_NUM, '') || IIF(li.GENERAL_ID = :FARM_ID, '', CAST(' (вне хозяйства)' AS VARCHAR(20))) || '.'
       FROM LANDS_ITEM li LEFT JOIN BOOK_LANDS_FUNCTIONS f ON f.ID_CODE = li.FUNCTIONS_ID
       WHERE COALESCE(li.CLOSED, 0) = 0 AND (li.GENERAL_ID = :FARM_ID OR (:LAND_PERSON_ID IS NOT NULL AND EXISTS (SELECT 1
@@ -766,7 +766,7 @@ BEGIN
   FOR SELECT COALESCE(i.TITLE, 'жилое помещение') || COALESCE(' общей площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(i.SQUARE) z) || ' кв.м', '')
     FROM REP_BASE_FARM_HOUSE_GID(:FARM_ID) h JOIN REP_BASE_HOUSE_MAIN_INFO(h.GID) i ON 1 = 1 INTO :T
   DO TEXT = T;
-  FOR SELECT 'земельный участок' || COALESCE(' ' || li.CADASTRE_NUM, '') || COALESCE(' площадью ' || li.SQUARE || ' кв.м', '')
+  FOR SELECT 'земельный участок' || COALESCE(' ' || li.CADASTRE_NUM, '') || COALESCE(' площадью ' || (SELECT NULLIF(z.RESULT, '') FROM DELETE_ZEROS(li.SQUARE) z) || ' кв.м', '')
     FROM LANDS_ITEM li WHERE li.GENERAL_ID = :FARM_ID AND COALESCE(li.CLOSED, 0) = 0 ORDER BY li.ID INTO :T
   DO TEXT = COALESCE(TEXT || '; ', '') || T;
   SUSPEND;
@@ -1286,6 +1286,9 @@ BEGIN
   BEGIN
     OWNER = NULL;
     SELECT t.TEXT FROM MP_GET_OWNERS_AS_TEXT((SELECT o.OID FROM MP_LAST_OWNER_OPER_ID(:GID) o)) t INTO :OWNER;
+    IF (OWNER IS NULL) THEN
+      SELECT FIRST 1 TRIM(COALESCE(p.SURNAME, '') || COALESCE(' ' || p.NAME, '') || COALESCE(' ' || p.PATRONYMIC, ''))
+      FROM PERSONS p WHERE p.FARM_ID = :FARM_ID AND p.RELATION_ID = 0 INTO :OWNER;
     CARS_COUNT = NULL;
     SUSPEND;
   END

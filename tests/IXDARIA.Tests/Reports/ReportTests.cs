@@ -23,8 +23,8 @@ namespace IXDARIA.Tests.Reports
                     "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, FLAT_NUMBER, ADDRESS_ITEM_ID, HASH_CODE) VALUES (96001, '5', '2', 96001, 'H96001')",
                     "INSERT INTO PKNIGA_BOOKS (ID, CREATE_DATE, COMMENT) VALUES ('B96', '2020-01-01', 'книга 96')",
                     "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_PAGE, BOOK_ID, ADDRESS_ID, CLOSED, CREATE_DATE) VALUES (96001, 'ЛС-77', 3, 'B96', 96001, 0, '2020-01-01')",
-                    "INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (0, 'Глава')",
-                    "INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (1, 'Жена')",
+                    "UPDATE OR INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (0, 'Глава') MATCHING (ID)",
+                    "UPDATE OR INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (1, 'Жена') MATCHING (ID)",
                     "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (96001, 'Иванов', 'Иван', 'Иванович', 'Иванов Иван Иванович', 1, '1950-05-01', 0, 96001)",
                     "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (96002, 'Иванова', 'Мария', 'Петровна', 'Иванова Мария Петровна', 0, '1955-03-02', 1, 96001)",
                     "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (96001, 96001, '2000-01-01', 96001, 0)",
@@ -45,31 +45,89 @@ namespace IXDARIA.Tests.Reports
         private static IEnumerable<Control> All(Control c)
             => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
+        private static readonly string[] accept = { "Сформировать", "ОК", "OK", "Выбрать", "Да" };
+        private static readonly HashSet<Form> answered = new HashSet<Form>();
+        private static readonly HashSet<Form> busy = new HashSet<Form>();
+
+        /// <summary>What a test's user enters in a dialog before accepting it.</summary>
+        internal static Action<Form> Fill;
+
+        /// <summary>Messages the reports showed while answered (MessageBoxForm text).</summary>
+        internal static readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Answers a dialog as a user accepting its defaults: the first of two actions, the first row of a list, the button
+        /// that makes the document (a dialog that stays open to make more is closed after it), a message's OK;
+        /// the preview window is closed.
+        /// </summary>
         private static void Answer(Form f)
         {
             if (!f.Visible)
                 return;
-            if (f.GetType().Name == "fmFamilyList")
+            var kind = f.GetType().Name;
+            if (answered.Contains(f) && busy.Contains(f))
+                return;
+            if (kind == "StiViewerForm" || kind.EndsWith("AutoClosingBox") || answered.Contains(f))
             {
-                f.GetType().GetField("_needShowAutoClosingBox").SetValue(f, false);
-                All(f).OfType<Button>().First(b => b.Text == "Сформировать").PerformClick();
                 f.Close();
+                return;
             }
-            else if (f.GetType().Name == "ReportParametersForm" || f.GetType().Name == "fmLivReg")
+            f.GetType().GetField("_needShowAutoClosingBox")?.SetValue(f, false);
+            if (kind == "MessageBoxForm")
+                Messages.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) as string);
+            var link = All(f).OfType<IXDARIA.Core.Controls.ixdariaCommandLink>().FirstOrDefault();
+            if (link != null)
+            {
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                return;
+            }
+            var grid = All(f).OfType<DataGridView>().FirstOrDefault(g => g.Visible && g.Rows.Count > 0 && g.CurrentRow == null);
+            if (grid != null)
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            var button = All(f).OfType<Button>().FirstOrDefault(b => b.Visible && b.Enabled && accept.Contains(b.Text.Trim()));
+            if (button == null)
+            {
                 f.DialogResult = DialogResult.OK;
+                return;
+            }
+            Fill?.Invoke(f);
+            answered.Add(f);
+            // a dialog that stays open is closed on a later tick, not while its document is being made
+            busy.Add(f);
+            try
+            {
+                button.PerformClick();
+            }
+            finally
+            {
+                busy.Remove(f);
+            }
         }
 
-        /// <summary>Runs a report as the menus do, answering its dialog as a user would, and reads the exported file.</summary>
-        private static string Run(string id, params (string name, object value)[] parameters)
+        /// <summary>
+        /// Runs a report as the menus do, answering its dialogs as a user would, and reads the file it exported (or that a
+        /// report it ran exported), or the pages it showed in the preview.
+        /// </summary>
+        internal static string Run(string id, params (string name, object value)[] parameters)
         {
             Assert.True(ready.Value);
+            // the program runs on a Russian system: its dialogs parse "31.12.2025" as a date
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            Messages.Clear();
+            var started = DateTime.Now;
             // the dialog runs its own message loop: it is answered from another thread through Invoke
             var answer = new System.Threading.Timer(_ =>
             {
                 try
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        f.BeginInvoke((Action)(() => Answer(f)));
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+                            try { Answer(f); }
+                            catch (Exception e) { Messages.Add(e.ToString()); }
+                        }));
                 }
                 catch (InvalidOperationException)
                 {
@@ -80,11 +138,16 @@ namespace IXDARIA.Tests.Reports
             {
                 using (var report = ReportManager.Instance.CreateReport(id, "Тест"))
                 {
-                    ((Report)report).SilenceMode = true;
+                    var r = (Report)report;
+                    r.SilenceMode = true;
                     foreach (var p in parameters)
                         report.Parameters[p.name] = p.value;
                     report.Run();
-                    return File.ReadAllText(((Report)report).ExportedFileName);
+                    var file = r.ExportedFileName ?? new DirectoryInfo(ReportManager.ExportFolder).GetFiles()
+                        .Where(x => x.LastWriteTime >= started).OrderByDescending(x => x.LastWriteTime).FirstOrDefault()?.FullName;
+                    if (file != null)
+                        return File.ReadAllText(file);
+                    return r.ReportInstance?.IsRendered == true ? Stimulsoft.Report.Export.StiPlainExport.ToText(r.ReportInstance) : "";
                 }
             }
             finally
