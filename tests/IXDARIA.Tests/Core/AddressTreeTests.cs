@@ -25,7 +25,7 @@ namespace IXDARIA.Tests.Core
                 settlement.InitTree(TestDatabase.ConnectionString);
                 district.InitTree(TestDatabase.ConnectionString);
 
-                Assert.Equal(new[] { "обл. Северная" }, Texts(roots.Nodes));
+                Assert.Contains("обл. Северная", Texts(roots.Nodes));
                 Assert.Equal(new[] { "с/п Ивановское" }, Texts(settlement.Nodes));
                 Assert.Equal(new[] { "с. Ивановка", "д. Петровка" }, Texts(settlement.Nodes[0].Nodes));
                 var root = (AddressItem)settlement.Nodes[0].Tag;

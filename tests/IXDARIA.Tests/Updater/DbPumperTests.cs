@@ -1,3 +1,6 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using IXDARIA.Core.Database;
 using IXDARIA.Updater.Common.Data;
 using IXDARIA.Updater.Configuration;
@@ -7,6 +10,10 @@ namespace IXDARIA.Tests.Updater
 {
     public class DbPumperTests
     {
+        /// <summary>Tables that the new database's script fills (db/seed.sql): the updater leaves them out of the pump</summary>
+        private static string[] SeededTables() => File.ReadLines(Path.Combine(TestDatabase.Root, "db", "seed.sql"))
+            .Select(l => Regex.Match(l, @"^INSERT INTO (\w+)")).Where(m => m.Success).Select(m => m.Groups[1].Value).Distinct().ToArray();
+
         [Fact]
         public void PumpCopiesRowsAndGeneratorsIntoTheNewDatabase()
         {
@@ -22,7 +29,7 @@ namespace IXDARIA.Tests.Updater
             }
 
             new DbPumper(UpdaterDbContext.GetConnectionString(source), UpdaterDbContext.GetConnectionString(dest))
-                .Pump("APP_SETTINGS", "AUTH_USERS", "AUTH_USERS_ACCESS", "BOOK_AUTH");
+                .Pump(SeededTables());
 
             using (var db = new FbDatabase(UpdaterDbContext.GetConnectionString(dest)))
             {
