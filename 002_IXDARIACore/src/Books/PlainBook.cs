@@ -286,8 +286,8 @@ namespace IXDARIA.Core.Books
             // 
             // bs
             // 
-            this.bs.DataMember = "data";
             this.bs.DataSource = this.dst;
+            this.bs.DataMember = "data";
             // 
             // dst
             // 

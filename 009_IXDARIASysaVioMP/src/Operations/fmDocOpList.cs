@@ -63,6 +63,9 @@ namespace IXDARIA.SysaVio.MP.Operations
             dgv.DataSource = table;
             dgv.Columns["ID"].Visible = false;
             dgv.Columns["OID"].Visible = false;
+            // с пустым списком выбрать нечего: окно закрывается кнопкой "Отмена" и вне режима диалога
+            if (table.Rows.Count == 0)
+                btCancel.Show();
         }
 
         private void Choose()
