@@ -238,7 +238,7 @@ BEGIN
       :WEAR_COST, :RESIDUAL_COST, :RIGHT_DATE, :RIGHT_DOCS, :OWNER, :ENCUMBRANCE, :T
   DO
   BEGIN
-    IN_TREASURY = IIF(T = 1, 'да', 'нет');
+    IN_TREASURY = TRIM(IIF(T = 1, 'да', 'нет'));
     SUSPEND;
   END
 END^
@@ -563,6 +563,7 @@ BEGIN
       WHEN HAS_PHYS = 1 THEN 'Частная (граждане)'
       WHEN HAS_JUR = 1 THEN 'Частная (юридические лица)'
       ELSE 'Не указана' END;
+    OWNER_KIND = TRIM(OWNER_KIND);
     SELECT c.CNT FROM MP_REP_PERSONS_AT(:ADDRESS_ID, :ON_DATE, IIF(:IS_FLAT = 1, 0, 1)) c INTO :PERSONS_COUNT;
     SUSPEND;
   END
@@ -674,7 +675,7 @@ BEGIN
   DO
     IF ((SELECT p.RES FROM MP_REP_IN_PLACE(:ADDRESS_ID, :OKATO, NULL, NULL) p) = 1) THEN
     BEGIN
-      MUNICIPAL = IIF(M = 1, 'да', 'нет');
+      MUNICIPAL = TRIM(IIF(M = 1, 'да', 'нет'));
       SUSPEND;
     END
 END^
@@ -1220,6 +1221,7 @@ BEGIN
     WHERE p.ID = :PID ORDER BY r.DATE_FROM DESC NULLS LAST INTO :ADDRESS_ID;
   OWNER_KIND = CASE WHEN FARM_ID IS NOT NULL THEN 'Хозяйства' WHEN ISJUR = 1 THEN 'Юридические лица'
     WHEN ISJUR = 0 THEN 'Граждане' ELSE 'Владелец не указан' END;
+  OWNER_KIND = TRIM(OWNER_KIND);
   SUSPEND;
 END^
 

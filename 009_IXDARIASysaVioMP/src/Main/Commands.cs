@@ -326,6 +326,130 @@ namespace IXDARIA.SysaVio.MP.Main
         #endregion
     }
     #endregion
+    #region NOTICES
+    /// <summary>
+    /// Уведомления и извещения по договорам аренды населенного пункта: выбор места и года, затем отчет ReportName
+    /// с параметрами OKATO (вместо "NULL" - поселение из настроек) и Year
+    /// </summary>
+    public abstract class cmdNoticeReport : IModuleCommand
+    {
+        public IModule WorkModule { get; set; }
+
+        public abstract string Name { get; }
+
+        public abstract string Title { get; }
+
+        public string Hint => Title;
+
+        public string MenuPath => "Ведомости";
+
+        protected abstract string ReportName { get; }
+
+        /// <summary>
+        /// Вид уведомления (извещения) для отчета
+        /// </summary>
+        protected abstract void SetNoticeType(IReport report);
+
+        public void Execute()
+        {
+            IModule location = SystemManager.Instance.GetModule("IXDARIA.Reports.SelectLocationAndYear");
+            location.Run();
+            if (location.Parameters["OKResult"] == null)
+                return;
+            string okato = location.Parameters["OKATO"].ToString();
+            if (okato == "NULL") okato = AppData.Settings.Region.Settlement;
+            using (IReport report = ReportManager.Instance.CreateReport(ReportName, ""))
+            {
+                SetNoticeType(report);
+                report.Parameters["OKATO"] = okato;
+                report.Parameters["Year"] = location.Parameters["Year"];
+                report.Run();
+            }
+        }
+
+        public void Execute(object sender, EventArgs e)
+        {
+            Execute();
+        }
+
+        public System.Drawing.Image Icon
+        {
+            get { return null; }
+        }
+    }
+
+    /// <summary>
+    /// Уведомления об оплате аренды за год по всем договорам населенного пункта (отчет «МИ.Аренда.Уведомление»)
+    /// </summary>
+    [Command("IXDARIA.MP.Notice.YearNotice")]
+    public class cmdYearNotice : cmdNoticeReport
+    {
+        public override string Name => "IXDARIA.MP.Notice.YearNotice";
+
+        public override string Title => "Уведомления об оплате аренды за год";
+
+        protected override string ReportName => "МИ.Аренда.Уведомление";
+
+        protected override void SetNoticeType(IReport report)
+        {
+            report.Parameters["NoticeType"] = "MULTY";
+        }
+    }
+
+    /// <summary>
+    /// Извещения на оплату аренды по всем договорам населенного пункта за период (отчет «МИ.Аренда.Извещение»)
+    /// </summary>
+    [Command("IXDARIA.MP.Notice.PayNoticeAll")]
+    public class cmdPayNoticeAll : cmdNoticeReport
+    {
+        public override string Name => "IXDARIA.MP.Notice.PayNoticeAll";
+
+        public override string Title => "Извещения на оплату аренды";
+
+        protected override string ReportName => "МИ.Аренда.Извещение";
+
+        protected override void SetNoticeType(IReport report)
+        {
+            report.Parameters["AdviceType"] = "Multy";
+        }
+    }
+    #endregion
+    /// <summary>
+    /// Сведения о земельных участках для налогового органа (форма выгрузки fmGNIExport) за текущий год
+    /// </summary>
+    [Command("Сервис.Импорт и экспорт.Сведения о земельных участках")]
+    public class cmdGNIExport : IModuleCommand
+    {
+        public IModule WorkModule { get; set; }
+
+        public string Name => "Сервис.Импорт и экспорт.Сведения о земельных участках";
+
+        public string Title => "Сведения о земельных участках для налогового органа";
+
+        public string Hint => "Выгрузка сведений о земельных участках в налоговый орган";
+
+        public string MenuPath => "Сервис/Импорт и экспорт";
+
+        public void Execute()
+        {
+            // форма выгрузки работает с общей базой программы (AppData.Database), которую модуль «Имущество» не открывает:
+            // ей дается база модуля
+            if (AppData.Database == null)
+                AppData.Database = WorkModule.Database;
+            using (var form = new GNIExport.fmGNIExport(DateTime.Now.Year.ToString()))
+                form.ShowDialog();
+        }
+
+        public void Execute(object sender, EventArgs e)
+        {
+            Execute();
+        }
+
+        public System.Drawing.Image Icon
+        {
+            get { return null; }
+        }
+    }
     /// <summary>
     /// Base for report menu commands. Execute runs the report registered under Name straight away,
     /// and Title comes from that report's registration.

@@ -185,6 +185,7 @@ namespace IXDARIA.SysaVio.MP.Main
             list.Add(SystemManager.Instance.GetModuleCommand("IXDARIA.MP.LandsArendCalculate", this));
 
             list.Add(SystemManager.Instance.GetModuleCommand("Сервис.Импорт и экспорт.Импорт данных", this));
+            list.Add(SystemManager.Instance.GetModuleCommand("Сервис.Импорт и экспорт.Сведения о земельных участках", this));
 
             list.Add(SystemManager.Instance.GetSeparator("Сервис"));
             list.Add(SystemManager.Instance.GetModuleCommand("MP.Main.Settings", this));

@@ -24,6 +24,14 @@ namespace IXDARIA.SysaVio.MP.Reports.Objects
         {
         }
 
+        /// <summary>
+        /// Процедура строк реестра (DETAIL)
+        /// </summary>
+        protected virtual string ItemsProcedure
+        {
+            get { return "MP_REP_REGISTRY_ITEMS"; }
+        }
+
         public override void Run()
         {
             if (string.IsNullOrEmpty(AppData.Settings.MP.Owner))
@@ -54,7 +62,7 @@ namespace IXDARIA.SysaVio.MP.Reports.Objects
                      2,
                      1);
 
-            Load("DETAIL", "MP_REP_REGISTRY_ITEMS",
+            Load("DETAIL", ItemsProcedure,
                 (result == DialogResult.Yes) ? "1" : "0",
                 doc.DateTime.ToShortDateString().WrapIn("'"));
             Load("HEADER", "MP_REP_HEADER");
@@ -94,6 +102,23 @@ namespace IXDARIA.SysaVio.MP.Reports.Objects
             {
                 table.LoadDataRow(row2.ItemArray, LoadOption.Upsert);
             }
+        }
+    }
+
+    /// <summary>
+    /// Реестр имущества с дополнительными сведениями: инвентарный номер, код ОКОФ, год, износ, основание включения
+    /// </summary>
+    [Report("IXDARIA.MP.Reports.RegistryAdditional", "Реестр имущества (дополнительные сведения)")]
+    public class RegistryAdditionalReport : RegistryReport
+    {
+        public RegistryAdditionalReport()
+        {
+            ReportDescription = "Реестр имущества муниципальной собственности с дополнительными сведениями";
+        }
+
+        protected override string ItemsProcedure
+        {
+            get { return "MP_REP_REGISTRY_ADDITIONAL"; }
         }
     }
 }

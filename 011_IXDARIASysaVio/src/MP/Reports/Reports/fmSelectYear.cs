@@ -33,6 +33,7 @@ namespace IXDARIA.SysaVio.MP.Reports.Reports
             public string OKATO { get; }
             public string NAME { get; }
             public int? AIID { get; }
+            public int IsStreet { get; set; }
 
             public override string ToString()
             {
@@ -67,15 +68,25 @@ namespace IXDARIA.SysaVio.MP.Reports.Reports
         protected virtual void FillRegions(FbDatabase db)
         {
             lbRegion.Items.Add(new ListBoxItem("NULL", "Весь регион"));
-            using (var reader = db.ExecuteSQL("SELECT ADDRESS_ITEM_OKATO, ADDRESS_ITEM_NAME, ADDRESS_ITEM_ID FROM ADDRESS_ITEM WHERE COALESCE(ADDRESS_ITEM_STREET_FLAG, 0) = 0 ORDER BY ADDRESS_ITEM_NAME"))
+            using (var reader = db.ExecuteSQL("SELECT ai.ADDRESS_ITEM_OKATO, CASE t.ADDRESS_ITEM_TYPE_LOCATION WHEN 1 THEN ai.ADDRESS_ITEM_NAME || ' ' || t.ADDRESS_ITEM_TYPE_S_NAME ELSE TRIM(COALESCE(t.ADDRESS_ITEM_TYPE_S_NAME || ' ', '') || ai.ADDRESS_ITEM_NAME) END, ai.ADDRESS_ITEM_ID FROM ADDRESS_ITEM ai LEFT JOIN ADDRESS_ITEM_TYPE t ON t.ADDRESS_ITEM_TYPE_ID = ai.ADDRESS_ITEM_TYPE_ID WHERE COALESCE(ai.ADDRESS_ITEM_STREET_FLAG, 0) = 0 ORDER BY ai.ADDRESS_ITEM_NAME"))
                 while (reader.Read())
                     lbRegion.Items.Add(new ListBoxItem(reader));
             lbRegion.SelectedIndex = 0;
         }
 
-        private ListBoxItem Selected
+        protected virtual ListBoxItem Selected
         {
             get { return lbRegion.SelectedItem as ListBoxItem; }
+        }
+
+        private ListBoxItem _chosen;
+
+        /// <summary>
+        /// Выбор, запомненный при закрытии окна по OK (закрытый список выбранного уже не отдает)
+        /// </summary>
+        private ListBoxItem Chosen
+        {
+            get { return _chosen ?? Selected; }
         }
 
         public int Year
@@ -85,12 +96,28 @@ namespace IXDARIA.SysaVio.MP.Reports.Reports
 
         public virtual string OKATO
         {
-            get { return Selected?.OKATO ?? "NULL"; }
+            get { return Chosen?.OKATO ?? "NULL"; }
         }
 
         public virtual int? AIID
         {
-            get { return Selected?.AIID; }
+            get { return Chosen?.AIID; }
+        }
+
+        /// <summary>
+        /// Название выбранного элемента адреса
+        /// </summary>
+        public string AddressTitle
+        {
+            get { return Chosen?.NAME; }
+        }
+
+        /// <summary>
+        /// 1, если выбрана улица
+        /// </summary>
+        public int IsStreet
+        {
+            get { return Chosen?.IsStreet ?? 0; }
         }
 
         /// <summary>
@@ -103,6 +130,7 @@ namespace IXDARIA.SysaVio.MP.Reports.Reports
 
         private void fmSelectYear_FormClosing(object sender, FormClosingEventArgs e)
         {
+            _chosen = DialogResult == DialogResult.OK ? Selected : null;
             if (DialogResult == DialogResult.OK && !_allowNull && OKATO == "NULL")
             {
                 MessageBox.Show("Невозможно сформировать отчет по всему региону");

@@ -1,11 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core.Database;
 
 namespace IXDARIA.SysaVio.MP.Reports.Reports
 {
     /// <summary>
-    /// Выбор года и элемента адреса по дереву адресов
+    /// Выбор года и элемента адреса (населенного пункта или улицы) по дереву адресов
     /// </summary>
     public class fmSelectYearTreeView : fmSelectYear
     {
@@ -25,10 +27,10 @@ namespace IXDARIA.SysaVio.MP.Reports.Reports
             root.Tag = new ListBoxItem("NULL", "Весь регион");
             var nodes = new Dictionary<int, TreeNode>();
             var parents = new Dictionary<TreeNode, int>();
-            using (var reader = db.ExecuteSQL("SELECT ADDRESS_ITEM_OKATO, ADDRESS_ITEM_NAME, ADDRESS_ITEM_ID, ADDRESS_ITEM_PARENT_ID FROM ADDRESS_ITEM WHERE COALESCE(ADDRESS_ITEM_STREET_FLAG, 0) = 0 ORDER BY ADDRESS_ITEM_NAME"))
+            using (var reader = db.ExecuteSQL("SELECT ai.ADDRESS_ITEM_OKATO, CASE t.ADDRESS_ITEM_TYPE_LOCATION WHEN 1 THEN ai.ADDRESS_ITEM_NAME || ' ' || t.ADDRESS_ITEM_TYPE_S_NAME ELSE TRIM(COALESCE(t.ADDRESS_ITEM_TYPE_S_NAME || ' ', '') || ai.ADDRESS_ITEM_NAME) END, ai.ADDRESS_ITEM_ID, ai.ADDRESS_ITEM_PARENT_ID, COALESCE(ai.ADDRESS_ITEM_STREET_FLAG, 0) FROM ADDRESS_ITEM ai LEFT JOIN ADDRESS_ITEM_TYPE t ON t.ADDRESS_ITEM_TYPE_ID = ai.ADDRESS_ITEM_TYPE_ID ORDER BY 5, ai.ADDRESS_ITEM_NAME"))
                 while (reader.Read())
                 {
-                    var item = new ListBoxItem(reader);
+                    var item = new ListBoxItem(reader) { IsStreet = Convert.ToInt32(reader.GetValue(4)) };
                     var node = new TreeNode(item.NAME) { Tag = item };
                     nodes[item.AIID.Value] = node;
                     if (!reader.IsDBNull(3))
@@ -39,23 +41,17 @@ namespace IXDARIA.SysaVio.MP.Reports.Reports
                 TreeNode parent;
                 (parents.ContainsKey(node) && nodes.TryGetValue(parents[node], out parent) ? parent : root).Nodes.Add(node);
             }
+            // раскрыты уровни до населенных пунктов; улицы - по раскрытию населенного пункта
+            foreach (var node in nodes.Values)
+                if (node.Nodes.Cast<TreeNode>().Any(n => ((ListBoxItem)n.Tag).IsStreet == 0))
+                    node.Expand();
             root.Expand();
             tvRegion.SelectedNode = root;
         }
 
-        private ListBoxItem Selected
+        protected override ListBoxItem Selected
         {
             get { return tvRegion.SelectedNode?.Tag as ListBoxItem; }
-        }
-
-        public override string OKATO
-        {
-            get { return Selected?.OKATO ?? "NULL"; }
-        }
-
-        public override int? AIID
-        {
-            get { return Selected?.AIID; }
         }
     }
 }
