@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXDARIA.Core;
+using IXDARIA.Core.Database;
+using IXDARIA.Core.Forms;
+using IXDARIA.Core.WizardEngine;
+using IXDARIA.Data;
+using IXDARIA.Data.Constants;
+using Xunit;
+
+namespace IXDARIA.Tests.MP
+{
+    /// <summary>The MP object card and the tax wizard, answered from a timer as a user would</summary>
+    public class ObjectCardTests
+    {
+        private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
+        {
+            SystemManager.Init(TestProgram.Container);
+            // the program's folder, where the card's tree files lie (the runner's folder has none)
+            AppData.Constants.Paths = new PathConstants(Path.GetDirectoryName(typeof(ObjectCardTests).Assembly.Location));
+            return true;
+        });
+
+        private static T Field<T>(object o, string name)
+            => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>Runs the call while a timer answers each visible form of the given type on its own thread</summary>
+        private static void Answering(string formType, Action<Form> answer, Action run)
+        {
+            var timer = new System.Threading.Timer(_ =>
+            {
+                try
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == formType).ToList())
+                        f.BeginInvoke((Action)(() => { if (f.Visible) answer(f); }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // the list of forms changed meanwhile: the next tick answers
+                }
+            }, null, 700, 700);
+            try { run(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>The building panel gets a name, then OK (or Cancel) closes the card</summary>
+        private static Action<Form> Card(string name, bool ok) => f =>
+        {
+            var card = (ComponentContainer)f;
+            if (!card.IsBuilded("Buildings.Card.General"))
+                return;
+            Field<TextBox>(card.GetComponent("Buildings.Card.General"), "tbName").Text = name;
+            f.GetType().GetMethod(ok ? "btnOk_Click" : "btnCancel_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { null, EventArgs.Empty });
+        };
+
+        [Fact]
+        public void CardCreatesABuildingInTheCallersTransactionCancelUndoesItAndDeleteRemovesIt()
+        {
+            Assert.True(ready.Value);
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                Func<int> objects = () => (int)db.ExecuteSQLScalar("SELECT COUNT(*) FROM MP_GENERAL");
+                int before = objects();
+
+                var card = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
+                card.Parameters["Database"] = db;
+                Answering("ObjectProperties", Card("Клуб", true), () => card.Run(null, EditFlag.New, "MP_BUILDINGS", null, null, false));
+                Assert.True((bool)card.Parameters["OkResult"]);
+                int gid = (int)card.Parameters["GID"];
+                Assert.Equal("Клуб", db.ExecuteSQLScalar("SELECT NAME FROM MP_BUILDINGS WHERE GID = {0}", gid));
+                Assert.Equal(3, db.ExecuteSQLScalar("SELECT MP_BOOK_OBJECTS_ID FROM MP_GENERAL WHERE ID = {0}", gid));
+
+                var cancelled = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
+                cancelled.Parameters["Database"] = db;
+                Answering("ObjectProperties", Card("Баня", false), () => cancelled.Run(null, EditFlag.New, "MP_BUILDINGS", null, null, false));
+                Assert.False((bool)cancelled.Parameters["OkResult"]);
+                Assert.Equal(before + 1, objects());
+
+                var delete = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
+                delete.Parameters["Database"] = db;
+                delete.Run(gid, EditFlag.Delete, "MP_BUILDINGS");
+                Assert.True((bool)delete.Parameters["OkResult"]);
+                Assert.Equal(before, objects());
+                Assert.Equal(0, db.ExecuteSQLScalar("SELECT COUNT(*) FROM MP_BUILDINGS WHERE GID = {0}", gid));
+                db.Rollback();
+            }
+        }
+
+        [Fact]
+        public void TaxWizardPutsTheBuildingsTaxIntoItsOwnershipOperation()
+        {
+            Assert.True(ready.Value);
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                db.ExecuteSQLNonQuery("INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID, BALANCE_COST) VALUES (97001, 3, 1000000)");
+                db.ExecuteSQLNonQuery("INSERT INTO MP_BUILDINGS (GID, NAME, PHK_TAX) VALUES (97001, 'Дом культуры', 2)");
+                db.ExecuteSQLNonQuery("INSERT INTO MP_OPERATION (ID, OPER_TYPE, GID, BEGIN_DATE) VALUES (97001, 1, 97001, CURRENT_DATE - 1)");
+                db.Commit();
+            }
+
+            var wizard = SystemManager.Instance.GetModule("MP.Operations.Service.TaxWizard");
+            Answering("WizardEngine", f => ((WizardEngine)f).Next(), () => wizard.Run());
+
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                Assert.Equal(20000m, db.ExecuteSQLScalar("SELECT TAXCOST FROM MP_OPERATION WHERE ID = 97001"));
+            }
+        }
+    }
+}
