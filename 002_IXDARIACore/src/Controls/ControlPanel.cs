@@ -6,7 +6,8 @@ using IXDARIA.Core.Forms;
 namespace IXDARIA.Core.Controls
 {
     /// <summary>
-    /// Панель ссылок на компоненты формы: щелчок по пункту поднимает ComponentShow
+    /// Панель ссылок на компоненты формы: щелчок по пункту поднимает ComponentShow; с AutoShow контейнер
+    /// затем показывает компоненту пункта
     /// </summary>
     public class ControlPanel : FlowLayoutPanel, IComponentController
     {
