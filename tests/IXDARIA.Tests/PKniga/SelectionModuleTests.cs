@@ -262,7 +262,11 @@ namespace IXDARIA.Tests.PKniga
         {
             Assert.True(ready.Value);
             var ids = AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("IXDARIA"))
-                .SelectMany(a => a.GetTypes()).Where(t => t.IsSubclassOf(typeof(SearchControl)) && !t.IsAbstract)
+                .SelectMany(a =>
+                {
+                    try { return a.GetTypes(); }
+                    catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null).ToArray(); }
+                }).Where(t => t.IsSubclassOf(typeof(SearchControl)) && !t.IsAbstract)
                 .Select(t => ((SearchControl)Activator.CreateInstance(t)).ID).ToList();
             foreach (var tree in new[] { "IXDARIA.Search.PKniga", "IXDARIA.Search.Lands" })
                 foreach (var item in TreeStorageManager.CreatePlainList(TreeStorageManager.LoadTree(Path.Combine(BinFolder, "Trees", tree + ".xml"))))
