@@ -7,6 +7,8 @@ cd "$(dirname "$0")"
 bash db/firebird-start.sh
 [ -e /var/lib/firebird/3.0/data/rmo.fdb ] || bash db/create-db.sh
 export MONO_IOMAP=all
+# the program reads and writes dates in the Russian format (dd.MM.yyyy), as under a Russian Windows
+export LANG=ru_RU.UTF-8
 cd bin  # the program keeps its time-check file (last_time.dat) in the working folder
 if [ -n "${DISPLAY:-}" ]; then
   exec mono IXDARIA.SysaVio.exe "$@"
