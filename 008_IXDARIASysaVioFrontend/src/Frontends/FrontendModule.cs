@@ -166,14 +166,5 @@ namespace IXDARIA.SysaVio.Frontend
                 report.Run();
             }
         }
-
-        /// <summary>
-        /// ИД элемента адресного дерева (ADDRESS_ITEM), выбранного в окне модуля
-        /// </summary>
-        public object GetCurrentAddressItemID()
-        {
-            AddressItem ai = CurrentAddressItem;
-            return ai == null ? null : (object)ai.ID;
-        }
     }
 }

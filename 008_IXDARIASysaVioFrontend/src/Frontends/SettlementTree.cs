@@ -9,7 +9,7 @@ namespace IXDARIA.SysaVio.Frontend
     public static class SettlementTree
     {
         /// <summary>
-        /// Заполняет дерево и выбирает его корень
+        /// Заполняет дерево, раскрывает и выбирает его корень
         /// </summary>
         public static void Init(SettelmentTreeView tree)
         {
@@ -21,7 +21,10 @@ namespace IXDARIA.SysaVio.Frontend
                 tree.StartAddressItemID = AppData.Settings.Region.District;
             tree.InitTree(AppData.Settings.Database.GetConnectionString(), false);
             if (tree.Nodes.Count > 0)
+            {
+                tree.Nodes[0].Expand();
                 tree.SelectedNode = tree.Nodes[0];
+            }
         }
     }
 }

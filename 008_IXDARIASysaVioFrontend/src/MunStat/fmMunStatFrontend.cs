@@ -43,7 +43,7 @@ namespace IXDARIA.SysaVio.Frontend.MunStatFrontend
             tvReports.Nodes.Clear();
             foreach (ICommand cmd in reports)
             {
-                string group = cmd.MenuPath.Substring(cmd.MenuPath.LastIndexOf('/') + 1);
+                string group = cmd.MenuPath.Replace("/", " / ");
                 TreeNode groupNode = tvReports.Nodes[group] ?? tvReports.Nodes.Add(group, group);
                 groupNode.Nodes.Add(cmd.Name, cmd.Title).Tag = cmd;
             }

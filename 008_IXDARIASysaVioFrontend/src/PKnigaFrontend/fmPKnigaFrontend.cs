@@ -25,7 +25,11 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         /// <summary>
         /// Жители хозяйств и зарегистрированные по адресам узла; строка открывает карточку жителя "IXDARIA.PKniga.Person.Main"
         /// </summary>
-        Persons
+        Persons,
+        /// <summary>
+        /// Земельные участки по адресам узла; строка открывает карточку объекта "IXDARIA.MP.Object.Properties" (MP_LANDS)
+        /// </summary>
+        Lands
     }
 
     /// <summary>
@@ -67,6 +71,18 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                             where r.person_id = p.id and coalesce(r.archived, 0) = 0 and r.fall_date is null
                               and a.address_item_id in (select id from node_items))
             order by 2, p.birthdate";
+
+        private const string LandsQuery = NodeItems + @"select li.gid as id, li.cadastre_num, f.account_number, li.square, li.general_id as farm_id,
+              trim(coalesce(li.functions_id || ' ', '') || coalesce(lf.title, '')) as function_title,
+              (select t.text from get_address_text(li.address_id, 0) t) as address_text
+            from lands_item li
+              join address a on (a.address_id = li.address_id)
+              left join pkniga_farms f on (f.id = li.general_id)
+              left join book_lands_functions lf on (lf.id_code = li.functions_id)
+              left join mp_general g on (g.id = li.gid)
+            where li.gid is not null and coalesce(li.closed, 0) = 0 and coalesce(g.eliminated, 0) = 0
+              and a.address_item_id in (select id from node_items)
+            order by 7, 2";
 
         private FbDatabase Database;
         private ToolStripItem TotalCount;
@@ -147,19 +163,8 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         public void Init(FbDatabase database)
         {
             Database = database;
-            tvSettle.StartAddressItemID = "";
-            tvSettle.StartOKATOID = "";
-            if (AppData.Settings.Region.ShowSettlement)
-                tvSettle.StartOKATOID = AppData.Settings.Region.Settlement;
-            else
-                tvSettle.StartAddressItemID = AppData.Settings.Region.District;
-            tvSettle.InitTree(AppData.Settings.Database.GetConnectionString(), false);
             TotalCount = AppContainer.Instance.MainStatus.Items.Add("");
-            if (tvSettle.Nodes.Count > 0)
-            {
-                tvSettle.Nodes[0].Expand();
-                tvSettle.SelectedNode = tvSettle.Nodes[0];
-            }
+            SettlementTree.Init(tvSettle);
         }
 
         private void InitColumns()
@@ -172,6 +177,14 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                 AddColumn("BOOK_TYPE", "Тип книги", 120);
                 AddColumn("FIRST_PERSON", "Записан первым", 250);
                 AddColumn("ADDRESS_TEXT", "Адрес", 0);
+            }
+            else if (ListKind == FrontendListKind.Lands)
+            {
+                AddColumn("ADDRESS_TEXT", "Адрес", 0);
+                AddColumn("CADASTRE_NUM", "Кадастровый №", 150);
+                AddColumn("ACCOUNT_NUMBER", "№ ЛС", 80);
+                AddColumn("SQUARE", "Площадь", 90);
+                AddColumn("FUNCTION_TITLE", "Разрешенное использование", 250);
             }
             else
             {
@@ -219,7 +232,8 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             AddressItem ai = CurrentAddressItem;
             if (ai != null)
             {
-                using (var cmd = new FbCommand(ListKind == FrontendListKind.Farms ? FarmsQuery : PersonsQuery, Database.Connection, Database.Transaction))
+                string query = ListKind == FrontendListKind.Farms ? FarmsQuery : ListKind == FrontendListKind.Lands ? LandsQuery : PersonsQuery;
+                using (var cmd = new FbCommand(query, Database.Connection, Database.Transaction))
                 {
                     cmd.Parameters.AddWithValue("@aid", ai.ID);
                     using (var da = new FbDataAdapter(cmd))
@@ -233,7 +247,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                 if (pos >= 0)
                     bs.Position = pos;
             }
-            string what = ListKind == FrontendListKind.Farms ? "Хозяйств: " : "Жителей: ";
+            string what = ListKind == FrontendListKind.Farms ? "Хозяйств: " : ListKind == FrontendListKind.Lands ? "Земельных участков: " : "Жителей: ";
             lblTitle.Text = CurrentAddressTitle + "    " + what + table.Rows.Count;
             if (TotalCount != null)
                 TotalCount.Text = what + table.Rows.Count;
@@ -248,6 +262,11 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                 return;
             if (ListKind == FrontendListKind.Farms)
                 OpenFarm(CurrentRowID, null);
+            else if (ListKind == FrontendListKind.Lands)
+            {
+                OpenLand(CurrentRowID);
+                return;
+            }
             else
             {
                 IModule module = SystemManager.Instance.GetModule("IXDARIA.PKniga.Person.Main");
@@ -276,6 +295,32 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             if (newId != null)
             {
                 int pos = bs.Find("ID", Convert.ToInt32(newId));
+                if (pos >= 0)
+                    bs.Position = pos;
+            }
+        }
+
+        /// <summary>
+        /// Карточка земельного участка (объект gid таблицы MP_LANDS), как ее открывает список участков зоны
+        /// (Books fmLandsList); без gid - новый участок по адресу выбранного узла. Список перечитывается, если
+        /// карточка сохранена
+        /// </summary>
+        public void OpenLand(object gid)
+        {
+            IModule module = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
+            module.Parameters["HideTopPanel"] = true;
+            module.Parameters["PanelsPostfix"] = TreePostfix;
+            module.Parameters["AddressItemID"] = GetCurrentAddressItemID();
+            module.Parameters["IsLands"] = true;
+            if (gid == null)
+                module.Run(new object[] { null, EditFlag.New, "MP_LANDS" });
+            else
+                module.Run(new object[] { gid, EditFlag.Read, "MP_LANDS", null, null, false });
+            if (true.Equals(module.Parameters["OkResult"]))
+            {
+                object newId = gid ?? module.Parameters["GID"];
+                RefreshList();
+                int pos = newId == null ? -1 : bs.Find("ID", Convert.ToInt32(newId));
                 if (pos >= 0)
                     bs.Position = pos;
             }
