@@ -3,10 +3,10 @@
    the date as text in the current culture's short format. */
 SET TERM ^ ;
 
-/* The persons of a territory on a date, as the statistics count them. REG_TYPE as PersonRegistrationType:
-   0 permanent or temporary registration in the territory, 1 permanent, 2 temporary, 3 members of the farms there,
-   4 the same without those away on the date (PERSON_TEMP_FALL), 5 farm members with a temporary registration
-   anywhere. IN_FARM = 1 keeps only members of a farm. EXACT = 1 takes only the items with this very OKATO, else
+/* The persons of a territory on a date, as the statistics count them. REG_TYPE as the reports' registration
+   parameter gives it (RegistrationParameter.TypeInInt): 3 (or 0) a permanent or temporary registration in the
+   territory, 1 permanent, 2 temporary, 4 the living population: the members of the farms there. IN_FARM = 1 keeps
+   only members of a farm. EXACT = 1 takes only the items with this very OKATO, else
    every item whose OKATO starts with the significant part of it. The living on the date, born by then. */
 CREATE OR ALTER PROCEDURE STAT_PERSONS_ON_DATE (OKATO VARCHAR(255), ON_DATE DATE, REG_TYPE INTEGER, IN_FARM INTEGER,
   EXACT INTEGER = 0)
@@ -15,7 +15,7 @@ AS
 DECLARE PREFIX VARCHAR(255);
 BEGIN
   ON_DATE = COALESCE(ON_DATE, CURRENT_DATE);
-  REG_TYPE = COALESCE(REG_TYPE, 0);
+  REG_TYPE = COALESCE(REG_TYPE, 3);
   SELECT s.OKATO FROM SET_OKATO_LIKE(:OKATO) s INTO :PREFIX;
   IF (COALESCE(EXACT, 0) = 1) THEN PREFIX = TRIM(OKATO);
   FOR SELECT p.ID, p.SEX, (SELECT g.AGE FROM GET_AGE(p.BIRTHDATE, :ON_DATE) g)
@@ -24,25 +24,20 @@ BEGIN
       AND (p.BIRTHDATE IS NULL OR p.BIRTHDATE <= :ON_DATE)
       AND (COALESCE(:IN_FARM, 0) = 0 OR p.FARM_ID IS NOT NULL)
       AND (
-        (:REG_TYPE IN (0, 1, 2) AND EXISTS (SELECT 1 FROM PERSON_REGISTRATION_VIEW r
+        (:REG_TYPE IN (0, 1, 2, 3) AND EXISTS (SELECT 1 FROM PERSON_REGISTRATION_VIEW r
           JOIN ADDRESS a ON a.ADDRESS_ID = r.ADDRESS_ID JOIN ADDRESS_ITEM ai ON ai.ADDRESS_ITEM_ID = a.ADDRESS_ITEM_ID
-          WHERE r.PERSON_ID = p.ID AND (:REG_TYPE = 0 OR r.REG_TYPE = :REG_TYPE)
+          WHERE r.PERSON_ID = p.ID AND (:REG_TYPE IN (0, 3) OR r.REG_TYPE = :REG_TYPE)
             AND (r.DATE_FROM IS NULL OR r.DATE_FROM <= :ON_DATE)
             AND ((r.FALL_DATE IS NULL AND r.ARCHIVED = 0) OR r.FALL_DATE > :ON_DATE)
             AND (r.REG_TYPE = 1 OR r.DATE_TO IS NULL OR r.DATE_TO >= :ON_DATE)
             AND IIF(COALESCE(:EXACT, 0) = 1, IIF(ai.ADDRESS_ITEM_OKATO = :PREFIX, 1, 0),
                     IIF(ai.ADDRESS_ITEM_OKATO STARTING WITH :PREFIX, 1, 0)) = 1))
-        OR (:REG_TYPE IN (3, 4, 5) AND EXISTS (SELECT 1 FROM PKNIGA_FARMS f
+        OR (:REG_TYPE = 4 AND EXISTS (SELECT 1 FROM PKNIGA_FARMS f
           JOIN ADDRESS a ON a.ADDRESS_ID = f.ADDRESS_ID JOIN ADDRESS_ITEM ai ON ai.ADDRESS_ITEM_ID = a.ADDRESS_ITEM_ID
           WHERE f.ID = p.FARM_ID AND (f.CREATE_DATE IS NULL OR f.CREATE_DATE <= :ON_DATE)
             AND (COALESCE(f.CLOSED, 0) = 0 OR f.CLOSE_DATE > :ON_DATE)
             AND IIF(COALESCE(:EXACT, 0) = 1, IIF(ai.ADDRESS_ITEM_OKATO = :PREFIX, 1, 0),
-                    IIF(ai.ADDRESS_ITEM_OKATO STARTING WITH :PREFIX, 1, 0)) = 1)
-          AND (:REG_TYPE <> 4 OR NOT EXISTS (SELECT 1 FROM PERSON_TEMP_FALL t WHERE t.PERSON_ID = p.ID
-            AND COALESCE(t.ARCHIVED, 0) = 0 AND t.FALL_DATE <= :ON_DATE AND (t.RETURN_DATE IS NULL OR t.RETURN_DATE > :ON_DATE)))
-          AND (:REG_TYPE <> 5 OR EXISTS (SELECT 1 FROM PERSON_TEMP_REGISTRATIONS t WHERE t.PERSON_ID = p.ID
-            AND COALESCE(t.ARCHIVED, 0) = 0 AND (t.DATE_FROM IS NULL OR t.DATE_FROM <= :ON_DATE)
-            AND (t.DATE_TO IS NULL OR t.DATE_TO >= :ON_DATE))))
+                    IIF(ai.ADDRESS_ITEM_OKATO STARTING WITH :PREFIX, 1, 0)) = 1))
       )
     INTO :PERSON_ID, :SEX, :AGE
   DO SUSPEND;
@@ -108,12 +103,12 @@ AS
 DECLARE TOTAL_WORKERS INTEGER;
 BEGIN
   ON_DATE = COALESCE(ON_DATE, CURRENT_DATE);
-  SELECT COUNT(DISTINCT s.PERSON_ID) FROM STAT_PERSONS_ON_DATE(:OKATO, :ON_DATE, IIF(:ALL_PEOPLE = 1, 3, 0), 0) s
+  SELECT COUNT(DISTINCT s.PERSON_ID) FROM STAT_PERSONS_ON_DATE(:OKATO, :ON_DATE, IIF(:ALL_PEOPLE = 1, 4, 3), 0) s
     JOIN PERSON_WORK w ON w.PERSON_ID = s.PERSON_ID AND COALESCE(w.ARCHIVED, 0) = 0
       AND (w.TAKING_DATE IS NULL OR w.TAKING_DATE <= :ON_DATE) AND (w.FIRED_DATE IS NULL OR w.FIRED_DATE >= :ON_DATE)
   INTO :TOTAL_WORKERS;
   FOR SELECT COALESCE(pt.TITLE, bo.TITLE, o.ORG_NAME, 'Место работы не указано'), COUNT(DISTINCT s.PERSON_ID)
-    FROM STAT_PERSONS_ON_DATE(:OKATO, :ON_DATE, IIF(:ALL_PEOPLE = 1, 3, 0), 0) s
+    FROM STAT_PERSONS_ON_DATE(:OKATO, :ON_DATE, IIF(:ALL_PEOPLE = 1, 4, 3), 0) s
     JOIN PERSON_WORK w ON w.PERSON_ID = s.PERSON_ID AND COALESCE(w.ARCHIVED, 0) = 0
       AND (w.TAKING_DATE IS NULL OR w.TAKING_DATE <= :ON_DATE) AND (w.FIRED_DATE IS NULL OR w.FIRED_DATE >= :ON_DATE)
     LEFT JOIN ORGS_LIST o ON o.ORG_ID = w.WORK_PLACE_ID
