@@ -240,7 +240,11 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                         da.Fill(table);
                 }
             }
+            // Mono's DataGridView binds its columns only when its own DataSource is set, not when the
+            // BindingSource gets a new list
+            dgv.DataSource = null;
             bs.DataSource = table;
+            dgv.DataSource = bs;
             if (current != null)
             {
                 int pos = bs.Find("ID", current);
