@@ -42,9 +42,13 @@ namespace IXDARIA.Tests.Reports
             return true;
         });
 
+        /// <summary>The report manager over the test database, with its export folder</summary>
+        internal static bool Ready => ready.Value;
+
         private static IEnumerable<Control> All(Control c)
             => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
+        /// <summary>Answers a report's dialog as a user would</summary>
         private static void Answer(Form f)
         {
             if (!f.Visible)
@@ -55,12 +59,14 @@ namespace IXDARIA.Tests.Reports
                 All(f).OfType<Button>().First(b => b.Text == "Сформировать").PerformClick();
                 f.Close();
             }
-            else if (f.GetType().Name == "ReportParametersForm" || f.GetType().Name == "fmLivReg")
+            else if (f.GetType().Name == "ReportParametersForm" || f.GetType().Name == "fmLivReg" || f.GetType().Name == "DialogDate")
                 f.DialogResult = DialogResult.OK;
+            else if (f.GetType().Name == "MessageBoxForm")
+                f.Close();
         }
 
-        /// <summary>Runs a report as the menus do, answering its dialog as a user would, and reads the exported file.</summary>
-        private static string Run(string id, params (string name, object value)[] parameters)
+        /// <summary>Runs what opens report dialogs (reports made by the ReportManager over the test database), answering them</summary>
+        internal static void Answering(Action run)
         {
             Assert.True(ready.Value);
             // the dialog runs its own message loop: it is answered from another thread through Invoke
@@ -78,19 +84,30 @@ namespace IXDARIA.Tests.Reports
             }, null, 500, 500);
             try
             {
+                run();
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
+        /// <summary>Runs a report as the menus do, answering its dialog as a user would, and reads the exported file.</summary>
+        private static string Run(string id, params (string name, object value)[] parameters)
+        {
+            string text = null;
+            Answering(() =>
+            {
                 using (var report = ReportManager.Instance.CreateReport(id, "Тест"))
                 {
                     ((Report)report).SilenceMode = true;
                     foreach (var p in parameters)
                         report.Parameters[p.name] = p.value;
                     report.Run();
-                    return File.ReadAllText(((Report)report).ExportedFileName);
+                    text = File.ReadAllText(((Report)report).ExportedFileName);
                 }
-            }
-            finally
-            {
-                answer.Dispose();
-            }
+            });
+            return text;
         }
 
         [Fact]
