@@ -56,6 +56,7 @@ namespace IXDARIA.Data.Constants
 
         public string StringSearchWarSchemeFile => Path.Combine(AppFolder, "StringSearch", "War.xml");
         public string StringSearchWarHistoryFile => Path.Combine(DataFolder, "StringSearch", "War.history.xml");
+        public string StringSearchPVSSchemeFile => Path.Combine(AppFolder, "StringSearch", "PVS.xml");
         public string StringSearchPVSHistoryFile => Path.Combine(DataFolder, "StringSearch", "PVS.history.xml");
 
         public string BaseFusionDataFolder => Path.Combine(DataFolder, "BaseFusion");

@@ -9,6 +9,8 @@ using IXDARIA.Core.Controls;
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
+using IXDARIA.Core.Search.DbStringSearch;
+using IXDARIA.Core.Search.DbStringSearch.Viewers;
 using IXDARIA.Data;
 
 namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
@@ -272,13 +274,44 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                 return;
             }
             else
-            {
-                IModule module = SystemManager.Instance.GetModule("IXDARIA.PKniga.Person.Main");
-                module.Parameters["AddressItemID"] = GetCurrentAddressItemID();
-                module.Parameters["TreePostfix"] = TreePostfix;
-                module.Run(EditFlag.Edit, CurrentRowID);
-            }
+                OpenPerson(CurrentRowID);
             RefreshList();
+        }
+
+        /// <summary>
+        /// Карточка жителя personId с деревом разделов TreePostfix
+        /// </summary>
+        public void OpenPerson(object personId)
+        {
+            IModule module = SystemManager.Instance.GetModule("IXDARIA.PKniga.Person.Main");
+            module.Parameters["AddressItemID"] = GetCurrentAddressItemID();
+            module.Parameters["TreePostfix"] = TreePostfix;
+            module.Run(EditFlag.Edit, personId);
+        }
+
+        /// <summary>
+        /// Строковый поиск рабочего места (поле панели инструментов): найденные жители показываются вместо списка
+        /// узла, пока снова не выбран узел дерева; двойной щелчок открывает карточку жителя (колонка PERSON_ID)
+        /// </summary>
+        public void InitStringSearch(DbStringSearch search)
+        {
+            search.Viewer = dgvSearch;
+            search.BeforeSearch += (s, e) => ShowSearchResults(true);
+        }
+
+        private void ShowSearchResults(bool show)
+        {
+            dgvSearch.Visible = show;
+            dgv.Visible = !show;
+            if (show)
+                lblTitle.Text = "Результаты поиска";
+        }
+
+        private void dgvSearch_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            DataRowView row = dgvSearch.ResultSource.Current as DataRowView;
+            if (e.RowIndex >= 0 && row != null)
+                OpenPerson(row.Row["PERSON_ID"]);
         }
 
         /// <summary>
@@ -332,6 +365,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
 
         private void tvSettle_AddressItemsCurrentChanged(object sender, SettlementTreeViewEventArgs e)
         {
+            ShowSearchResults(false);
             RefreshList();
         }
 
@@ -361,6 +395,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         public ixdariaDataGridView dgv;
         public BindingSource bs;
         public ContextMenuStrip cmsDgv;
+        private DbStringSearchGridView dgvSearch;
 
         protected override void Dispose(bool disposing)
         {
@@ -377,6 +412,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             pnList = new Panel();
             lblTitle = new Label();
             dgv = new ixdariaDataGridView();
+            dgvSearch = new DbStringSearchGridView();
             bs = new BindingSource(components);
             cmsDgv = new ContextMenuStrip(components);
             ((System.ComponentModel.ISupportInitialize)dgv).BeginInit();
@@ -431,9 +467,26 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             dgv.CellDoubleClick += new DataGridViewCellEventHandler(dgv_CellDoubleClick);
             dgv.KeyDown += new KeyEventHandler(dgv_KeyDown);
             // 
+            // dgvSearch
+            // 
+            dgvSearch.AllowUserToAddRows = false;
+            dgvSearch.AllowUserToDeleteRows = false;
+            dgvSearch.BackgroundColor = Color.White;
+            dgvSearch.BorderStyle = BorderStyle.FixedSingle;
+            dgvSearch.Dock = DockStyle.Fill;
+            dgvSearch.MultiSelect = false;
+            dgvSearch.Name = "dgvSearch";
+            dgvSearch.ReadOnly = true;
+            dgvSearch.RowHeadersVisible = false;
+            dgvSearch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvSearch.TabIndex = 3;
+            dgvSearch.Visible = false;
+            dgvSearch.CellDoubleClick += new DataGridViewCellEventHandler(dgvSearch_CellDoubleClick);
+            // 
             // pnList
             // 
             pnList.Controls.Add(dgv);
+            pnList.Controls.Add(dgvSearch);
             pnList.Controls.Add(lblTitle);
             pnList.Dock = DockStyle.Fill;
             pnList.Name = "pnList";

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Kernel;
+using IXDARIA.Core.Search.DbStringSearch;
+using IXDARIA.Data;
 using IXDARIA.SysaVio.Frontend.PKnigaFrontend;
 
 namespace IXDARIA.SysaVio.Frontend.PVSFrontend
@@ -54,6 +56,22 @@ namespace IXDARIA.SysaVio.Frontend.PVSFrontend
             list.Add(SystemManager.Instance.GetModuleCommand("ПК.Правка.Открыть хозяйство", this));
             list.Add(SystemManager.Instance.GetModuleCommand("ПК.Правка.Обновить", this));
             return list;
+        }
+
+        /// <summary>
+        /// Окно со строковым поиском жителей в панели инструментов (схема StringSearch/PVS.xml, история PVS.history.xml)
+        /// </summary>
+        protected override void InitMainForm()
+        {
+            base.InitMainForm();
+            var search = new DbStringSearch();
+            search.DataFileName = AppData.Constants.Paths.StringSearchPVSSchemeFile;
+            search.HistoryFile = AppData.Constants.Paths.StringSearchPVSHistoryFile;
+            search.HistoryEnabled = true;
+            search.InitDatabase(Database.ConnectionString);
+            Form.InitStringSearch(search);
+            AppContainer.Instance.MainTool.Items.Add(new ToolStripSeparator());
+            AppContainer.Instance.MainTool.Items.Add(new ToolStripControlHost(search) { AutoSize = false, Width = 450 });
         }
 
         #region Методы, вызываемые командами через InvokeMethod
