@@ -6,7 +6,7 @@ namespace IXDARIA.SysaVio.PKniga.dstMainTableAdapters
     public class tbaPERSONS : FbTableAdapter
     {
         public tbaPERSONS()
-            : base("SELECT p.ID, p.SURNAME, p.NAME, p.PATRONYMIC, p.RELATION_ID, d.DARK AS IS_DARK, 0 AS OVER_FARM, " +
+            : base("SELECT p.ID, p.SURNAME, p.NAME, p.PATRONYMIC, p.RELATION_ID, d.DARK AS IS_DARK, CAST(NULL AS INTEGER) AS OVER_FARM, " +
                    "p.BIRTHDATE, p.BIRTHPLACE_ID, p.SEX FROM PERSONS p LEFT JOIN IS_DARK(p.ID) d ON 1 = 1 " +
                    "WHERE p.FARM_ID = @farm_id ORDER BY COALESCE(p.RELATION_ID, 999), p.BIRTHDATE", "@farm_id")
         {
