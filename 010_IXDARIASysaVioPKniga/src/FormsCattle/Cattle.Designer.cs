@@ -129,15 +129,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsCattle
             // 
             this.tYPEIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.tYPEIDDataGridViewTextBoxColumn.DataPropertyName = "TYPE_ID";
-            this.tYPEIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.tYPEIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_ANIMALS.TITLE";
+            this.tYPEIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_ANIMALS"];
+            this.tYPEIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.tYPEIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.tYPEIDDataGridViewTextBoxColumn.HeaderText = "Вид скота";
             this.tYPEIDDataGridViewTextBoxColumn.Name = "tYPEIDDataGridViewTextBoxColumn";
             this.tYPEIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.tYPEIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tYPEIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.tYPEIDDataGridViewTextBoxColumn.ValueMember = "BOOK_ANIMALS.ID";
+            this.tYPEIDDataGridViewTextBoxColumn.ValueMember = "ID";
             // 
             // yEARDataGridViewTextBoxColumn
             // 

@@ -464,15 +464,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.eDUCATIONIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.eDUCATIONIDDataGridViewTextBoxColumn.DataPropertyName = "EDUCATION_ID";
-            this.eDUCATIONIDDataGridViewTextBoxColumn.DataSource = this.dstB;
-            this.eDUCATIONIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_EDUCATION.TITLE";
+            this.eDUCATIONIDDataGridViewTextBoxColumn.DataSource = this.dstB.Tables["BOOK_EDUCATION"];
+            this.eDUCATIONIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.eDUCATIONIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.eDUCATIONIDDataGridViewTextBoxColumn.HeaderText = "Образование";
             this.eDUCATIONIDDataGridViewTextBoxColumn.Name = "eDUCATIONIDDataGridViewTextBoxColumn";
             this.eDUCATIONIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.eDUCATIONIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.eDUCATIONIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.eDUCATIONIDDataGridViewTextBoxColumn.ValueMember = "BOOK_EDUCATION.ID";
+            this.eDUCATIONIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.eDUCATIONIDDataGridViewTextBoxColumn.Width = 110;
             // 
             // dstB
@@ -485,15 +485,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.sPECIALITYIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.sPECIALITYIDDataGridViewTextBoxColumn.DataPropertyName = "SPECIALITY_ID";
-            this.sPECIALITYIDDataGridViewTextBoxColumn.DataSource = this.dstB;
-            this.sPECIALITYIDDataGridViewTextBoxColumn.DisplayMember = "VW_BOOK_SPECIALITY_LIST.TITLE";
+            this.sPECIALITYIDDataGridViewTextBoxColumn.DataSource = this.dstB.Tables["VW_BOOK_SPECIALITY_LIST"];
+            this.sPECIALITYIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.sPECIALITYIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.sPECIALITYIDDataGridViewTextBoxColumn.HeaderText = "Специальность";
             this.sPECIALITYIDDataGridViewTextBoxColumn.Name = "sPECIALITYIDDataGridViewTextBoxColumn";
             this.sPECIALITYIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.sPECIALITYIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.sPECIALITYIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.sPECIALITYIDDataGridViewTextBoxColumn.ValueMember = "VW_BOOK_SPECIALITY_LIST.ID";
+            this.sPECIALITYIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.sPECIALITYIDDataGridViewTextBoxColumn.Width = 123;
             // 
             // iNSTITUTEDataGridViewTextBoxColumn
@@ -518,15 +518,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.DataPropertyName = "DIPLOMA_TYPE_ID";
-            this.dIPLOMATYPEIDDataGridViewTextBoxColumn.DataSource = this.dstB;
-            this.dIPLOMATYPEIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_DIPLOMA.TITLE";
+            this.dIPLOMATYPEIDDataGridViewTextBoxColumn.DataSource = this.dstB.Tables["BOOK_DIPLOMA"];
+            this.dIPLOMATYPEIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.HeaderText = "Вид документа";
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.Name = "dIPLOMATYPEIDDataGridViewTextBoxColumn";
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.dIPLOMATYPEIDDataGridViewTextBoxColumn.ValueMember = "BOOK_DIPLOMA.ID";
+            this.dIPLOMATYPEIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn.Width = 109;
             // 
             // dIPLOMASERIADataGridViewTextBoxColumn
@@ -581,14 +581,14 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.cboxMainProf.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxMainProf.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboxMainProf.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.dst, "PERSONS.MAIN_PROFESSION_ID", true));
-            this.cboxMainProf.DataSource = this.dstB;
-            this.cboxMainProf.DisplayMember = "BOOK_APPOINTMENT.TITLE";
+            this.cboxMainProf.DataSource = this.dstB.Tables["BOOK_APPOINTMENT"];
+            this.cboxMainProf.DisplayMember = "TITLE";
             this.cboxMainProf.FormattingEnabled = true;
             this.cboxMainProf.Location = new System.Drawing.Point(7, 60);
             this.cboxMainProf.Name = "cboxMainProf";
             this.cboxMainProf.Size = new System.Drawing.Size(614, 21);
             this.cboxMainProf.TabIndex = 2;
-            this.cboxMainProf.ValueMember = "BOOK_APPOINTMENT.ID";
+            this.cboxMainProf.ValueMember = "ID";
             // 
             // Education
             // 

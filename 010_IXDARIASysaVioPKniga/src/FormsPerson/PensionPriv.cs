@@ -742,15 +742,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.tYPEIDDataGridViewTextBoxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.tYPEIDDataGridViewTextBoxColumn.DataPropertyName = "TYPE_ID";
-            this.tYPEIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.tYPEIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_PENSIONS.TITLE";
+            this.tYPEIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_PENSIONS"];
+            this.tYPEIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.tYPEIDDataGridViewTextBoxColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.tYPEIDDataGridViewTextBoxColumn.HeaderText = "Вид пенсии";
             this.tYPEIDDataGridViewTextBoxColumn.Name = "tYPEIDDataGridViewTextBoxColumn";
             this.tYPEIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.tYPEIDDataGridViewTextBoxColumn.Resizable = DataGridViewTriState.True;
             this.tYPEIDDataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.tYPEIDDataGridViewTextBoxColumn.ValueMember = "BOOK_PENSIONS.ID";
+            this.tYPEIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.tYPEIDDataGridViewTextBoxColumn.Width = 90;
             // 
             // sERIADataGridViewTextBoxColumn
@@ -775,15 +775,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.dOCTYPEDataGridViewTextBoxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.dOCTYPEDataGridViewTextBoxColumn.DataPropertyName = "DOC_TYPE";
-            this.dOCTYPEDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.dOCTYPEDataGridViewTextBoxColumn.DisplayMember = "BOOK_PENSION_DOCUMENTS.TITLE";
+            this.dOCTYPEDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_PENSION_DOCUMENTS"];
+            this.dOCTYPEDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.dOCTYPEDataGridViewTextBoxColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.dOCTYPEDataGridViewTextBoxColumn.HeaderText = "Вид документа";
             this.dOCTYPEDataGridViewTextBoxColumn.Name = "dOCTYPEDataGridViewTextBoxColumn";
             this.dOCTYPEDataGridViewTextBoxColumn.ReadOnly = true;
             this.dOCTYPEDataGridViewTextBoxColumn.Resizable = DataGridViewTriState.True;
             this.dOCTYPEDataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.dOCTYPEDataGridViewTextBoxColumn.ValueMember = "BOOK_PENSION_DOCUMENTS.ID";
+            this.dOCTYPEDataGridViewTextBoxColumn.ValueMember = "ID";
             this.dOCTYPEDataGridViewTextBoxColumn.Width = 109;
             // 
             // eNDDATEDataGridViewTextBoxColumn
@@ -877,13 +877,13 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.PRIVILEGE_ID.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.PRIVILEGE_ID.DataPropertyName = "PRIVILEGE_ID";
-            this.PRIVILEGE_ID.DataSource = this.dst;
-            this.PRIVILEGE_ID.DisplayMember = "BOOK_PRIVILEGES.TITLE";
+            this.PRIVILEGE_ID.DataSource = this.dst.Tables["BOOK_PRIVILEGES"];
+            this.PRIVILEGE_ID.DisplayMember = "TITLE";
             this.PRIVILEGE_ID.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.PRIVILEGE_ID.HeaderText = "Вид льготы";
             this.PRIVILEGE_ID.Name = "PRIVILEGE_ID";
             this.PRIVILEGE_ID.ReadOnly = true;
-            this.PRIVILEGE_ID.ValueMember = "BOOK_PRIVILEGES.ID";
+            this.PRIVILEGE_ID.ValueMember = "ID";
             this.PRIVILEGE_ID.Width = 80;
             // 
             // dataGridViewTextBoxColumn2
@@ -908,14 +908,14 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.dataGridViewComboBoxColumn2.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.dataGridViewComboBoxColumn2.DataPropertyName = "DOC_TYPE";
-            this.dataGridViewComboBoxColumn2.DataSource = this.dst;
-            this.dataGridViewComboBoxColumn2.DisplayMember = "BOOK_PRIVILEGE_DOCS.TITLE";
+            this.dataGridViewComboBoxColumn2.DataSource = this.dst.Tables["BOOK_PRIVILEGE_DOCS"];
+            this.dataGridViewComboBoxColumn2.DisplayMember = "TITLE";
             this.dataGridViewComboBoxColumn2.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.dataGridViewComboBoxColumn2.HeaderText = "Вид документа";
             this.dataGridViewComboBoxColumn2.Name = "dataGridViewComboBoxColumn2";
             this.dataGridViewComboBoxColumn2.ReadOnly = true;
             this.dataGridViewComboBoxColumn2.SortMode = DataGridViewColumnSortMode.Automatic;
-            this.dataGridViewComboBoxColumn2.ValueMember = "BOOK_PRIVILEGE_DOCS.ID";
+            this.dataGridViewComboBoxColumn2.ValueMember = "ID";
             this.dataGridViewComboBoxColumn2.Width = 109;
             // 
             // dataGridViewTextBoxColumn4

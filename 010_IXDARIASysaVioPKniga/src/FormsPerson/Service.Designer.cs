@@ -112,15 +112,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.sERVICEIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.sERVICEIDDataGridViewTextBoxColumn.DataPropertyName = "SERVICE_ID";
-            this.sERVICEIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.sERVICEIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_SERVICES.TITLE";
+            this.sERVICEIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_SERVICES"];
+            this.sERVICEIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.sERVICEIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.sERVICEIDDataGridViewTextBoxColumn.HeaderText = "Услуга";
             this.sERVICEIDDataGridViewTextBoxColumn.Name = "sERVICEIDDataGridViewTextBoxColumn";
             this.sERVICEIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.sERVICEIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.sERVICEIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.sERVICEIDDataGridViewTextBoxColumn.ValueMember = "BOOK_SERVICES.ID";
+            this.sERVICEIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.sERVICEIDDataGridViewTextBoxColumn.Width = 70;
             // 
             // btEduDel

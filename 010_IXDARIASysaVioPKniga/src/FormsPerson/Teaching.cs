@@ -369,14 +369,14 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.cboxTT.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxTT.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboxTT.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bs, "EDUCORG_ID", true));
-            this.cboxTT.DataSource = this.dst;
-            this.cboxTT.DisplayMember = "BOOK_EDUCORG.TITLE";
+            this.cboxTT.DataSource = this.dst.Tables["BOOK_EDUCORG"];
+            this.cboxTT.DisplayMember = "TITLE";
             this.cboxTT.FormattingEnabled = true;
             this.cboxTT.Location = new System.Drawing.Point(138, 99);
             this.cboxTT.Name = "cboxTT";
             this.cboxTT.Size = new System.Drawing.Size(483, 21);
             this.cboxTT.TabIndex = 6;
-            this.cboxTT.ValueMember = "BOOK_EDUCORG.ID";
+            this.cboxTT.ValueMember = "ID";
             // 
             // tbGrade
             // 
@@ -475,15 +475,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.eDUCORGIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.eDUCORGIDDataGridViewTextBoxColumn.DataPropertyName = "EDUCORG_ID";
-            this.eDUCORGIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.eDUCORGIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_EDUCORG.TITLE";
+            this.eDUCORGIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_EDUCORG"];
+            this.eDUCORGIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.eDUCORGIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.eDUCORGIDDataGridViewTextBoxColumn.HeaderText = "Тип учебного заведения";
             this.eDUCORGIDDataGridViewTextBoxColumn.Name = "eDUCORGIDDataGridViewTextBoxColumn";
             this.eDUCORGIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.eDUCORGIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.eDUCORGIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.eDUCORGIDDataGridViewTextBoxColumn.ValueMember = "BOOK_EDUCORG.ID";
+            this.eDUCORGIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.eDUCORGIDDataGridViewTextBoxColumn.Width = 157;
             // 
             // gRADEDataGridViewTextBoxColumn

@@ -107,14 +107,14 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.cboxReason.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxReason.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboxReason.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bs, "FALL_REASON", true));
-            this.cboxReason.DataSource = this.dst;
-            this.cboxReason.DisplayMember = "BOOK_TEMP_FALLS.TITLE";
+            this.cboxReason.DataSource = this.dst.Tables["BOOK_TEMP_FALLS"];
+            this.cboxReason.DisplayMember = "TITLE";
             this.cboxReason.FormattingEnabled = true;
             this.cboxReason.Location = new System.Drawing.Point(112, 73);
             this.cboxReason.Name = "cboxReason";
             this.cboxReason.Size = new System.Drawing.Size(509, 21);
             this.cboxReason.TabIndex = 4;
-            this.cboxReason.ValueMember = "BOOK_TEMP_FALLS.ID";
+            this.cboxReason.ValueMember = "ID";
             // 
             // label2
             // 
@@ -226,15 +226,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.fALLREASONDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.fALLREASONDataGridViewTextBoxColumn.DataPropertyName = "FALL_REASON";
-            this.fALLREASONDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.fALLREASONDataGridViewTextBoxColumn.DisplayMember = "BOOK_TEMP_FALLS.TITLE";
+            this.fALLREASONDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_TEMP_FALLS"];
+            this.fALLREASONDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.fALLREASONDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.fALLREASONDataGridViewTextBoxColumn.HeaderText = "Причина выбытия";
             this.fALLREASONDataGridViewTextBoxColumn.Name = "fALLREASONDataGridViewTextBoxColumn";
             this.fALLREASONDataGridViewTextBoxColumn.ReadOnly = true;
             this.fALLREASONDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.fALLREASONDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.fALLREASONDataGridViewTextBoxColumn.ValueMember = "BOOK_TEMP_FALLS.ID";
+            this.fALLREASONDataGridViewTextBoxColumn.ValueMember = "ID";
             this.fALLREASONDataGridViewTextBoxColumn.Width = 126;
             // 
             // bsArchive

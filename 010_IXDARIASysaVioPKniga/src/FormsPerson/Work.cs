@@ -437,28 +437,28 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.cboxOrg.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxOrg.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboxOrg.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bs, "WORK_PLACE_ID", true));
-            this.cboxOrg.DataSource = this.dst;
-            this.cboxOrg.DisplayMember = "ORGS_LIST.ORG_NAME";
+            this.cboxOrg.DataSource = this.dst.Tables["ORGS_LIST"];
+            this.cboxOrg.DisplayMember = "ORG_NAME";
             this.cboxOrg.FormattingEnabled = true;
             this.cboxOrg.Location = new System.Drawing.Point(102, 73);
             this.cboxOrg.Name = "cboxOrg";
             this.cboxOrg.Size = new System.Drawing.Size(489, 21);
             this.cboxOrg.TabIndex = 4;
-            this.cboxOrg.ValueMember = "ORGS_LIST.ORG_ID";
+            this.cboxOrg.ValueMember = "ORG_ID";
             // 
             // cboxPost
             // 
             this.cboxPost.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxPost.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboxPost.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bs, "POST", true));
-            this.cboxPost.DataSource = this.dst;
-            this.cboxPost.DisplayMember = "BOOK_APPOINTMENT.TITLE";
+            this.cboxPost.DataSource = this.dst.Tables["BOOK_APPOINTMENT"];
+            this.cboxPost.DisplayMember = "TITLE";
             this.cboxPost.FormattingEnabled = true;
             this.cboxPost.Location = new System.Drawing.Point(102, 100);
             this.cboxPost.Name = "cboxPost";
             this.cboxPost.Size = new System.Drawing.Size(519, 21);
             this.cboxPost.TabIndex = 7;
-            this.cboxPost.ValueMember = "BOOK_APPOINTMENT.TITLE";
+            this.cboxPost.ValueMember = "TITLE";
             // 
             // label3
             // 
@@ -570,15 +570,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.wORKPLACEIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.wORKPLACEIDDataGridViewTextBoxColumn.DataPropertyName = "WORK_PLACE_ID";
-            this.wORKPLACEIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.wORKPLACEIDDataGridViewTextBoxColumn.DisplayMember = "ORGS_LIST.ORG_NAME";
+            this.wORKPLACEIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["ORGS_LIST"];
+            this.wORKPLACEIDDataGridViewTextBoxColumn.DisplayMember = "ORG_NAME";
             this.wORKPLACEIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.wORKPLACEIDDataGridViewTextBoxColumn.HeaderText = "Организация";
             this.wORKPLACEIDDataGridViewTextBoxColumn.Name = "wORKPLACEIDDataGridViewTextBoxColumn";
             this.wORKPLACEIDDataGridViewTextBoxColumn.ReadOnly = true;
             this.wORKPLACEIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.wORKPLACEIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.wORKPLACEIDDataGridViewTextBoxColumn.ValueMember = "ORGS_LIST.ORG_ID";
+            this.wORKPLACEIDDataGridViewTextBoxColumn.ValueMember = "ORG_ID";
             this.wORKPLACEIDDataGridViewTextBoxColumn.Width = 108;
             // 
             // pOSTDataGridViewTextBoxColumn

@@ -105,13 +105,13 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // 
             this.cHANGEREASONIDDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.cHANGEREASONIDDataGridViewTextBoxColumn.DataPropertyName = "CHANGE_REASON_ID";
-            this.cHANGEREASONIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.cHANGEREASONIDDataGridViewTextBoxColumn.DisplayMember = "BOOK_DOCUMENT_CHANGE.TITLE";
+            this.cHANGEREASONIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_DOCUMENT_CHANGE"];
+            this.cHANGEREASONIDDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.cHANGEREASONIDDataGridViewTextBoxColumn.HeaderText = "Причина смены";
             this.cHANGEREASONIDDataGridViewTextBoxColumn.Name = "cHANGEREASONIDDataGridViewTextBoxColumn";
             this.cHANGEREASONIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.cHANGEREASONIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.cHANGEREASONIDDataGridViewTextBoxColumn.ValueMember = "BOOK_DOCUMENT_CHANGE.ID";
+            this.cHANGEREASONIDDataGridViewTextBoxColumn.ValueMember = "ID";
             this.cHANGEREASONIDDataGridViewTextBoxColumn.Width = 103;
             // 
             // dst

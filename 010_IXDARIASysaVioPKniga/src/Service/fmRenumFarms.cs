@@ -569,14 +569,14 @@ namespace IXDARIA.SysaVio.PKniga.Service
             // nEWBOOKIDDataGridViewTextBoxColumn
             // 
             this.nEWBOOKIDDataGridViewTextBoxColumn.DataPropertyName = "NEW_BOOK_ID";
-            this.nEWBOOKIDDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.nEWBOOKIDDataGridViewTextBoxColumn.DisplayMember = "PKNIGA_BOOKS.ID";
+            this.nEWBOOKIDDataGridViewTextBoxColumn.DataSource = this.dst.Tables["PKNIGA_BOOKS"];
+            this.nEWBOOKIDDataGridViewTextBoxColumn.DisplayMember = "ID";
             this.nEWBOOKIDDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.nEWBOOKIDDataGridViewTextBoxColumn.HeaderText = "Новый № Книги";
             this.nEWBOOKIDDataGridViewTextBoxColumn.Name = "nEWBOOKIDDataGridViewTextBoxColumn";
             this.nEWBOOKIDDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.nEWBOOKIDDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.nEWBOOKIDDataGridViewTextBoxColumn.ValueMember = "PKNIGA_BOOKS.ID";
+            this.nEWBOOKIDDataGridViewTextBoxColumn.ValueMember = "ID";
             // 
             // dst
             // 
@@ -653,8 +653,8 @@ namespace IXDARIA.SysaVio.PKniga.Service
             // 
             // BookNum
             // 
-            this.BookNum.DataSource = this.dst;
-            this.BookNum.DisplayMember = "PKNIGA_BOOKS.ID";
+            this.BookNum.DataSource = this.dst.Tables["PKNIGA_BOOKS"];
+            this.BookNum.DisplayMember = "ID";
             this.BookNum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.BookNum.FormattingEnabled = true;
             this.BookNum.Location = new System.Drawing.Point(559, 55);
