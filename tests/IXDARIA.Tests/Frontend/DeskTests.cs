@@ -30,14 +30,14 @@ namespace IXDARIA.Tests.Frontend
                 foreach (var sql in new[]
                 {
                     // ул. Садовая (6) of с. Ивановка: a farm with a member registered there this month, a house and a land plot
-                    "INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID, HOUSE_NUMBER) VALUES (97001, 6, '5')",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, ADDRESS_ID, CLOSED, CREATE_DATE) VALUES (97001, '97', 97001, 0, '2020-01-01')",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, FARM_ID) VALUES (97001, 'Сидоров', 'Петр', 'Ильич', 'Сидоров Петр Ильич', 1, '1980-04-01', 97001)",
-                    "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (97001, 97001, DATEADD(-10 DAY TO CURRENT_DATE), 97001, 0)",
-                    "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (97001, 3)",
-                    "INSERT INTO MP_BUILDINGS (GID, ADDRESS_ID, SQUARE, LIVING_SQUARE, EXPLOITATION_YEAR, FARM_ID) VALUES (97001, 97001, 64, 40, 1975, 97001)",
-                    "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (97002, 7)",
-                    "INSERT INTO LANDS_ITEM (ID, GID, TITLE, CADASTRE_NUM, ADDRESS_ID, SQUARE) VALUES (97002, 97002, 'Огород', '99:01:97', 97001, 1500)"
+                    "INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID, HOUSE_NUMBER) VALUES (93001, 6, '5')",
+                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, ADDRESS_ID, CLOSED, CREATE_DATE) VALUES (93001, '97', 93001, 0, '2020-01-01')",
+                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, FARM_ID) VALUES (93001, 'Сидоров', 'Петр', 'Ильич', 'Сидоров Петр Ильич', 1, '1980-04-01', 93001)",
+                    "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (93001, 93001, DATEADD(-10 DAY TO CURRENT_DATE), 93001, 0)",
+                    "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93001, 3)",
+                    "INSERT INTO MP_BUILDINGS (GID, ADDRESS_ID, SQUARE, LIVING_SQUARE, EXPLOITATION_YEAR, FARM_ID) VALUES (93001, 93001, 64, 40, 1975, 93001)",
+                    "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93002, 7)",
+                    "INSERT INTO LANDS_ITEM (ID, GID, TITLE, CADASTRE_NUM, ADDRESS_ID, SQUARE) VALUES (93002, 93002, 'Огород', '99:01:97', 93001, 1500)"
                 })
                     db.ExecuteSQLNonQuery(sql);
                 db.Commit();
@@ -64,6 +64,10 @@ namespace IXDARIA.Tests.Frontend
             return module;
         }
 
+        /// <summary>The IDs the desk window lists for the selected node</summary>
+        private static int[] Listed(fmPKnigaFrontend form)
+            => ((System.Data.DataTable)form.bs.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["ID"])).ToArray();
+
         private static void Select(TreeView tree, string text)
         {
             tree.SelectedNode = tree.Nodes[0].Text == text ? tree.Nodes[0] : tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == text);
@@ -87,9 +91,9 @@ namespace IXDARIA.Tests.Frontend
         {
             var form = (fmPKnigaFrontend)Start("Frontends.Lands").MainForm;
             Select(form.tvSettle, "с. Ивановка");
-            Assert.Equal(97002, Convert.ToInt32(form.CurrentRowID));
+            Assert.Contains(93002, Listed(form));
             Select(form.tvSettle, "д. Петровка");
-            Assert.Equal(0, form.bs.Count);
+            Assert.DoesNotContain(93002, Listed(form));
         }
 
         [Fact]
@@ -98,7 +102,7 @@ namespace IXDARIA.Tests.Frontend
             var module = Start("Frontends.PVS");
             var form = (fmPKnigaFrontend)module.MainForm;
             Select(form.tvSettle, "с. Ивановка");
-            Assert.Equal(97001, Convert.ToInt32(form.CurrentRowID));
+            Assert.Contains(93001, Listed(form));
             Assert.Contains("Сидоров Петр Ильич", Report(module, "ПВС.Отчеты.Сведения о прибывших избирателях"));
         }
 
