@@ -42,6 +42,9 @@ namespace IXDARIA.Tests.Reports
             return true;
         });
 
+        /// <summary>The report manager over the test database, with its export folder</summary>
+        internal static bool Ready => ready.Value;
+
         private static IEnumerable<Control> All(Control c)
             => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
@@ -108,14 +111,14 @@ namespace IXDARIA.Tests.Reports
         /// Runs a report as the menus do, answering its dialogs as a user would, and reads the file it exported (or that a
         /// report it ran exported), or the pages it showed in the preview.
         /// </summary>
-        internal static string Run(string id, params (string name, object value)[] parameters)
+        /// <summary>Runs what opens report dialogs (reports made by the ReportManager over the test database), answering them</summary>
+        internal static void Answering(Action run)
         {
             Assert.True(ready.Value);
             // the program runs on a Russian system: its dialogs parse "31.12.2025" as a date
             System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("ru-RU");
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
             Messages.Clear();
-            var started = DateTime.Now;
             // the dialog runs its own message loop: it is answered from another thread through Invoke
             var answer = new System.Threading.Timer(_ =>
             {
@@ -136,6 +139,24 @@ namespace IXDARIA.Tests.Reports
             }, null, 500, 500);
             try
             {
+                run();
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs a report as the menus do, answering its dialogs as a user would, and reads the file it exported (or that a
+        /// report it ran exported), or the pages it showed in the preview.
+        /// </summary>
+        internal static string Run(string id, params (string name, object value)[] parameters)
+        {
+            string text = null;
+            var started = DateTime.Now;
+            Answering(() =>
+            {
                 using (var report = ReportManager.Instance.CreateReport(id, "Тест"))
                 {
                     var r = (Report)report;
@@ -145,15 +166,11 @@ namespace IXDARIA.Tests.Reports
                     report.Run();
                     var file = r.ExportedFileName ?? new DirectoryInfo(ReportManager.ExportFolder).GetFiles()
                         .Where(x => x.LastWriteTime >= started).OrderByDescending(x => x.LastWriteTime).FirstOrDefault()?.FullName;
-                    if (file != null)
-                        return File.ReadAllText(file);
-                    return r.ReportInstance?.IsRendered == true ? Stimulsoft.Report.Export.StiPlainExport.ToText(r.ReportInstance) : "";
+                    text = file != null ? File.ReadAllText(file)
+                        : r.ReportInstance?.IsRendered == true ? Stimulsoft.Report.Export.StiPlainExport.ToText(r.ReportInstance) : "";
                 }
-            }
-            finally
-            {
-                answer.Dispose();
-            }
+            });
+            return text;
         }
 
         [Fact]
