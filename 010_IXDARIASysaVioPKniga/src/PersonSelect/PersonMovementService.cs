@@ -24,7 +24,13 @@ namespace IXDARIA.SysaVio.PKniga.PersonSelect
         /// </summary>
         public PersonMovementData Move(PersonMovementData data)
         {
-            if (!data.PersonId.HasValue) data.PersonId = CreateNewPerson(data);
+            if (!data.PersonId.HasValue)
+            {
+                data.PersonId = CreateNewPerson(data);
+                // a person created in the farm skips the registration page: registered at the farm's address
+                if (!data.RegAddrId.HasValue && data.RegType == PersonRegistrationType.Constant)
+                    data.RegAddrId = CopyAddressFromFarm(data.NewFarmId);
+            }
             if (data.RegType != PersonRegistrationType.Living) // если идет регистрация
             {
                 // Read before Register, which archives this row; afterwards the only unarchived

@@ -19,13 +19,35 @@ namespace IXDARIA.Tests.Reports
             return ReportTests.Run(id, parameters.ToArray());
         }
 
+        /// <summary>Runs a certificate whose dialog's list the user fills with each one's relation to the applicant</summary>
+        private static string RunRelated(string id, int person, Func<System.Data.DataRow, string> relation)
+        {
+            ReportTests.Fill = f =>
+            {
+                if (f.GetType().GetField("dsFamily")?.GetValue(f) is System.Data.DataSet family)
+                    foreach (System.Data.DataRow row in family.Tables["Family"].Rows)
+                        row["FAMILYRELATION"] = relation(row);
+            };
+            try
+            {
+                return Run(id, person);
+            }
+            finally
+            {
+                ReportTests.Fill = null;
+            }
+        }
+
         [Fact]
         public void FamilyTableListsTheMembersWithTheirRegistration()
         {
-            var text = Run("ПХК.Справки.Справки.Справка о составе семьи (таблица)");
+            // the applicant is the son, made on the resident wizard's first page: registered at the farm's address, as the
+            // dialog requires of the applicant
+            var text = RunRelated("ПХК.Справки.Справки.Справка о составе семьи (таблица)", Household.Farm.SonId,
+                row => row["FIO"].ToString() == "Соколова Нина Павловна" ? "Мать" : "");
             Assert.Contains("ЛС-305", text);
-            Assert.Contains("Соколова Нина Павловна", text);
-            Assert.Contains("Соколова Нина Павловна |  | 30.09.1964 0:00:00 | Жена | Жена |  | 15.02.1991 | по месту жительства", text);
+            Assert.Contains("Соколов Олег Андреевич |  по адресу: обл. Северная, р-н Заречный, с/п Ивановское, с. Ивановка, ул. Садовая, д. 12", text);
+            Assert.Contains("Соколова Нина Павловна |  | 30.09.1964 0:00:00 | Мать | Жена |  | 15.02.1991 | по месту жительства", text);
             Assert.DoesNotContain("Соколова Мария Петровна", text);
         }
 
@@ -109,7 +131,7 @@ namespace IXDARIA.Tests.Reports
         public void MinistrySheetPrintsTheListsOfItsData()
         {
             var text = Run("ПХК.Справки.Обходные листы.Обходной лист (Минсельхоз)");
-            Assert.Contains("Соколов Андрей Ильич | Глава | Мужской", text);
+            Assert.Contains("Соколов Андрей Ильич | Записан первым | Мужской", text);
             Assert.Contains("Коровы |  |  |  |  | 3", text);
             Assert.Contains("Жилой дом | 1978 | Кирпич | Шифер", text);
         }
@@ -127,22 +149,7 @@ namespace IXDARIA.Tests.Reports
         public void DeathCertificateNamesTheDeceasedAndWhoLivedWithHer()
         {
             var h = Household.Farm;
-            // the user writes each one's relation to the deceased in the dialog's list
-            ReportTests.Fill = f =>
-            {
-                if (f.GetType().GetField("dsFamily")?.GetValue(f) is System.Data.DataSet family)
-                    foreach (System.Data.DataRow row in family.Tables["Family"].Rows)
-                        row["FAMILYRELATION"] = "родственник";
-            };
-            string text;
-            try
-            {
-                text = Run("ПХК.Справки.Справки.Справка о проживающих на день смерти", h.MotherId);
-            }
-            finally
-            {
-                ReportTests.Fill = null;
-            }
+            var text = RunRelated("ПХК.Справки.Справки.Справка о проживающих на день смерти", h.MotherId, row => "родственник");
             Assert.Contains("Соколова Мария Петровна, 03.02.1935 г.р., умершая 10.03.2022", text);
             Assert.Contains("родственник - Соколов Андрей Ильич, 12.04.1961 г.р.", text);
         }

@@ -57,13 +57,9 @@ namespace IXDARIA.Tests.Reports
             {
                 db.Open();
                 db.BeginTransaction();
-                // the reference books as their editors write them (the relations may be there from another test)
+                // the reference books as their editors write them (the relations come with the seed)
                 foreach (var sql in new[]
                 {
-                    "UPDATE OR INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (0, 'Глава') MATCHING (ID)",
-                    "UPDATE OR INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (1, 'Жена') MATCHING (ID)",
-                    "UPDATE OR INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (2, 'Сын') MATCHING (ID)",
-                    "UPDATE OR INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (3, 'Мать') MATCHING (ID)",
                     "INSERT INTO BOOK_NEWCOMERS (ID, TITLE) VALUES (1, 'По месту жительства')",
                     "INSERT INTO BOOK_FALLS (ID, TITLE) VALUES (1, 'Выезд на новое место жительства')",
                     "INSERT INTO BOOK_DOCUMENT_CHANGE (ID, TITLE) VALUES (1, 'Достижение 20 лет')",
@@ -119,25 +115,28 @@ namespace IXDARIA.Tests.Reports
 
                 // the resident wizard: a new person moved into the farm and registered at a copy of its address
                 var service = new PersonMovementService(db);
-                int Move(string surname, string name, string patronymic, DateTime birth, int sex, int relation, DateTime regDate, DateTime? death = null)
+                // (a person made on the wizard's first page skips the registration page: wpPSSelect.AddNew)
+                int Move(string surname, string name, string patronymic, DateTime birth, int sex, int relation, DateTime regDate, DateTime? death = null, bool made = false)
                 {
-                    var regAddress = db.Query<int>("select new_addr_id from copy_address(@aid)", new { aid = address }).First();
-                    var data = service.Move(new PersonMovementData
-                    {
-                        Surname = surname, Name = name, Patronymic = patronymic, Birthdate = birth, NewFarmId = r.FarmId,
-                        RegType = PersonRegistrationType.Constant, RegAddrId = regAddress, RegDate = regDate, RegReason = 1,
-                        RegFrom = "г. Барнаул"
-                    });
+                    var data = service.Move(made
+                        ? new PersonMovementData { Surname = surname, Name = name, Patronymic = patronymic, Birthdate = birth, NewFarmId = r.FarmId }
+                        : new PersonMovementData
+                        {
+                            Surname = surname, Name = name, Patronymic = patronymic, Birthdate = birth, NewFarmId = r.FarmId,
+                            RegType = PersonRegistrationType.Constant, RegDate = regDate, RegReason = 1, RegFrom = "г. Барнаул",
+                            RegAddrId = db.Query<int>("select new_addr_id from copy_address(@aid)", new { aid = address }).First()
+                        });
                     // PersonForm.SaveComponent
                     db.Execute(@"update persons set surname = @surname, name = @name, patronymic = @patronymic, birthdate = @birthdate,
                         sex = @sex, relation_id = @relation, death_date = @death where id = @id",
                         new { id = data.PersonId, surname, name, patronymic, birthdate = birth, sex, relation, death });
+                    db.Execute("update person_registration set date_from = @regDate where person_id = @id and archived = 0", new { id = data.PersonId, regDate });
                     return data.PersonId.Value;
                 }
                 r.HeadId = Move("Соколов", "Андрей", "Ильич", new DateTime(1961, 4, 12), 1, 0, new DateTime(1990, 5, 4));
-                r.WifeId = Move("Соколова", "Нина", "Павловна", new DateTime(1964, 9, 30), 0, 1, new DateTime(1991, 2, 15));
-                r.SonId = Move("Соколов", "Олег", "Андреевич", new DateTime(2010, 6, 1), 1, 2, new DateTime(2010, 6, 20));
-                r.MotherId = Move("Соколова", "Мария", "Петровна", new DateTime(1935, 2, 3), 0, 3, new DateTime(1990, 5, 4), new DateTime(2022, 3, 10));
+                r.WifeId = Move("Соколова", "Нина", "Павловна", new DateTime(1964, 9, 30), 0, 2, new DateTime(1991, 2, 15));
+                r.SonId = Move("Соколов", "Олег", "Андреевич", new DateTime(2010, 6, 1), 1, 5, new DateTime(2010, 6, 20), made: true);
+                r.MotherId = Move("Соколова", "Мария", "Петровна", new DateTime(1935, 2, 3), 0, 4, new DateTime(1990, 5, 4), new DateTime(2022, 3, 10));
                 // the identity document (the columns the documents archive adapter saves)
                 foreach (var (pid, seria, number, issued) in new[] { (r.HeadId, "01 05", "612345", new DateTime(2006, 4, 20)), (r.WifeId, "01 09", "712345", new DateTime(2009, 10, 1)) })
                     db.Execute(@"INSERT INTO PERSON_DOCUMENTS (ID, PERSON_ID, DOC_TYPE, SERIA, NUMBER, DISTRIB_DATE, DISTRIB_WHO, DEP_CODE, ARCHIVED)
