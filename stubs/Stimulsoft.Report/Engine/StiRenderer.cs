@@ -73,15 +73,23 @@ namespace Stimulsoft.Report.Engine
                     return pageNumber.ToString();
                 int dot = expr.IndexOf('.');
                 if (dot < 0)
-                    return Convert.ToString(Lookup(expr));
+                    return Show(Lookup(expr));
                 // the longest leading path that a band is repeating names the item, the rest its member path
                 for (int i = expr.LastIndexOf('.'); i > 0; i = expr.LastIndexOf('.', i - 1))
                     if (current.TryGetValue(expr.Substring(0, i), out object cur))
-                        return Convert.ToString(GetPath(cur, expr.Substring(i + 1)));
+                        return Show(GetPath(cur, expr.Substring(i + 1)));
                 string source = expr.Substring(0, dot);
                 object item = GetItems(source).Cast<object>().FirstOrDefault();
-                return Convert.ToString(GetPath(item, expr.Substring(dot + 1)));
+                return Show(GetPath(item, expr.Substring(dot + 1)));
             });
+        }
+
+        /// <summary>A value as its text shows it: a date without a time of day as the date (the templates' date format)</summary>
+        private static string Show(object value)
+        {
+            if (value is DateTime date && date.TimeOfDay == TimeSpan.Zero)
+                return date.ToShortDateString();
+            return Convert.ToString(value);
         }
 
         private object Lookup(string name)

@@ -7,6 +7,7 @@
 //       Text FamilyData = {Family.FIO} {Family.BIRTHDATE}
 //     Panel pnFront
 //     Chart Chart1
+// A column without a type keeps the values the report's code puts in it; a date without a time of day prints as the date.
 using System;
 using System.Collections.Generic;
 using Stimulsoft.Report.Chart;

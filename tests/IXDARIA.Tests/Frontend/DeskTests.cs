@@ -111,7 +111,8 @@ namespace IXDARIA.Tests.Frontend
         {
             var module = Start("Frontends.MunStat");
             Select(((fmMunStatFrontend)module.MainForm).tvSettle, "с/п Ивановское");
-            Assert.Contains("Всего | 1 | 64 | 40", Report(module, "ПХК.Статистика.Жилищный фонд.Наличие жилищного фонда"));
+            // its house, of no kind, among the houses other tests put in the seed's settlement
+            Assert.Contains("Вид строения не указан | 1 | 64 | 40", Report(module, "ПХК.Статистика.Жилищный фонд.Наличие жилищного фонда"));
         }
     }
 }

@@ -81,27 +81,6 @@ namespace IXDARIA.Tests.Reports
                     "INSERT INTO PKNIGA_BOOKS (ID, CREATE_DATE, COMMENT, TO_DATE) VALUES ('7', '2021-01-01', 'книга 7', '2025-12-31')"
                 })
                     db.ExecuteSQLNonQuery(sql);
-                // the cattle list (Справочники.Список скота): groups coded NN000, their kinds NN001..
-                int groupCode = 0;
-                foreach (var (group, kinds) in new[]
-                {
-                    ("Крупный рогатый скот", new[] { "Коровы", "Быки-производители", "Нетели", "Телки старше 1 года", "Телки до 1 года", "Бычки на выращивании и откорме", "Прочий крупный рогатый скот" }),
-                    ("Свиньи", new[] { "Свиноматки основные", "Хряки-производители", "Поросята до 2 месяцев", "Поросята от 2 до 4 месяцев", "Молодняк на выращивании и откорме", "Прочие свиньи" }),
-                    ("Овцы", new[] { "Овцематки и ярки старше 1 года", "Бараны-производители", "Ярочки до 1 года", "Прочие овцы", "Романовские овцы" }),
-                    ("Козы", new[] { "Козоматки", "Козлы-производители", "Козлята", "Прочие козы" }),
-                    ("Лошади", new[] { "Кобылы старше 3 лет", "Жеребцы-производители", "Молодняк до 1 года", "Молодняк от 1 до 3 лет", "Прочие лошади" }),
-                    ("Птица", new[] { "Куры", "Техническая", "Декоративная", "Прочие", "Молодняк кур", "Утки", "Молодняк уток", "Гуси", "Молодняк гусей" }),
-                    ("Кролики", new[] { "Кроликоматки", "Молодняк кроликов" }),
-                    ("Пушные звери", new[] { "Нутрии - матки", "Нутрии", "Норки", "Прочие пушные звери" }),
-                    ("Пчелосемьи", new string[0])
-                })
-                {
-                    var code = ++groupCode;
-                    db.Execute("INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES (@id, @title)", new { id = code.ToString("00") + "000", title = group });
-                    for (int k = 0; k < kinds.Length; k++)
-                        db.Execute("INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES (@id, @title)", new { id = code.ToString("00") + (k + 1).ToString("000"), title = kinds[k] });
-                }
-
                 // the farm's address as the address editor writes it
                 int address = db.GenID("GEN_ADDRESS_ID");
                 db.Execute("INSERT INTO ADDRESS (ADDRESS_ID) VALUES (@ADDRESS_ID)", new { ADDRESS_ID = address });

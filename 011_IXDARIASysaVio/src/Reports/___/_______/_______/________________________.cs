@@ -226,7 +226,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
                     row["DOCTYPE"] = dr["DOCTYPE"].ToString();
                     row["WAR"] = dr["WAR"].ToString();
                     row["REG_TYPE"] = dr["REG_TYPE"].ToString();
-                    row["REG_DATE"] = dr["REG_DATE"].ToString();
+                    // the registration date as the book prints it, without the time
+                    row["REG_DATE"] = dr["REG_DATE"] is DateTime regDate ? regDate.ToShortDateString() : dr["REG_DATE"].ToString();
                     row["DATE_REG"] = dr["DATE_REG"].ToString();
                     row["FALL_MARK"] = dr["FALL_MARK"].ToString();
                     row["REGISTRED_FROM"] = dr["REGISTRED_FROM"].ToString();

@@ -212,7 +212,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
                     newFamilyRow["WAR"] = familyRow["WAR"].ToString();
                     newFamilyRow["REG_TYPE"] = familyRow["REG_TYPE"].ToString();
 
-                    newFamilyRow["REG_DATE"] = familyRow["REG_DATE"].ToString();
+                    // the registration date as the book prints it, without the time
+                    newFamilyRow["REG_DATE"] = familyRow["REG_DATE"] is DateTime regDate ? regDate.ToShortDateString() : familyRow["REG_DATE"].ToString();
                     newFamilyRow["DATE_REG"] = familyRow["DATE_REG"].ToString();
                     newFamilyRow["FALL_MARK"] = familyRow["FALL_MARK"].ToString();
                     newFamilyRow["REGISTRED_FROM"] = familyRow["REGISTRED_FROM"].ToString();
