@@ -5025,7 +5025,8 @@ BEGIN
     END
     UNION_NAME = COALESCE(NAIMEN_ORG, TRIM(COALESCE(FAMILIYA, '') || ' ' || COALESCE(IMYA, '') || ' ' || COALESCE(OTCHESTVO, '')));
     USER_ADDR_TEXT = NULL;
-    SELECT t.TEXT FROM GET_ADDRESS_TEXT(:ADDR_ID, 1) t INTO :USER_ADDR_TEXT;
+    /* the addresses of the register are in Russia: the export reads the country (643) from the text */
+    SELECT 'Россия, ' || t.TEXT FROM GET_ADDRESS_TEXT(:ADDR_ID, 1) t INTO :USER_ADDR_TEXT;
     SUSPEND;
   END
 END^

@@ -33,7 +33,7 @@ namespace IXDARIA.SysaVio.MP.Filter
 			this.InitFilter();
 		}
 
-		private static void EnableFormatting(Control parent)
+		internal static void EnableFormatting(Control parent)
 		{
 			foreach (Control c in parent.Controls)
 			{

@@ -313,6 +313,8 @@ namespace IXDARIA.SysaVio.MP.GNIExport
             // union queries all take it as a parameter.
             Year = y;
             InitializeComponent();
+            // Mono's Binding constructor drops formattingEnabled, which the designer sets on the bindings (empty values)
+            Filter.AbstractFilter.EnableFormatting(this);
 
             #region " Инициализация файла выгрузки "
 
