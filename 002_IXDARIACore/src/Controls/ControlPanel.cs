@@ -6,7 +6,8 @@ using IXDARIA.Core.Forms;
 namespace IXDARIA.Core.Controls
 {
     /// <summary>
-    /// Панель ссылок на компоненты формы: щелчок по пункту поднимает ComponentShow
+    /// Панель ссылок на компоненты формы: щелчок по пункту поднимает ComponentShow; с AutoShow контейнер
+    /// затем показывает компоненту пункта
     /// </summary>
     public class ControlPanel : FlowLayoutPanel, IComponentController
     {
@@ -84,6 +85,9 @@ namespace IXDARIA.Core.Controls
             CurrentItem = item;
             item.LinkColor = ixdariaThemeColors.GetColor(ixdariaControlThemeColor.colorLightNavy);
             ComponentShow?.Invoke(item);
+            // AutoShow: the panel shows the component of the item itself (the containers' handlers only build and fill it)
+            if (AutoShow && ComponentContainer != null)
+                ComponentContainer.ShowComponent(item.Name);
             AfterShow?.Invoke(this, EventArgs.Empty);
         }
     }

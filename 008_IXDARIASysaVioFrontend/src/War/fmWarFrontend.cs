@@ -80,13 +80,13 @@ namespace IXDARIA.SysaVio.Frontend.War
             tvSettle.SelectedNode = tvSettle.Nodes[0];
 
             //подготовка формы поиска
+            isFiltering = true;
             dbs.DataFileName = AppData.Constants.Paths.StringSearchWarSchemeFile;
             dbs.HistoryFile = AppData.Constants.Paths.StringSearchWarHistoryFile;
             dbs.HistoryEnabled = true;
             dbs.InitDatabase(Module.Database.ConnectionString);
             dbs.Width = 449;
             //подготовка фильтров
-            isFiltering = true;
             LoadBooks();
 
             TotalCount = AppContainer.Instance.MainStatus.Items.Add("");
@@ -441,10 +441,10 @@ namespace IXDARIA.SysaVio.Frontend.War
             // military 4 and clears staff.
             string[] stuff = (sender as Control).Tag.ToString().Split(new char[] { ',' });
             isFiltering = true;
-            cboxMilitary.SelectedValue = stuff[0];
+            cboxMilitary.SelectedValue = int.Parse(stuff[0]);
             if (stuff.Length > 1)
             {
-                cboxStuff.SelectedValue = stuff[1];
+                cboxStuff.SelectedValue = int.Parse(stuff[1]);
             }
             else
             {
@@ -634,6 +634,18 @@ namespace IXDARIA.SysaVio.Frontend.War
                 UpdateDataRow(module.Parameters["person_id"], null);
                 StatInfo();
                 GotoPerson(module.Parameters["person_id"]);
+            }
+        }
+
+        /// <summary>
+        /// Житель текущей строки видимого списка (жителей или результатов поиска); null, если список не показан или пуст
+        /// </summary>
+        public object CurrentPersonID
+        {
+            get
+            {
+                BindingSource source = pnSearchData.Visible ? dgvSearch.ResultSource : pnData.Visible ? bs : null;
+                return (source?.Current as DataRowView)?.Row["person_id"];
             }
         }
 
@@ -1716,14 +1728,14 @@ namespace IXDARIA.SysaVio.Frontend.War
             // 
             // cboxStuff
             // 
-            cboxStuff.DataSource = dst;
-            cboxStuff.DisplayMember = "BOOK_WAR_STAFF.TITLE";
+            cboxStuff.DataSource = dst.BOOK_WAR_STAFF;
+            cboxStuff.DisplayMember = "TITLE";
             cboxStuff.FormattingEnabled = true;
             cboxStuff.Location = new System.Drawing.Point(512, 19);
             cboxStuff.Name = "cboxStuff";
             cboxStuff.Size = new System.Drawing.Size(113, 21);
             cboxStuff.TabIndex = 7;
-            cboxStuff.ValueMember = "BOOK_WAR_STAFF.ID";
+            cboxStuff.ValueMember = "ID";
             cboxStuff.SelectedIndexChanged += new System.EventHandler(ApplyFilter);
             // 
             // dst
@@ -1743,14 +1755,14 @@ namespace IXDARIA.SysaVio.Frontend.War
             // 
             // cboxMilitary
             // 
-            cboxMilitary.DataSource = dst;
-            cboxMilitary.DisplayMember = "BOOK_PERSON_MILITARIES.TITLE";
+            cboxMilitary.DataSource = dst.BOOK_PERSON_MILITARIES;
+            cboxMilitary.DisplayMember = "TITLE";
             cboxMilitary.FormattingEnabled = true;
             cboxMilitary.Location = new System.Drawing.Point(278, 19);
             cboxMilitary.Name = "cboxMilitary";
             cboxMilitary.Size = new System.Drawing.Size(228, 21);
             cboxMilitary.TabIndex = 5;
-            cboxMilitary.ValueMember = "BOOK_PERSON_MILITARIES.ID";
+            cboxMilitary.ValueMember = "ID";
             cboxMilitary.SelectedIndexChanged += new System.EventHandler(ApplyFilter);
             // 
             // dgvData
