@@ -75,5 +75,12 @@ INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('020000', 'Автомобили гру
 INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('020001', 'ГАЗ');
 INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('030000', 'Тракторы');
 INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('030001', 'МТЗ');
+/* Kinds of rent payments as the rent card and the notices read them (ArendCheckType: charge 1, payment -1,
+   opening balance 2, fine 0, fine payment 3). */
+INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (1, 'Начисление');
+INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (-1, 'Оплата');
+INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (2, 'Входящий остаток');
+INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (0, 'Пеня');
+INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (3, 'Оплата пени');
 
 COMMIT;

@@ -130,6 +130,7 @@ namespace IXDARIA.Tests.Reports
             return text;
         }
 
+
         [Fact]
         public void GniExportWritesThePlotsAndTheirHolders()
         {
@@ -163,6 +164,89 @@ namespace IXDARIA.Tests.Reports
             Assert.Contains("<КадастНомер>99:01:0101001:15</КадастНомер>", xml);
             Assert.Contains("<НаимОрг>Администрация Ивановского сельсовета</НаимОрг>", xml);
             Assert.Contains("<ДоляПрав>1/1</ДоляПрав>", xml);
+        }
+        [Fact]
+        public void LocationTreeGivesTheChosenStreet()
+        {
+            var module = SystemManager.Instance == null || !ready.Value ? null : SystemManager.Instance.GetModule("IXDARIA.Reports.SelectLocationAndYearTreeView");
+            WithAnswers(() => module.Run(), f =>
+            {
+                var tree = All(f).OfType<TreeView>().SingleOrDefault();
+                var street = tree?.Nodes.Cast<TreeNode>().SelectMany(Flatten).FirstOrDefault(n => n.Text == "ул. Садовая");
+                if (street == null)
+                    return false;
+                tree.SelectedNode = street;
+                f.DialogResult = DialogResult.OK;
+                return true;
+            });
+            Assert.Equal(true, module.Parameters["OKResult"]);
+            Assert.Equal("99201804001", module.Parameters["OKATO"]);
+            Assert.Equal(6, module.Parameters["AIID"]);
+            Assert.Equal(1, module.Parameters["IsStreet"]);
+            Assert.Equal("ул. Садовая", module.Parameters["AddressTitle"]);
+        }
+
+        private static IEnumerable<TreeNode> Flatten(TreeNode node)
+            => new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Flatten));
+
+        [Fact]
+        public void RegistryListsMunicipalPropertyOnTheDate()
+        {
+            var text = RunReport("IXDARIA.MP.Reports.Registry", new Dictionary<string, object>(),
+                f => f.GetType().Name == "MessageBoxForm" && (f.DialogResult = DialogResult.Yes) == DialogResult.Yes,
+                Close("DialogDate", DialogResult.OK));
+            Assert.Contains("Дом культуры", text);
+            Assert.Contains("99:01:0101001:15", text);
+            Assert.Contains("ГАЗ-3307 А123АА99", text);
+            // the plot let to a citizen is held by him, not by the municipality
+            Assert.DoesNotContain("Огород", text);
+        }
+
+        [Fact]
+        public void YearNoticeOfAContractGivesItsTenantRentAndPayments()
+        {
+            var text = RunReport("МИ.Аренда.Уведомление", new Dictionary<string, object> { { "NoticeType", "SINGLE" }, { "OperationID", 98004 } },
+                Close("fmPayNotice", DialogResult.OK));
+            Assert.Contains("Петров Пётр Петрович", text);
+            Assert.Contains("Площадь: 600", text);
+            Assert.Contains("98004 | " + new DateTime(Year, 1, 20) + " | 2500", text);
+        }
+
+        [Fact]
+        public void PayNoticesOfTheSettlementAreEnteredInTheRegistryOfTheContract()
+        {
+            Assert.True(ready.Value);
+            WithAnswers(() => SystemManager.Instance.GetCommand("IXDARIA.MP.Notice.PayNoticeAll").Execute(),
+                f =>
+                {
+                    var towns = All(f).OfType<ListBox>().SingleOrDefault();
+                    if (f.GetType().Name != "fmSelectYear" || towns == null)
+                        return false;
+                    towns.SelectedItem = towns.Items.Cast<object>().First(i => i.ToString() == "с. Ивановка");
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                },
+                f =>
+                {
+                    if (f.GetType().Name != "fmPayAdviceMulty")
+                        return false;
+                    Func<string, object> field = n => f.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    var types = (ComboBox)field("cbAdviceType");
+                    types.SelectedItem = types.Items.Cast<System.Data.DataRowView>().First(r => Convert.ToInt32(r["ID"]) == 1);
+                    ((IXDARIA.Core.Controls.ixdariaDateTimePicker)field("dtpDateFrom")).Value = new DateTime(Year, 1, 1);
+                    ((CheckBox)field("cbInsertInRegistry")).Checked = true;
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                });
+            string listed = null;
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                WithAnswers(() => SystemManager.Instance.GetModule("IXDARIA.Reports.MP.PayAdvicesList").Run(98004, db),
+                    f => f.GetType().Name == "fmPayAdvicesList" && (listed = f.Text) != null && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel);
+                Assert.Equal("Петров Пётр Петрович", db.ExecuteSQLScalar("SELECT PAYER FROM DOC_PAY_NOTES WHERE DOC_ID = 98004"));
+            }
+            Assert.Equal("Реестр извещений (1)", listed);
         }
     }
 }
