@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IXDARIA.Core;
+using IXDARIA.Core.Database;
+using IXDARIA.Core.Kernel;
+using IXDARIA.Core.Reports;
+using IXDARIA.Data;
+using Xunit;
+
+namespace IXDARIA.Tests.PKniga
+{
+    public class PKnigaDeskTests
+    {
+        /// <summary>A farm on the seed's street Садовая (item 6) of с. Ивановка (item 4) with a resident who has no registration</summary>
+        private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
+        {
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                foreach (var sql in new[]
+                {
+                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (98001, '9', 6)",
+                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (98001, 'ЛС-98', '98', 1, 0, 98001)",
+                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (98001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 98001)"
+                })
+                    db.ExecuteSQLNonQuery(sql);
+                db.Commit();
+            }
+            SystemManager.Init(TestProgram.Container);
+            ReportManager.Init(TestProgram.Container);
+            ReportManager.ConfigureReportManager(
+                Path.Combine(Path.GetDirectoryName(typeof(ReportManager).Assembly.Location), "Reports"),
+                Path.Combine(Path.GetTempPath(), "rmo_export_" + System.Diagnostics.Process.GetCurrentProcess().Id));
+            // the location a settlement licence gives (as the launcher sets it)
+            AppData.Settings.Region.District = "2";
+            AppData.Settings.Region.Settlement = "99201804000";
+            AppData.Settings.Region.ShowSettlement = true;
+            return true;
+        });
+
+        [Fact]
+        public void TheDeskListsTheFarmsOfTheSelectedLocalityAndItsStatementsReadThem()
+        {
+            Assert.True(ready.Value);
+            AppContainer.Instance = null;
+            var module = (IMainModule)SystemManager.Instance.GetModule("Frontends.PKniga");
+            module.InitModule();
+            var form = module.MainForm;
+            try
+            {
+                Assert.Equal(new[] { "Файл", "Правка", "Справочники", "Сервис", "Отчеты", "Справка" },
+                    AppContainer.Instance.MainMenu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                form.Show();
+                var tree = (TreeView)form.FindControl("tvSettle");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "с. Ивановка");
+                Application.DoEvents();
+
+                var grid = (DataGridView)form.FindControl("dgv");
+                var row = grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row)
+                    .Single(r => r["ACCOUNT_NUMBER"].ToString() == "ЛС-98");
+                Assert.Equal("Кузьмин Олег Петрович", row["FIRST_PERSON"]);
+                // as the criteria search command asks for it: the locality's address item
+                Assert.Equal(4, module.InvokeMethod("GetCurrentAddressItemID"));
+
+                using (var report = ReportManager.Instance.CreateReport("ПХК.Ведомости.Список лиц, проживающих без регистрации", "с. Ивановка"))
+                {
+                    report.Parameters["Okato"] = "99201804001";
+                    report.Parameters["AddressTitle"] = "с. Ивановка";
+                    report.Parameters["RenderOnly"] = true;
+                    ((Report)report).SilenceMode = true;
+                    report.Run();
+                    var people = ((Report)report).DataSet.Tables["Form2B"].Rows.Cast<DataRow>().Select(r => r["FIO"].ToString()).ToList();
+                    Assert.Equal(new[] { "Кузьмин Олег Петрович" }, people);
+                }
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+                module.Database.Close();
+            }
+        }
+    }
+}
