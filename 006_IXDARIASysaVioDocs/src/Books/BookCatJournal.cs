@@ -34,6 +34,9 @@ namespace IXDARIA.SysaVio.Docs.Books
 
     override protected void SaveData()
     {
+      // Mono не завершает правку строки сетки при уходе фокуса: текст, введенный в ячейке, переносится в строку здесь
+      bsCat.EndEdit();
+      bsJ.EndEdit();
       tbaJ.Update(dst.D_BOOK_JOURNALS);
       base.SaveData();
     }

@@ -85,15 +85,10 @@ namespace IXDARIA.SysaVio.Docs.Card
 
             SetToExecControls();
             SetCompleteControls();
-            ShowJournal();
             ShowCor();
             ShowBase();
             ShowExecutor();
             ShowAuthor();
-
-            // This is subscribed only after the Show* calls, so the initial ShowJournal doesn't
-            // write journal_id back into the row.
-            cboxJ.SelectedValueChanged += new EventHandler(cboxJ_SelectedValueChanged);
 
             // The attachment count uses its own connection, outside the form's transaction. Any
             // failure is swallowed and the button keeps its plain caption.
@@ -262,7 +257,13 @@ namespace IXDARIA.SysaVio.Docs.Card
 
         private void fmCard_Load(object sender, EventArgs e)
         {
+            // Mono binds the combo boxes again when the form is first shown: the category box then
+            // raises its change and clears the journal box. The journal is shown after that, here.
+            ShowJournal();
 
+            // This is subscribed only after ShowJournal, so the initial ShowJournal doesn't
+            // write journal_id back into the row.
+            cboxJ.SelectedValueChanged += new EventHandler(cboxJ_SelectedValueChanged);
         }
 
         public bool Run()
