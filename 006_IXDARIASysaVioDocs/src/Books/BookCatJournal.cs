@@ -46,6 +46,8 @@ namespace IXDARIA.SysaVio.Docs.Books
       // A null parent_id is what makes this row a category, because bsCat shows only rows with
       // parent_id null.
       dst.D_BOOK_JOURNALS.Rows.Add(new object[] { Database.GenID("GEN_D_BOOK_JOURNALS_ID"), DBNull.Value, "Новая категория" });
+      // Mono не сообщает о смене текущей записи, когда в пустой список добавлена первая: фильтр журналов ставится здесь
+      bsCat_CurrentChanged(bsCat, EventArgs.Empty);
     }
 
     private void btDelCat_Click(object sender, EventArgs e)

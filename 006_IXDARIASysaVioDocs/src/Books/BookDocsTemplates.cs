@@ -18,7 +18,7 @@ namespace IXDARIA.SysaVio.Docs.Books
     private readonly BindingSource bsT = new BindingSource();
     private readonly ixdariaHeaderPanel vistaHeaderPanel1 = new ixdariaHeaderPanel();
     private readonly DataGridView dgv = new DataGridView();
-    private readonly DataGridViewComboBoxColumn cJournal = new DataGridViewComboBoxColumn();
+    private readonly ixdariaComboBox cboxJ = new ixdariaComboBox();
     private readonly ixdariaButton btDel = new ixdariaButton();
 
     public BookDocsTemplates() : base()
@@ -45,12 +45,16 @@ namespace IXDARIA.SysaVio.Docs.Books
       dgv.MultiSelect = false;
       dgv.AutoGenerateColumns = false;
       dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "TITLE", HeaderText = "Шаблон", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-      cJournal.DataPropertyName = "JOURNAL_ID";
-      cJournal.HeaderText = "Журнал";
-      cJournal.Width = 220;
-      cJournal.DisplayMember = "TITLE";
-      cJournal.ValueMember = "ID";
-      dgv.Columns.Add(cJournal);
+      dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "JOURNAL", HeaderText = "Журнал", Width = 220, ReadOnly = true });
+
+      // Журнал выбранного шаблона
+      Controls.Add(new Label { Text = "Журнал:", AutoSize = true, Location = new Point(6, 362), Anchor = AnchorStyles.Left | AnchorStyles.Bottom });
+      cboxJ.DropDownStyle = ComboBoxStyle.DropDownList;
+      cboxJ.Location = new Point(60, 358);
+      cboxJ.Width = 300;
+      cboxJ.Anchor = AnchorStyles.Left | AnchorStyles.Bottom;
+      cboxJ.DisplayMember = "TITLE";
+      cboxJ.ValueMember = "ID";
 
       btDel.Text = "Удалить";
       btDel.Size = new Size(75, 24);
@@ -59,6 +63,7 @@ namespace IXDARIA.SysaVio.Docs.Books
       btDel.Click += btDel_Click;
 
       Controls.Add(dgv);
+      Controls.Add(cboxJ);
       Controls.Add(btDel);
       Controls.Add(vistaHeaderPanel1);
       ResumeLayout(false);
@@ -72,16 +77,20 @@ namespace IXDARIA.SysaVio.Docs.Books
       tbaJ.Transaction = Database.Transaction;
       tbaJ.Fill(dst.D_BOOK_JOURNALS);
       tbaJ.Dispose();
-      cJournal.DataSource = new DataView(dst.D_BOOK_JOURNALS, "PARENT_ID is not null", "TITLE", DataViewRowState.CurrentRows);
+      cboxJ.DataSource = new DataView(dst.D_BOOK_JOURNALS, "PARENT_ID is not null", "TITLE", DataViewRowState.CurrentRows);
 
       tbaT = new dstBooksTableAdapters.tbaD_DOCS_TEMPLATES();
       tbaT.Connection = Database.Connection;
       tbaT.Transaction = Database.Transaction;
       tbaT.Fill(dst.D_DOCS_TEMPLATES);
+      // Название журнала для списка (колонка не сохраняется)
+      dst.Relations.Add("J", dst.D_BOOK_JOURNALS.Columns["ID"], dst.D_DOCS_TEMPLATES.Columns["JOURNAL_ID"], false);
+      dst.D_DOCS_TEMPLATES.Columns.Add("JOURNAL", typeof(string), "Parent(J).TITLE");
       bsT.DataSource = dst;
       bsT.DataMember = "D_DOCS_TEMPLATES";
       bsT.Sort = "TITLE";
       dgv.DataSource = bsT;
+      cboxJ.DataBindings.Add("SelectedValue", bsT, "JOURNAL_ID", true, DataSourceUpdateMode.OnPropertyChanged);
       return true;
     }
 

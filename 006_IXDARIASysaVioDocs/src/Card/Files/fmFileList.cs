@@ -124,7 +124,7 @@ namespace IXDARIA.SysaVio.Docs.Card.Files
 
         /// <summary>
         /// The file is written to the temporary folder and opened with the program the system
-        /// associates with it.
+        /// associates with it; without one it stays there.
         /// </summary>
         private void OpenFile()
         {
@@ -132,7 +132,15 @@ namespace IXDARIA.SysaVio.Docs.Card.Files
                 return;
             string file = Path.Combine(Path.GetTempPath(), lbFiles.Text);
             File.WriteAllBytes(file, ReadFile(lbFiles.SelectedValue));
-            Process.Start(file);
+            try
+            {
+                Process.Start(file);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // нет программы, открывающей файл: он остается во временной папке
+                MessageBox.Show("Не найдена программа, открывающая этот файл. Файл сохранен: " + file, "Вложенные файлы", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         private void btDelete_Click(object sender, EventArgs e)
