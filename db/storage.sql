@@ -1,4 +1,4 @@
-/* The file storage database (SysaVio.DocStorage.fdb, AppData.Settings.Database.Storage): the files attached to
+/* The file storage database (SysaVio.DocStorage.fdb, AppData.Settings.Database.Storage), apart from the main one: the files attached to
    documents of the document flow desk (fmFileList, fmCard). Made by create-db.sh --storage. */
 CREATE TABLE DOCS_FILES (
   ID INTEGER NOT NULL,
