@@ -495,7 +495,9 @@ namespace IXDARIA.SysaVio.Docs.Main
                 // This assumes the deleted document is still the current grid row. AcceptChanges
                 // keeps the removal from staying as a pending change.
                 int i = dgv.CurrentRow.Index;
-                dgv.Rows.RemoveAt(i);
+                // Mono's grid removes only its own row, not the bound item: the row is removed
+                // through the binding source.
+                bs.RemoveAt(i);
                 dst.AcceptChanges();
                 WaitForm.Close();
                 return;
