@@ -70,20 +70,40 @@ namespace IXDARIA.Data.Settings
                 else
                     // восстановление заменяет файл базы: оно идет после закрытия меню (Mono держит захват мыши меню, пока
                     // работает обработчик, а диалоги копии с повышенными правами ждут мышь) и без подключений окна
-                    MenuService.AddMenuItem(menu.Items, command.MenuPath, command.Title, (s, e) => BeginInvoke(new Action(() => Restore(command))), command.Icon);
+                    MenuService.AddMenuItem(menu.Items, command.MenuPath, command.Title, (s, e) => BeginInvoke(new Action(() => WithoutConnections(command.Execute))), command.Icon);
             }
+            // прием данных другой базы (команда меню модулей), данных воинского учета и сведений о семьях военнообязанных
+            // заменяет файл базы принятой копией: как восстановление, после закрытия меню и без подключений окна
+            ICommand import = SystemManager.Instance.GetCommand("Сервис.Импорт и экспорт.Импорт данных");
+            MenuService.AddMenuItem(menu.Items, import.MenuPath, import.Title, (s, e) => BeginInvoke(new Action(() => WithoutConnections(import.Execute))), import.Icon);
+            MenuService.AddMenuItem(menu.Items, import.MenuPath, "Импорт данных воинского учета",
+                (s, e) => BeginInvoke(new Action(() => WithoutConnections(() => Received(ElevatedOperations.BaseFusionWar())))), null);
+            MenuService.AddMenuItem(menu.Items, import.MenuPath, "Импорт данных о семьях военнообязанных",
+                (s, e) => BeginInvoke(new Action(() => WithoutConnections(() => Received(ElevatedOperations.UpdateWarFamily())))), null);
             MenuService.AddMenuItem(menu.Items, "Сервис", "Управление лицензиями", new fmLicenseManager().Run, null);
         }
 
         /// <summary>
-        /// Подключения окна закрываются на время восстановления; после успешного команда перезапускает программу
+        /// 1 - данные приняты: программа перезапускается на обновленной базе (как после команды импорта данных)
         /// </summary>
-        private void Restore(ICommand command)
+        private static void Received(int result)
+        {
+            if (result == 1)
+            {
+                Application.Restart();
+                Environment.Exit(1);
+            }
+        }
+
+        /// <summary>
+        /// Подключения окна закрываются на время восстановления или приема данных; после успешного программа перезапускается
+        /// </summary>
+        private void WithoutConnections(Action run)
         {
             bool connected = Database.Connection != null && Database.Connection.State == System.Data.ConnectionState.Open;
             Database.Close();
             FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
-            command.Execute();
+            run();
             if (connected)
             {
                 Database.Open(AppData.Settings.Database.GetConnectionString());
