@@ -137,6 +137,9 @@ namespace IXDARIA.Core.WizardEngine
             Action = action;
             _Current = page;
             page.BeforeShow();
+            // страница больше области страниц (размер конструктора, масштабированный по шрифту): окно растет под нее,
+            // иначе привязанные к краям списки страницы сжимаются
+            ClientSize += new Size(System.Math.Max(page.Width - pnPage.Width, 0), System.Math.Max(page.Height - pnPage.Height, 0));
             pnPage.Controls.Clear();
             pnPage.Controls.Add(page);
             lbHeader.Text = page.Text + (string.IsNullOrEmpty(page.HeaderComment) ? "" : "\r\n" + page.HeaderComment);

@@ -22,7 +22,9 @@ namespace IXDARIA.Data.Commands {
         }
 
         public void Execute(object sender, EventArgs e) {
-            Execute();
+            // прием идет после закрытия меню: Mono держит захват мыши меню, пока работает обработчик, а мастер копии
+            // с повышенными правами ждет мышь
+            ((ToolStripItem)sender).Owner.BeginInvoke(new Action(Execute));
         }
 
         public string Hint {
