@@ -46,6 +46,7 @@ namespace IXDARIA.Books
             pnButtons.Dock = DockStyle.Bottom;
             pnButtons.FlowDirection = FlowDirection.RightToLeft;
             pnButtons.Height = 34;
+            pnButtons.AutoSize = true;
             Controls.Add(dgv);
             Controls.Add(pnButtons);
 

@@ -16,7 +16,6 @@ namespace IXDARIA.Core.Controls
         public ixdariaTextBoxButton()
         {
             Size = new Size(16, 16);
-            Dock = DockStyle.Right;
             Cursor = Cursors.Hand;
             TabStop = false;
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);

@@ -39,6 +39,14 @@ namespace IXDARIA.Books.Lands
             colFunction.ValueMember = "ID_CODE";
             colFunction.DisplayMember = "TITLE";
             AddColumn(dgvCosts, colFunction, "FUNCTIONS_ID", "Разрешенное использование", 0);
+            // Mono's combo cell keeps the shown title as its value: the title is turned back into its code.
+            dgvCosts.CellEndEdit += (s, e) =>
+            {
+                DataRow[] found = e.ColumnIndex != colFunction.Index ? new DataRow[0]
+                    : functions.Select("TITLE = '" + Convert.ToString(dgvCosts[e.ColumnIndex, e.RowIndex].Value).Replace("'", "''") + "'");
+                if (found.Length > 0)
+                    dgvCosts[e.ColumnIndex, e.RowIndex].Value = found[0]["ID_CODE"];
+            };
             AddColumn(dgvCosts, new DataGridViewTextBoxColumn(), "YEAR", "Год", 50);
             AddColumn(dgvCosts, new DataGridViewTextBoxColumn(), "CADASTRE_COST", "Кадастровая стоимость", 90);
             AddColumn(dgvCosts, new DataGridViewTextBoxColumn(), "SUMMARY_COEF", "Суммарный коэф.", 70);
@@ -93,6 +101,8 @@ namespace IXDARIA.Books.Lands
         {
             if (ZoneId == null)
                 return;
+            // Mono does not tell of the first zone added to an empty list as the current one.
+            ZoneChanged(sender, e);
             costs.Rows.Add(ZoneId, null, DateTime.Today.Year);
             bsCosts.Position = bsCosts.Count - 1;
         }
