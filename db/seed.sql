@@ -61,7 +61,7 @@ INSERT INTO MP_BOOK_OPERATION (ID, CATEGORY_ID, NAME, DESCRIPTION, TABLE_NAME, E
   'IXDARIA.SysaVio.MP.Operations.StandartOperation, IXDARIA.SysaVio.MP', 'Прежний правообладатель', 'Правообладатель');
 INSERT INTO MP_BOOK_OPERATION (ID, CATEGORY_ID, NAME, DESCRIPTION, TABLE_NAME, EXECUTIVE_CLASS, FROM_TEXT, TO_TEXT)
   VALUES (3, 3, 'Аренда', 'Передача объекта в аренду', NULL,
-  'IXDARIA.SysaVio.MP.Operations.StandartOperation, IXDARIA.SysaVio.MP', 'Арендодатель', 'Арендатор');
+  'IXDARIA.SysaVio.MP.Operations.ArendOperation, IXDARIA.SysaVio.MP', 'Арендодатель', 'Арендатор');
 ALTER SEQUENCE GEN_MP_BOOK_OPERATION_ID RESTART WITH 3;
 /* Kinds of vehicles (BOOK_CARS, code "00|0000": group, then item), read-only in the program (Справочники -
    Марки транспортных средств); the vehicle card asks for one. */

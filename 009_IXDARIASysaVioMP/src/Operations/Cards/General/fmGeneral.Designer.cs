@@ -156,7 +156,6 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.General
             this.DOCUMENT,
             this.iSJURDataGridViewTextBoxColumn,
             this.iDDataGridViewTextBoxColumn});
-            this.dgv.DataSource = this.mPTOPERSONBindingSource;
             this.dgv.Location = new System.Drawing.Point(8, 75);
             this.dgv.MultiSelect = false;
             this.dgv.Name = "dgv";
@@ -459,6 +458,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.General
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mPTOPERSONBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataSet)).EndInit();
+            this.dgv.DataSource = this.mPTOPERSONBindingSource;
             ((System.ComponentModel.ISupportInitialize)(this.mPFROMPERSONBindingSource)).EndInit();
             this.vistaGroupBox1.ResumeLayout(false);
             this.vistaGroupBox1.PerformLayout();

@@ -149,7 +149,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
             else
             {
                 cboxTown.Clear();
-                cboxTown.SelectedValue = adrRegion.ID;
+                cboxTown.SelectedValue = adrRegion.ID.ToString();
             }
 
             WaitForm.Close();
