@@ -12,6 +12,7 @@ namespace IXDARIA.Data
                 }
                 return false;
             }
+            set { SettingsService.SetValue("IXDARIA.PKniga.UseAccountNumerationByBook", value ? "TRUE" : "FALSE"); }
         }
 
         public PKnigaRatioOfReturn RatioOfReturn { get; } = new PKnigaRatioOfReturn();
