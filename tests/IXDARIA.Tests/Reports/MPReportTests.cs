@@ -209,7 +209,7 @@ namespace IXDARIA.Tests.Reports
                 Close("fmPayNotice", DialogResult.OK));
             Assert.Contains("Петров Пётр Петрович", text);
             Assert.Contains("Площадь: 600", text);
-            Assert.Contains("98004 | " + new DateTime(Year, 1, 20) + " | 2500", text);
+            Assert.Contains("98004 | " + new DateTime(Year, 1, 20).ToShortDateString() + " | 2500", text);
         }
 
         [Fact]

@@ -105,15 +105,12 @@ namespace IXDARIA.Tests.Reports
             }
         }
 
-        /// <summary>
-        /// Runs a report as the menus do, answering its dialogs as a user would, and reads the file it exported (or that a
-        /// report it ran exported), or the pages it showed in the preview.
-        /// </summary>
         /// <summary>Runs what opens report dialogs (reports made by the ReportManager over the test database), answering them</summary>
         internal static void Answering(Action run)
         {
             Assert.True(ready.Value);
-            // the program runs on a Russian system: its dialogs parse "31.12.2025" as a date
+            // the program runs on a Russian system: its dialogs parse "31.12.2025" as a date (other tests keep their culture)
+            var culture = (System.Threading.Thread.CurrentThread.CurrentCulture, System.Globalization.CultureInfo.DefaultThreadCurrentCulture);
             System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("ru-RU");
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
             Messages.Clear();
@@ -142,6 +139,7 @@ namespace IXDARIA.Tests.Reports
             finally
             {
                 answer.Dispose();
+                (System.Threading.Thread.CurrentThread.CurrentCulture, System.Globalization.CultureInfo.DefaultThreadCurrentCulture) = culture;
             }
         }
 
