@@ -919,13 +919,14 @@ namespace IXDARIA.SysaVio.PKniga
             this.ClientSize = new System.Drawing.Size(902, 696);
             this.ComponentLocation = new System.Drawing.Point(271, 54);
             this.ComponentSize = new System.Drawing.Size(625, 602);
-            this.ControlBox = false;
             this.Controls.Add(this.lblNoPersons);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.cp);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.pnOverFarm);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            // Mono keeps the client size only for a control box taken away after the border style is set
+            this.ControlBox = false;
             this.Name = "fmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Карточка хозяйства";

@@ -28,6 +28,12 @@ namespace IXDARIA.Core.Controls
             AddressID = addressId;
             Text = "Адрес";
             StartPosition = FormStartPosition.CenterParent;
+            // Mono centres a dialog on its owner even past the screen's edge (.NET keeps it in the working area)
+            Shown += (s, e) =>
+            {
+                System.Drawing.Rectangle area = Screen.FromControl(this).WorkingArea;
+                Location = new System.Drawing.Point(Math.Max(Math.Min(Left, area.Right - Width), area.Left), Math.Max(Math.Min(Top, area.Bottom - Height), area.Top));
+            };
             MinimizeBox = false;
             MaximizeBox = false;
             ShowInTaskbar = false;

@@ -23,6 +23,16 @@ namespace IXDARIA.SysaVio.PKniga.FormsCattle
         public Cattle()
         {
             this.InitializeComponent();
+            // Mono's combo cell shows its value as it is: the kind's code is shown by its title from BOOK_ANIMALS
+            dgvCattle.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == tYPEIDDataGridViewTextBoxColumn.Index && e.Value is string)
+                    foreach (DataRow kind in dst.BOOK_ANIMALS.Select("ID = '" + ((string)e.Value).Replace("'", "''") + "'"))
+                    {
+                        e.Value = kind["TITLE"];
+                        e.FormattingApplied = true;
+                    }
+            };
         }
 
         #region IFormComponent Members

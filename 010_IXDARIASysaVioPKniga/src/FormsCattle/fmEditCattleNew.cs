@@ -28,6 +28,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsCattle
         public fmEditCattleNew()
         {
             Text = "Добавление скота";
+            // the size first: the grid anchored to every side keeps its distances to the edges of this size
+            ClientSize = new Size(584, 350);
             dgv = new DataGridView
             {
                 Location = new Point(6, 6),
@@ -43,7 +45,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsCattle
             for (int q = 1; q <= 4; q++)
                 dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "QUARTER" + q, HeaderText = q + " кв.", Width = 60 });
             Controls.Add(dgv);
-            ClientSize = new Size(584, 350);
         }
 
         protected override bool InitData(params object[] Params)

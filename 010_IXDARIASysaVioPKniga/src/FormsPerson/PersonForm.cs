@@ -198,6 +198,9 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             tbPatronymic.Text = p["PATRONYMIC"].ToString();
             dtpBirthdate.Value = p["BIRTHDATE"];
             cboxSex.SelectedIndex = p["SEX"] == DBNull.Value ? -1 : Convert.ToInt32(p["SEX"]);
+            // A bound combo taken from an item to -1 lands on the first item (its list position stays in the list):
+            // the second -1 leaves it empty
+            cboxRelation.SelectedIndex = -1;
             cboxRelation.SelectedIndex = -1;
             if (p["RELATION_ID"] != DBNull.Value)
                 cboxRelation.SelectedValue = p["RELATION_ID"];
