@@ -137,6 +137,15 @@ INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('08002', 'Нутрии');
 INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('08003', 'Норки');
 INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('08004', 'Прочие пушные звери');
 INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('09000', 'Пчелосемьи');
+/* Sex and age groups of an animal in the cattle list (CATTLE_AGE_RELATED_GROUPS, the cattle kinds of BOOK_ANIMALS),
+   read-only in the program: the animal's card asks for one. */
+INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (1, 'Коровы');
+INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (2, 'Быки-производители');
+INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (3, 'Нетели');
+INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (4, 'Телки старше 1 года');
+INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (5, 'Телки до 1 года');
+INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (6, 'Бычки на выращивании и откорме');
+ALTER SEQUENCE GEN_CATTLE_AGE_RELATED_GROUPS_I RESTART WITH 6;
 /* Kinds of vehicles (BOOK_CARS, code "00|0000": group, then item), read-only in the program (Справочники -
    Марки транспортных средств); the vehicle card asks for one. */
 INSERT INTO BOOK_CARS (ID, TITLE) VALUES ('010000', 'Автомобили легковые');
