@@ -83,4 +83,18 @@ INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (2, 'Входящий ост
 INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (0, 'Пеня');
 INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (3, 'Оплата пени');
 
+/* Military registration: the relations to military service and the staff groups as the war desk reads them
+   (fmWarFrontend statistics and their links: status 1 non-liable, 2 discharged to the reserve, 3 serving,
+   4 conscripts; staff 1 soldiers, 2 sergeants, 3 warrant officers, 4 officers); the first commit has no editor for them. */
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (1, 'Невоеннообязанные');
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (2, 'Уволенные в запас');
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (3, 'Военнослужащие');
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (4, 'Призывники');
+ALTER SEQUENCE GEN_BOOK_PERSON_MILITARIES_ID RESTART WITH 4;
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (1, 'Солдаты, матросы');
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (2, 'Сержанты, старшины');
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (3, 'Прапорщики, мичманы');
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (4, 'Командный состав');
+ALTER SEQUENCE GEN_BOOK_WAR_STAFF_ID RESTART WITH 4;
+
 COMMIT;

@@ -514,6 +514,17 @@ namespace IXDARIA.Core.Forms
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// Область компоненты задана в единицах конструктора, как и сами компоненты: она масштабируется
+        /// вместе с окном (AutoScaleMode.Font; под Mono шрифт крупнее), иначе масштабированные компоненты обрезаются
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            _ComponentLocation = new Point((int)Math.Round(_ComponentLocation.X * factor.Width), (int)Math.Round(_ComponentLocation.Y * factor.Height));
+            _ComponentSize = new Size((int)Math.Round(_ComponentSize.Width * factor.Width), (int)Math.Round(_ComponentSize.Height * factor.Height));
+            base.ScaleControl(factor, specified);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

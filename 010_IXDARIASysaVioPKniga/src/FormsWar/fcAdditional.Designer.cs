@@ -235,14 +235,14 @@ namespace IXDARIA.SysaVio.PKniga.FormsWar
 			this.cbJudgements.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cbJudgements.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cbJudgements.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.bs, "JUDGEMENT_ID", true));
-			this.cbJudgements.DataSource = this.dst;
-			this.cbJudgements.DisplayMember = "BOOK_WAR_JUDGEMENTS.TITLE";
+			this.cbJudgements.DataSource = this.dst.Tables["BOOK_WAR_JUDGEMENTS"];
+			this.cbJudgements.DisplayMember = "TITLE";
 			this.cbJudgements.FormattingEnabled = true;
 			this.cbJudgements.Location = new System.Drawing.Point(76, 112);
 			this.cbJudgements.Name = "cbJudgements";
 			this.cbJudgements.Size = new System.Drawing.Size(542, 21);
 			this.cbJudgements.TabIndex = 7;
-			this.cbJudgements.ValueMember = "BOOK_WAR_JUDGEMENTS.ID";
+			this.cbJudgements.ValueMember = "ID";
 			// 
 			// tbAwards
 			// 

@@ -130,13 +130,13 @@ namespace IXDARIA.Tests.Data
         {
             var main = TestDatabase.Create("family_main");
             var child = TestDatabase.Create("family_child");
-            var book = "INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (1, 'Призывник')";
-            Fill(main, book,
+            // status 1 comes with the seed's BOOK_PERSON_MILITARIES
+            Fill(main,
                 "INSERT INTO PERSONS (ID, SURNAME, NAME, BIRTHDATE, MILITARY_ID) VALUES (10, 'Сидоров', 'Пётр', '2006-04-05', 1)",
                 "INSERT INTO PERSONS (ID, SURNAME, NAME, BIRTHDATE, MILITARY_ID) VALUES (11, 'Сидоров', 'Иван', '2001-01-01', 1)",
                 "INSERT INTO WAR_PERSON_FAMILY (PERSON_ID, KIN_NAME, RELATION_ID, KIN_BIRTHDATE, LIVE_WITH) VALUES (10, 'Старая запись', 1, '1970-01-01', 0)",
                 "INSERT INTO WAR_PERSON_FAMILY (PERSON_ID, KIN_NAME, RELATION_ID, KIN_BIRTHDATE, LIVE_WITH) VALUES (11, 'Своя семья', 1, '1975-01-01', 1)").Dispose();
-            Fill(child, book,
+            Fill(child,
                 "INSERT INTO PERSONS (ID, SURNAME, NAME, BIRTHDATE, MILITARY_ID) VALUES (3, 'Сидоров', 'Пётр', '2006-04-05', 1)",
                 "INSERT INTO WAR_PERSON_FAMILY (PERSON_ID, KIN_NAME, RELATION_ID, KIN_BIRTHDATE, KIN_ADDRESS, LIVE_WITH) VALUES (3, 'Сидорова Ольга', 2, '1980-01-02', 'с. Ивановка', 1)").Dispose();
 

@@ -130,5 +130,42 @@ namespace IXDARIA.Tests.War
             var brother = family.FindIndex(l => l.StartsWith("Брат Сидоров Антон Ильич 08.07.2000") && l.EndsWith("г. Северск"));
             Assert.True(mother > 0 && brother > mother, string.Join("\n", family));
         }
+
+        /// <summary>
+        /// «Дополнительные сведения» of the war person card on a person who has no card yet: the page adds his card
+        /// (under Mono the judgement box bound to the book's own table, not «BOOK_WAR_JUDGEMENTS.ID» of the set, or
+        /// adding the row throws), and a judgement picked from the book and the languages typed are saved
+        /// </summary>
+        [Fact]
+        public void TheAdditionalWarPageCreatesThePersonsCardAndSavesWhatIsEntered()
+        {
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                db.ExecuteSQLNonQuery("INSERT INTO PERSONS (ID, SURNAME, NAME, SEX, BIRTHDATE) VALUES (97101, 'Орлов', 'Павел', 1, '1995-03-04')");
+                db.ExecuteSQLNonQuery("INSERT INTO BOOK_WAR_JUDGEMENTS (ID, TITLE) VALUES (97101, 'ст. 158 УК РФ')");
+                using (var page = new IXDARIA.SysaVio.PKniga.FormsWar.fcAdditional())
+                {
+                    page.Database = db;
+                    page.InitComponent(null, 97101);
+                    page.Show();
+                    Assert.Equal(1, Convert.ToInt32(db.ExecuteSQLScalar("select count(*) from WAR_CARD where PERSON_ID = 97101")));
+
+                    var judgements = (ComboBox)page.Controls["cbJudgements"];
+                    judgements.SelectedValue = 97101;
+                    Assert.Equal("ст. 158 УК РФ", judgements.Text);
+                    judgements.DataBindings["SelectedValue"].WriteValue();
+                    var languages = (TextBox)page.Controls["tbForeignLangs"];
+                    languages.Text = "немецкий";
+                    languages.DataBindings["Text"].WriteValue();
+                    page.SaveComponent();
+                }
+                var card = db.Query<dynamic>("select JUDGEMENT_ID, FOREIGN_LANGUAGES from WAR_CARD where PERSON_ID = 97101").Single();
+                db.Rollback();
+                Assert.Equal(97101, (int)card.JUDGEMENT_ID);
+                Assert.Equal("немецкий", (string)card.FOREIGN_LANGUAGES);
+            }
+        }
     }
 }
