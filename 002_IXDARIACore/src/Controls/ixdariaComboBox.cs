@@ -35,6 +35,8 @@ namespace IXDARIA.Core.Controls
             // Raises SelectedValueChanged explicitly before the index is reset to -1.
             base.OnSelectedValueChanged(EventArgs.Empty);
             this.SelectedIndex = -1;
+            // Под Mono SelectedIndex = -1 оставляет в поле текст прежнего пункта
+            this.Text = String.Empty;
         }
 
         protected override void OnTextChanged(EventArgs e)

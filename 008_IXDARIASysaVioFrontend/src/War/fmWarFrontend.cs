@@ -451,9 +451,9 @@ namespace IXDARIA.SysaVio.Frontend.War
                 cboxStuff.Clear();
             }
             // isFiltering is cleared before the node change, so filtering started by that change
-            // is not suppressed.
+            // is not suppressed. The counts cover every resident, so the list is «Все жители» (index 2).
             isFiltering = false;
-            tvSettle.SelectedNode = tvSettle.Nodes[1];
+            tvSettle.SelectedNode = tvSettle.Nodes[2];
         }
 
         private void GlobalStat()
