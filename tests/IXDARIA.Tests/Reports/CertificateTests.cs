@@ -137,6 +137,31 @@ namespace IXDARIA.Tests.Reports
         }
 
         [Fact]
+        public void MinistrySheetOfTenYearsPrintsTheirColumns()
+        {
+            // the user types a start year nine years back in the dialog: ten years take the 10-year sheet
+            int start = DateTime.Now.Year - 9;
+            ReportTests.Fill = f =>
+            {
+                if (f.GetType().GetField("mtbYearBegin", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f)
+                    is System.Windows.Forms.MaskedTextBox year)
+                    year.Text = start.ToString();
+            };
+            string text;
+            try
+            {
+                text = Run("ПХК.Справки.Обходные листы.Обходной лист (Минсельхоз)");
+            }
+            finally
+            {
+                ReportTests.Fill = null;
+            }
+            Assert.Contains(start + " " + (start + 1) + " " + (start + 2), text);
+            Assert.Contains((start + 7) + " " + (start + 8) + " " + (start + 9), text);
+            Assert.Contains("Коровы |  |  |  |  |  |  |  |  |  | 3", text);
+        }
+
+        [Fact]
         public void TitleSheetListsTheBooksLocalitiesAndPages()
         {
             var text = ReportTests.Run("ПХК.СкрытыеОтчеты.Титульный лист печатной формы ПХК", ("BookId", "7"), ("admtitle", "Администрация"),
