@@ -495,7 +495,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
         {
             // The picker is updated only once all four digits are typed, because a partial year
             // cannot be parsed as a date.
-            if (this.mtbYearBegin.Text.Length == 4)
+            if (this.mtbYearBegin.MaskFull)
             {
                 half = "01.01." + this.mtbYearBegin.Text;
                 if (this.halfYear.Checked)
@@ -513,7 +513,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
         
         private void mtbYearEnd_TextChanged(object sender, System.EventArgs e)
         {
-            if (this.mtbYearEnd.Text.Length == 4)
+            if (this.mtbYearEnd.MaskFull)
             {
                 // The end of the period is 31.12, or 01.07 with the mid-year option.
                 half = "31.12." + this.mtbYearEnd.Text;

@@ -290,7 +290,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
 		/// </summary>
 		private void mtbYearBegin_TextChanged(object sender, EventArgs e)
 		{
-			if (mtbYearBegin.Text.Length == 4)
+			if (mtbYearBegin.MaskFull)
 			{
 				half = "01.01." + mtbYearBegin.Text;
 				if (halfYear.Checked)
@@ -306,7 +306,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
 
 		private void mtbYearEnd_TextChanged(object sender, EventArgs e)
 		{
-			if (mtbYearEnd.Text.Length == 4)
+			if (mtbYearEnd.MaskFull)
 			{
 				half = "31.12." + mtbYearEnd.Text;
 				// In mid-year mode the period ends on 1 July of the end year, not on 31 December.

@@ -121,7 +121,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
         {
             // The mask "9999" allows partial input. Dates are rebuilt only once all four digits
             // are typed, so the pickers keep their previous value meanwhile.
-            if (mtbYearBegin.Text.Length == 4)
+            if (mtbYearBegin.MaskFull)
             {
                 // The date string is dd.MM.yyyy and is read with DateTime.Parse, which relies on a
                 // culture that reads day first.
@@ -140,7 +140,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
 
         private void mtbYearEnd_TextChanged(object sender, EventArgs e)
         {
-            if (mtbYearEnd.Text.Length == 4)
+            if (mtbYearEnd.MaskFull)
             {
                 // The period end is 31 December, or 1 July when mid-year is checked. At mid-year
                 // 2020–2024 covers 01.07.2020–01.07.2024.
