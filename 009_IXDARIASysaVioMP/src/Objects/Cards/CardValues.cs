@@ -121,5 +121,14 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards
         {
             return cb.SelectedValue == null ? DBNull.Value : cb.SelectedValue;
         }
+
+        /// <summary>
+        /// Значение выбранного элемента строкой (null - не выбрано)
+        /// </summary>
+        public static string SelectedText(ComboBox cb)
+        {
+            object value = SelectedValue(cb);
+            return value == DBNull.Value ? null : value.ToString();
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
-using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
 using IXDARIA.Data;
 
@@ -14,55 +13,15 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Buildings
     /// Основные сведения здания (помещения): запись MP_BUILDINGS (taBuildings) и балансовая стоимость MP_GENERAL
     /// </summary>
     [Component("Buildings.Card.General", "Основные сведения", "")]
-    public partial class fmGeneral : Form, IFormComponent
+    public partial class fmGeneral : GeneralPanel
     {
-        private FbDatabase _Database;
-        private bool _Inited;
-        private ComponentContainer _ComponentContainer;
-        private object mid;
-
         public fmGeneral()
         {
             InitializeComponent();
         }
 
-        public string ComponentName
+        protected override void LoadValues()
         {
-            get { return "Buildings.Card.General"; }
-        }
-
-        public string ComponentText
-        {
-            get { return "Основные сведения"; }
-        }
-
-        public string ControllerPath
-        {
-            get { return string.Empty; }
-        }
-
-        public FbDatabase Database
-        {
-            get { return _Database; }
-            set { _Database = value; }
-        }
-
-        public ComponentContainer ComponentContainer
-        {
-            get { return _ComponentContainer; }
-            set { _ComponentContainer = value; }
-        }
-
-        /// <summary>
-        /// Params[0] - GID здания; данные читаются один раз, в транзакции карточки
-        /// </summary>
-        public bool InitComponent(params object[] Params)
-        {
-            if (_Inited)
-                return true;
-            mid = Params[0];
-            Database = ComponentContainer.Database;
-
             CardValues.FillBook(cbType, Database, "SELECT ID, TITLE FROM MP_BOOK_BUILDINGS ORDER BY TITLE", "ID", "TITLE");
             CardValues.FillBook(cbAppointment, Database, "SELECT ID, TITLE FROM MP_BOOK_BUILD_APPOINTMENT ORDER BY TITLE", "ID", "TITLE");
 
@@ -85,18 +44,11 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Buildings
             tbBalanceCost.Text = CardValues.ToText(Database.Connection.Query<decimal?>(
                 "SELECT BALANCE_COST FROM MP_GENERAL WHERE ID = @gid", new { gid = (int)mid }, Database.Transaction).FirstOrDefault());
 
-            atbAddress.Database = Database;
-            atbAddress.StartID = ComponentContainer.Parameters["AddressItemID"];
-            atbAddress.ID = row["ADDRESS_ID"];
-
-            _Inited = true;
-            return true;
+            ShowAddress(atbAddress, row["ADDRESS_ID"]);
         }
 
-        public bool SaveComponent(params object[] Params)
+        protected override void SaveValues()
         {
-            if (!_Inited)
-                return true;
             DataRow row = dataSet.MP_BUILDINGS.Rows[0];
             row["BUILDINGS_ID"] = CardValues.SelectedValue(cbType);
             row["APPOINTMENT"] = CardValues.SelectedValue(cbAppointment);
@@ -113,47 +65,18 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Buildings
             taBuildings.UpdateTransactions();
             taBuildings.Update(dataSet.MP_BUILDINGS);
 
-            decimal? cost;
-            CardValues.TryDecimal(tbBalanceCost.Text, out cost);
-            Database.Connection.Execute("UPDATE MP_GENERAL SET BALANCE_COST = @cost WHERE ID = @gid", new { cost, gid = (int)mid }, Database.Transaction);
-            return true;
+            SaveBalanceCost(tbBalanceCost);
         }
 
-        public bool UpdateComponent(params object[] Params)
+        protected override string CheckValues()
         {
-            return true;
-        }
-
-        public string CheckComponent(params object[] Params)
-        {
-            if (!_Inited)
-                return string.Empty;
             string message = string.Empty;
-            if (CardValues.Text(tbName.Text) == null && (atbAddress.ID == null || atbAddress.ID == DBNull.Value))
+            if (CardValues.Text(tbName.Text) == null && NoAddress(atbAddress))
                 message += " - Укажите наименование или адрес здания\r\n";
             return message + CardValues.CheckNumbers(
                 new Dictionary<string, TextBox> { { "общая площадь", tbSquare }, { "жилая площадь", tbLivingSquare },
                     { "балансовая стоимость", tbBalanceCost }, { "ставка налога", tbTax } },
                 new Dictionary<string, TextBox> { { "год ввода в эксплуатацию", tbYear }, { "этажность", tbFloors }, { "количество комнат", tbRooms } });
-        }
-
-        public string CheckAttentions(params object[] Params)
-        {
-            return string.Empty;
-        }
-
-        public void ShowComponent()
-        {
-            Location = ComponentContainer.ComponentLocation;
-            Size = ComponentContainer.ComponentSize;
-            Show();
-            BringToFront();
-        }
-
-        public void SetParentControl(Control parent)
-        {
-            TopLevel = false;
-            Parent = parent;
         }
     }
 }

@@ -2,22 +2,10 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
 {
     partial class fmGeneral
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
-            this.vistaHeaderPanel = new IXDARIA.Core.Controls.ixdariaHeaderPanel();
             this.label1 = new System.Windows.Forms.Label();
             this.tbTitle = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -38,18 +26,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
             // 
             // vistaHeaderPanel
             // 
-            this.vistaHeaderPanel.BackColor = System.Drawing.Color.White;
-            this.vistaHeaderPanel.CommentColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-            this.vistaHeaderPanel.CommentFont = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.vistaHeaderPanel.CommentText = "Заполните основные сведения о земельном участке...";
-            this.vistaHeaderPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vistaHeaderPanel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.vistaHeaderPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(51)))), ((int)(((byte)(153)))));
-            this.vistaHeaderPanel.Location = new System.Drawing.Point(0, 0);
-            this.vistaHeaderPanel.Name = "vistaHeaderPanel";
-            this.vistaHeaderPanel.Size = new System.Drawing.Size(600, 43);
-            this.vistaHeaderPanel.TabIndex = 0;
-            this.vistaHeaderPanel.Text = "Основные сведения";
             // 
             // label1
             // 
@@ -200,7 +177,6 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(600, 494);
             this.Controls.Add(this.tbNotes);
             this.Controls.Add(this.label8);
@@ -218,18 +194,13 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
             this.Controls.Add(this.label2);
             this.Controls.Add(this.tbTitle);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.vistaHeaderPanel);
-            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "fmGeneral";
-            this.Text = "Основные сведения";
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private IXDARIA.Core.Controls.ixdariaHeaderPanel vistaHeaderPanel;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbTitle;
         private System.Windows.Forms.Label label2;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
 using IXDARIA.Core;
-using IXDARIA.Core.Database;
 using IXDARIA.Core.Forms;
 
 namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
@@ -14,55 +12,15 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
     /// Основные сведения земельного участка: запись LANDS_ITEM с GID объекта (участки реестра - представление MP_LANDS)
     /// </summary>
     [Component("Lands.Card.General", "Основные сведения", "")]
-    public partial class fmGeneral : Form, IFormComponent
+    public partial class fmGeneral : GeneralPanel
     {
-        private FbDatabase _Database;
-        private bool _Inited;
-        private ComponentContainer _ComponentContainer;
-        private object mid;
-
         public fmGeneral()
         {
             InitializeComponent();
         }
 
-        public string ComponentName
+        protected override void LoadValues()
         {
-            get { return "Lands.Card.General"; }
-        }
-
-        public string ComponentText
-        {
-            get { return "Основные сведения"; }
-        }
-
-        public string ControllerPath
-        {
-            get { return string.Empty; }
-        }
-
-        public FbDatabase Database
-        {
-            get { return _Database; }
-            set { _Database = value; }
-        }
-
-        public ComponentContainer ComponentContainer
-        {
-            get { return _ComponentContainer; }
-            set { _ComponentContainer = value; }
-        }
-
-        /// <summary>
-        /// Params[0] - GID участка; данные читаются один раз, в транзакции карточки
-        /// </summary>
-        public bool InitComponent(params object[] Params)
-        {
-            if (_Inited)
-                return true;
-            mid = Params[0];
-            Database = ComponentContainer.Database;
-
             CardValues.FillBook(cbCategory, Database, "SELECT ID, TITLE FROM BOOK_LANDS_CATEGORIES ORDER BY ID", "ID", "TITLE");
             CardValues.FillBook(cbFunction, Database, "SELECT ID_CODE, DISPLAY_TITLE FROM VW_BOOK_LANDS_FUNCTIONS ORDER BY SORT_INDEX", "ID_CODE", "DISPLAY_TITLE");
             CardValues.FillBook(cbZone, Database, "SELECT ID, TITLE FROM BOOK_LANDS_ZONES ORDER BY ID", "ID", "TITLE");
@@ -77,12 +35,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
             tbSquare.Text = CardValues.ToText(land.SQUARE);
             tbNotes.Text = CardValues.ToText(land.ADDIT_NOTES);
 
-            atbAddress.Database = Database;
-            atbAddress.StartID = ComponentContainer.Parameters["AddressItemID"];
-            atbAddress.ID = land.ADDRESS_ID;
-
-            _Inited = true;
-            return true;
+            ShowAddress(atbAddress, land.ADDRESS_ID);
         }
 
         /// <summary>
@@ -100,10 +53,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
             public string ADDIT_NOTES { get; set; }
         }
 
-        public bool SaveComponent(params object[] Params)
+        protected override void SaveValues()
         {
-            if (!_Inited)
-                return true;
             decimal? square;
             CardValues.TryDecimal(tbSquare.Text, out square);
             Database.Connection.Execute(@"UPDATE LANDS_ITEM SET TITLE = @title, CADASTRE_NUM = @cadastre, ADDRESS_ID = @address,
@@ -113,54 +64,21 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
                     title = CardValues.Text(tbTitle.Text),
                     cadastre = CardValues.Text(tbCadastre.Text),
                     address = atbAddress.ID.ToNullableInt(),
-                    category = Value(cbCategory),
-                    function = Value(cbFunction),
-                    zone = Value(cbZone).ToNullableInt(),
+                    category = CardValues.SelectedText(cbCategory),
+                    function = CardValues.SelectedText(cbFunction),
+                    zone = CardValues.SelectedText(cbZone).ToNullableInt(),
                     square,
                     notes = CardValues.Text(tbNotes.Text),
                     gid = (int)mid
                 }, Database.Transaction);
-            return true;
         }
 
-        private static string Value(ComboBox cb)
+        protected override string CheckValues()
         {
-            object value = CardValues.SelectedValue(cb);
-            return value == DBNull.Value ? null : value.ToString();
-        }
-
-        public bool UpdateComponent(params object[] Params)
-        {
-            return true;
-        }
-
-        public string CheckComponent(params object[] Params)
-        {
-            if (!_Inited)
-                return string.Empty;
             string message = string.Empty;
-            if (CardValues.Text(tbCadastre.Text) == null && (atbAddress.ID == null || atbAddress.ID == DBNull.Value))
+            if (CardValues.Text(tbCadastre.Text) == null && NoAddress(atbAddress))
                 message += " - Укажите кадастровый номер или адрес участка\r\n";
             return message + CardValues.CheckNumbers(new Dictionary<string, TextBox> { { "площадь участка", tbSquare } }, null);
-        }
-
-        public string CheckAttentions(params object[] Params)
-        {
-            return string.Empty;
-        }
-
-        public void ShowComponent()
-        {
-            Location = ComponentContainer.ComponentLocation;
-            Size = ComponentContainer.ComponentSize;
-            Show();
-            BringToFront();
-        }
-
-        public void SetParentControl(Control parent)
-        {
-            TopLevel = false;
-            Parent = parent;
         }
     }
 }

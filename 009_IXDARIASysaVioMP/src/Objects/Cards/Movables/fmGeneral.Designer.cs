@@ -2,22 +2,10 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Movables
 {
     partial class fmGeneral
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
-            this.vistaHeaderPanel = new IXDARIA.Core.Controls.ixdariaHeaderPanel();
             this.label1 = new System.Windows.Forms.Label();
             this.cbCategory = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -28,18 +16,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Movables
             // 
             // vistaHeaderPanel
             // 
-            this.vistaHeaderPanel.BackColor = System.Drawing.Color.White;
-            this.vistaHeaderPanel.CommentColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
-            this.vistaHeaderPanel.CommentFont = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.vistaHeaderPanel.CommentText = "Заполните основные сведения об объекте движимого имущества...";
-            this.vistaHeaderPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vistaHeaderPanel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.vistaHeaderPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(51)))), ((int)(((byte)(153)))));
-            this.vistaHeaderPanel.Location = new System.Drawing.Point(0, 0);
-            this.vistaHeaderPanel.Name = "vistaHeaderPanel";
-            this.vistaHeaderPanel.Size = new System.Drawing.Size(600, 43);
-            this.vistaHeaderPanel.TabIndex = 0;
-            this.vistaHeaderPanel.Text = "Основные сведения";
             // 
             // label1
             // 
@@ -98,7 +75,6 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Movables
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(600, 494);
             this.Controls.Add(this.tbBalanceCost);
             this.Controls.Add(this.label3);
@@ -106,18 +82,13 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Movables
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cbCategory);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.vistaHeaderPanel);
-            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "fmGeneral";
-            this.Text = "Основные сведения";
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private IXDARIA.Core.Controls.ixdariaHeaderPanel vistaHeaderPanel;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cbCategory;
         private System.Windows.Forms.Label label2;
