@@ -12,7 +12,7 @@ using IXDARIA.Data;
 namespace IXDARIA.SysaVio.Frontend
 {
     /// <summary>
-    /// Главный модуль рабочего места (Земли поселений, Паспортный стол, Муниципальная статистика).
+    /// Главный модуль рабочего места (Похозяйственная книга, Земли поселений, Паспортный стол, Муниципальная статистика).
     /// ProgramConsole.Init_* не вызывает LoadModuleMenus и LoadModuleTools, поэтому меню и панель
     /// инструментов модуль строит сам в InitModule; отчеты рабочего места строятся на узел дерева
     /// поселений, выбранный в его окне.
@@ -43,6 +43,14 @@ namespace IXDARIA.SysaVio.Frontend
         /// </summary>
         protected abstract void InitMainForm();
 
+        /// <summary>
+        /// Заголовок окна программы с рабочим местом
+        /// </summary>
+        protected virtual string WindowTitle
+        {
+            get { return "Регистр МО | " + Title + " " + AppVersion.ProgramDisplayVersion; }
+        }
+
         public ModuleForm MainForm
         {
             get
@@ -50,7 +58,7 @@ namespace IXDARIA.SysaVio.Frontend
                 if (_MainForm == null)
                 {
                     _MainForm = CreateMainForm();
-                    _MainForm.Text = "Регистр МО | " + Title + " " + AppVersion.ProgramDisplayVersion;
+                    _MainForm.Text = WindowTitle;
                 }
                 return _MainForm;
             }
@@ -148,7 +156,7 @@ namespace IXDARIA.SysaVio.Frontend
         /// <summary>
         /// Формирует отчет на выбранный в дереве элемент: ОКАТО, ИД, наименование и признак улицы
         /// </summary>
-        public void RunReport(string reportName)
+        public virtual void RunReport(string reportName)
         {
             AddressItem ai = CurrentAddressItem;
             if (ai == null || string.IsNullOrEmpty(ai.OKATO))
@@ -156,15 +164,23 @@ namespace IXDARIA.SysaVio.Frontend
                 MessageBox.Show("Выберите в дереве поселение, на которое формируется отчет.", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            using (IReport report = ReportManager.Instance.CreateReport(reportName, ai.FullName))
-            {
-                report.Parameters["Okato"] = ai.OKATO;
-                report.Parameters["AddressItemID"] = ai.ID;
-                report.Parameters["AddressTitle"] = ai.FullName;
-                report.Parameters["IsStreet"] = ai.IsStreet == 1;
-                report.Parameters["AddressItem"] = ai;
+            using (IReport report = CreateReport(reportName, ai, ai.OKATO, ai.ID, ai.FullName))
                 report.Run();
-            }
+        }
+
+        /// <summary>
+        /// Отчет на территорию: параметры Okato, AddressItemID, AddressTitle (и заголовок отчета), IsStreet и
+        /// AddressItem (элемент дерева, может быть null)
+        /// </summary>
+        protected IReport CreateReport(string reportName, AddressItem ai, string okato, object addressItemId, string title)
+        {
+            IReport report = ReportManager.Instance.CreateReport(reportName, title);
+            report.Parameters["Okato"] = okato;
+            report.Parameters["AddressItemID"] = addressItemId;
+            report.Parameters["AddressTitle"] = title;
+            report.Parameters["IsStreet"] = ai != null && ai.IsStreet == 1;
+            report.Parameters["AddressItem"] = ai;
+            return report;
         }
     }
 }

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using IXDARIA.Core;
-using IXDARIA.Core.Database;
-using IXDARIA.Core.Forms;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
@@ -16,66 +13,43 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
     /// ProgramConsole.Init_PKniga не загружает меню модуля, поэтому модуль строит меню и панель сам в InitModule.
     /// </summary>
     [Module("Frontends.PKniga")]
-    public class PKnigaMain : Module, IMainModule
+    public class PKnigaMain : ListFrontendModule
     {
-        private fmPKnigaFrontend _MainForm;
-
         public PKnigaMain()
+            : base(FrontendListKind.Farms, "PKniga")
         {
             _Name = "Frontends.PKniga";
         }
 
-        public string Title => "Похозяйственная книга";
-
-        #region методы/свойства IMainModule
-        public bool VisibleModule
+        public override string Title
         {
-            get { return true; }
+            get { return "Похозяйственная книга"; }
         }
 
-        public override void InitModule(params object[] Parameters)
+        protected override string WindowTitle
         {
-            // общее соединение модуля: список хозяйств и справочники (справочники закрываются CommitRetaining/RollbackRetaining)
-            Database = new FbDatabase(AppData.Settings.Database.GetConnectionString());
-            Database.Open();
+            get { return "ВИР.Регистр МО | " + Title + " " + AppVersion.ProgramDisplayVersion; }
+        }
+
+        /// <summary>
+        /// Контекстное меню списка хозяйств: открыть, создать, обновить
+        /// </summary>
+        protected override string[] ContextCommands
+        {
+            get { return new[] { "ПК.Правка.Открыть хозяйство", "ПК.Правка.Новое хозяйство.Алфавитная книга", "ПК.Правка.Обновить" }; }
+        }
+
+        protected override void InitMainForm()
+        {
+            // общее соединение модуля в транзакции: список хозяйств и справочники (справочники закрываются CommitRetaining/RollbackRetaining)
             Database.BeginTransaction();
-
-            MainForm.Module = this;
-            foreach (ICommand cmd in GetMenuCommands())
-                AppContainer.Instance.AddMenuItem(cmd);
-            InsertReportMenus();
-            foreach (ICommand cmd in GetToolCommands())
-                AppContainer.Instance.AddToolbarItem(cmd, ToolStripItemDisplayStyle.ImageAndText);
-            InitContextMenu();
-
-            _MainForm.Init(Database);
+            base.InitMainForm();
         }
 
-        public override void Run(params object[] Parameters)
-        {
-        }
-
-        public ModuleForm MainForm
-        {
-            get
-            {
-                if (_MainForm == null)
-                {
-                    _MainForm = new fmPKnigaFrontend(FrontendListKind.Farms, "PKniga");
-                    _MainForm.Text = $"ВИР.Регистр МО | Похозяйственная книга {AppVersion.ProgramDisplayVersion}";
-                }
-                return _MainForm;
-            }
-            set { _MainForm = (fmPKnigaFrontend)value; }
-        }
-
-        public List<ICommand> GetMenuCommands()
+        public override List<ICommand> GetMenuCommands()
         {
             List<ICommand> list = new List<ICommand>();
-            list.Add(SystemManager.Instance.GetModuleCommand("Файл.Изменить модуль", this));
-            list.Add(SystemManager.Instance.GetModuleCommand("Файл.Смена пользователя", this));
-            list.Add(SystemManager.Instance.GetSeparator("Файл"));
-            list.Add(SystemManager.Instance.GetModuleCommand("Файл.Выход", this));
+            AddFileCommands(list);
 
             list.Add(SystemManager.Instance.GetModuleCommand("ПК.Правка.Новое хозяйство.Алфавитная книга", this));
             list.Add(SystemManager.Instance.GetModuleCommand("ПК.Правка.Новое хозяйство.Служебные", this));
@@ -104,6 +78,12 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             list.Add(SystemManager.Instance.GetSeparator("Сервис"));
             list.Add(SystemManager.Instance.GetModuleCommand("ПК.Сервис.Настройки", this));
 
+            // меню "Отчеты" (перед "Справкой"): отчеты ПХК по префиксам имен
+            AddReportCommands(list, "Отчеты/Ведомости", "ПХК.Ведомости.");
+            AddReportCommands(list, "Отчеты/Отчеты", "ПХК.Отчеты.");
+            AddReportCommands(list, "Отчеты/Справочники", "ПХК.Справочники.");
+            AddReportCommands(list, "Отчеты/Выписки по хозяйству", "1ПХК.");
+
             list.Add(SystemManager.Instance.GetModuleCommand("Справка.Справка по программе RTF", this));
             list.Add(SystemManager.Instance.GetModuleCommand("Справка.Удаленный помощник", this));
             list.Add(SystemManager.Instance.GetSeparator("Справка"));
@@ -111,7 +91,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             return list;
         }
 
-        public List<ICommand> GetToolCommands()
+        public override List<ICommand> GetToolCommands()
         {
             List<ICommand> list = new List<ICommand>();
             list.Add(SystemManager.Instance.CreateModuleCommandFromMethod("Новое хозяйство", "Создать хозяйство в алфавитной книге", resComands.Создать, () => NewFarm(0), this));
@@ -122,48 +102,15 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         }
 
         /// <summary>
-        /// Контекстное меню списка хозяйств: открыть, создать, обновить
+        /// Отчет по выбранному узлу дерева (ОКАТО, адресный элемент, улица; без узла - поселение настроек) и текущему хозяйству списка
         /// </summary>
-        private void InitContextMenu()
+        public override void RunReport(string reportName)
         {
-            foreach (string name in new[] { "ПК.Правка.Открыть хозяйство", "ПК.Правка.Новое хозяйство.Алфавитная книга", "ПК.Правка.Обновить" })
+            AddressItem ai = CurrentAddressItem;
+            using (IReport rep = CreateReport(reportName, ai, ai == null ? AppData.Settings.Region.Settlement : ai.OKATO,
+                GetCurrentAddressItemID(), Form.CurrentAddressTitle))
             {
-                ICommand cmd = SystemManager.Instance.GetModuleCommand(name, this);
-                MenuService.AddMenuItem(_MainForm.cmsDgv.Items, "", cmd.Title, cmd.Execute, cmd.Icon);
-            }
-        }
-        #endregion
-
-        #region Отчеты
-        /// <summary>
-        /// Меню "Отчеты" (перед "Справкой"): отчеты ПХК по префиксам имен из ReportManager
-        /// </summary>
-        private void InsertReportMenus()
-        {
-            var reports = new ToolStripMenuItem("Отчеты");
-            reports.DropDownItems.Add(ReportManager.Instance.CreateMenuItems("Ведомости", "ПХК.Ведомости.", resComands.Отчет, ExecuteReport));
-            reports.DropDownItems.Add(ReportManager.Instance.CreateMenuItems("Отчеты", "ПХК.Отчеты.", resComands.Отчет, ExecuteReport));
-            reports.DropDownItems.Add(ReportManager.Instance.CreateMenuItems("Справочники", "ПХК.Справочники.", resComands.Отчет, ExecuteReport));
-            reports.DropDownItems.Add(ReportManager.Instance.CreateMenuItems("Выписки по хозяйству", "1ПХК.", resComands.Отчет, ExecuteReport));
-            MenuStrip menu = AppContainer.Instance.MainMenu;
-            ToolStripItem help = menu.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == "Справка");
-            menu.Items.Insert(help == null ? menu.Items.Count : menu.Items.IndexOf(help), reports);
-        }
-
-        /// <summary>
-        /// Отчет по выбранному узлу дерева (ОКАТО, адресный элемент, улица) и текущему хозяйству списка
-        /// </summary>
-        private void ExecuteReport(object sender, EventArgs e)
-        {
-            ToolStripItem item = (ToolStripItem)sender;
-            AddressItem ai = _MainForm.CurrentAddressItem;
-            using (IReport rep = ReportManager.Instance.CreateReport(item.Name, _MainForm.CurrentAddressTitle))
-            {
-                rep.Parameters["Okato"] = ai == null ? AppData.Settings.Region.Settlement : ai.OKATO;
-                rep.Parameters["AddressItemID"] = GetCurrentAddressItemID();
-                rep.Parameters["AddressTitle"] = _MainForm.CurrentAddressTitle;
-                rep.Parameters["IsStreet"] = ai != null && ai.IsStreet == 1;
-                rep.Parameters["FarmID"] = _MainForm.CurrentFarmID;
+                rep.Parameters["FarmID"] = Form.CurrentFarmID;
                 // журнал регистрации справок: годы выдачи справок и текущий год
                 string year = DateTime.Today.Year.ToString();
                 var years = Database.Query<int>("select distinct extract(year from delivery_date) from registration_journal where delivery_date is not null")
@@ -173,33 +120,19 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
                 rep.Run();
             }
         }
-        #endregion
 
         #region Методы, вызываемые командами через InvokeMethod
-        /// <summary>
-        /// ИД адресного элемента выбранного узла (для поиска по критериям); не null
-        /// </summary>
-        public object GetCurrentAddressItemID()
-        {
-            return _MainForm.GetCurrentAddressItemID();
-        }
-
         /// <summary>
         /// Новое хозяйство в книге типа bookType (0 - алфавитная, 1 - служебные, 2 - временные, 3 - дачники)
         /// </summary>
         public void NewFarm(int bookType)
         {
-            _MainForm.OpenFarm(null, bookType);
+            Form.OpenFarm(null, bookType);
         }
 
         public void OpenFarm()
         {
-            _MainForm.OpenCurrent();
-        }
-
-        public void RefreshTable()
-        {
-            _MainForm.RefreshList();
+            OpenCurrent();
         }
 
         /// <summary>
@@ -207,13 +140,13 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         /// </summary>
         public void RenumFarms()
         {
-            AddressItem ai = _MainForm.CurrentAddressItem;
+            AddressItem ai = Form.CurrentAddressItem;
             IModule module = SystemManager.Instance.GetModule("PKniga.Service.RenumFarms");
             module.Parameters["AID"] = GetCurrentAddressItemID();
             module.Parameters["OKATO"] = ai == null ? AppData.Settings.Region.Settlement : ai.OKATO;
-            module.Parameters["TITLE"] = _MainForm.CurrentAddressTitle;
+            module.Parameters["TITLE"] = Form.CurrentAddressTitle;
             module.Run();
-            _MainForm.RefreshList();
+            Form.RefreshList();
         }
 
         /// <summary>
@@ -221,7 +154,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         /// </summary>
         public void ElectionRenum()
         {
-            AddressItem ai = _MainForm.CurrentAddressItem;
+            AddressItem ai = Form.CurrentAddressItem;
             string okato = ai == null ? AppData.Settings.Region.Settlement : ai.OKATO;
             if (ai != null && ai.IsStreet == 1)
                 okato = Convert.ToString(Database.ExecuteSQLScalar(
@@ -237,7 +170,7 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
             IModule module = SystemManager.Instance.GetModule("IXDARIA.PKniga.Service.DataErrorViewer");
             module.Parameters["AddressItemID"] = GetCurrentAddressItemID();
             module.Run();
-            _MainForm.RefreshList();
+            Form.RefreshList();
         }
 
         /// <summary>
