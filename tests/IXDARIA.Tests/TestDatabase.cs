@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using FirebirdSql.Data.FirebirdClient;
+using IXDARIA.Core.Database;
 
 namespace IXDARIA.Tests
 {
@@ -43,6 +44,19 @@ namespace IXDARIA.Tests
                     throw new InvalidOperationException("create-db.sh failed: " + err);
             }
             return path;
+        }
+
+        /// <summary>Runs the statements on the test database in one transaction and commits it</summary>
+        public static void Execute(params string[] sql)
+        {
+            using (var db = new FbDatabase(ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                foreach (var s in sql)
+                    db.ExecuteSQLNonQuery(s);
+                db.Commit();
+            }
         }
 
         public static string ConnectionStringFor(string path) => new FbConnectionStringBuilder

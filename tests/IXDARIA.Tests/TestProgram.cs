@@ -22,5 +22,14 @@ namespace IXDARIA.Tests
         });
 
         public static IContainer Container => container.Value;
+
+        /// <summary>The location a settlement licence gives, as the launcher sets it: region 1, district 2 and the seed's settlement</summary>
+        public static void SetLicenceLocation()
+        {
+            AppData.Settings.Region.Region = "1";
+            AppData.Settings.Region.District = "2";
+            AppData.Settings.Region.Settlement = "99201804000";
+            AppData.Settings.Region.ShowSettlement = true;
+        }
     }
 }

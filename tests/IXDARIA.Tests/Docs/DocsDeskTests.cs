@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -11,6 +10,7 @@ using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
 using IXDARIA.Data;
 using Xunit;
+using static IXDARIA.Tests.TestForms;
 
 namespace IXDARIA.Tests.Docs
 {
@@ -21,7 +21,7 @@ namespace IXDARIA.Tests.Docs
     {
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
-            Exec("insert into d_book_journals (id, parent_id, title, num_prefix, num_postfix) values (97001, null, 'Тест категория', '', '')",
+            TestDatabase.Execute("insert into d_book_journals (id, parent_id, title, num_prefix, num_postfix) values (97001, null, 'Тест категория', '', '')",
                 "insert into d_book_journals (id, parent_id, title, num_prefix, num_postfix) values (97002, 97001, 'Тест журнал', 'Т-', '')",
                 "insert into d_docs_templates (id, title, journal_id) values (97001, 'Тест шаблон', 97002)",
                 "insert into d_docs_templates (id, title, journal_id) values (97002, 'Шаблон книги', 97002)",
@@ -46,18 +46,6 @@ namespace IXDARIA.Tests.Docs
 
         private static string BinFolder => Path.GetDirectoryName(typeof(SystemManager).Assembly.Location);
 
-        private static void Exec(params string[] sql)
-        {
-            using (var db = new FbDatabase(TestDatabase.ConnectionString))
-            {
-                db.Open();
-                db.BeginTransaction();
-                foreach (var s in sql)
-                    db.ExecuteSQLNonQuery(s);
-                db.Commit();
-            }
-        }
-
         private static object Scalar(string sql)
         {
             using (var db = new FbDatabase(TestDatabase.ConnectionString))
@@ -65,42 +53,6 @@ namespace IXDARIA.Tests.Docs
                 db.Open();
                 return db.ExecuteSQLScalar(sql);
             }
-        }
-
-        private static object Field(object o, string name)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        /// <summary>Runs what opens modal dialogs; each shown dialog is handed to answer once, on its own thread.</summary>
-        private static void Answering(Action<Form> answer, Action run)
-        {
-            Assert.True(ready.Value);
-            var answered = new HashSet<Form>();
-            var timer = new System.Threading.Timer(_ =>
-            {
-                try
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            if (f.Visible && (f.Modal || f.GetType().Name == "MessageBoxForm") && answered.Add(f))
-                                answer(f);
-                        }));
-                }
-                catch (InvalidOperationException)
-                {
-                    // the list of forms changed meanwhile: the next tick answers
-                }
-            }, null, 300, 300);
-            try { run(); }
-            finally { timer.Dispose(); }
         }
 
         [Fact]
@@ -148,7 +100,7 @@ namespace IXDARIA.Tests.Docs
             Assert.Null(cancelled.Parameters["id"]);
             Assert.Equal(2, Scalar("select count(*) from d_docs where journal_id = 97002"));
 
-            Exec("insert into d_docs_solutions (id, doc_id, sol_date, title) values (97002, " + id + ", current_date, 'Резолюция')");
+            TestDatabase.Execute("insert into d_docs_solutions (id, doc_id, sol_date, title) values (97002, " + id + ", current_date, 'Резолюция')");
             IModule remove = SystemManager.Instance.GetModule("IXDARIA.SysaVio.Docs.Card");
             Answering(f => f.DialogResult = DialogResult.Yes, () => remove.Run(id, EditFlag.Remove));
             Assert.Equal(id, remove.Parameters["id"]);

@@ -3,10 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core;
-using IXDARIA.Core.Database;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
-using IXDARIA.Data;
 using IXDARIA.SysaVio.Frontend;
 using IXDARIA.SysaVio.Frontend.MunStatFrontend;
 using IXDARIA.SysaVio.Frontend.PKnigaFrontend;
@@ -23,31 +21,19 @@ namespace IXDARIA.Tests.Frontend
     {
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
-            using (var db = new FbDatabase(TestDatabase.ConnectionString))
-            {
-                db.Open();
-                db.BeginTransaction();
-                foreach (var sql in new[]
-                {
-                    // ул. Садовая (6) of с. Ивановка: a farm with a member registered there this month, a house and a land plot
-                    "INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID, HOUSE_NUMBER) VALUES (93001, 6, '5')",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, ADDRESS_ID, CLOSED, CREATE_DATE) VALUES (93001, '97', 93001, 0, '2020-01-01')",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, FARM_ID) VALUES (93001, 'Сидоров', 'Петр', 'Ильич', 'Сидоров Петр Ильич', 1, '1980-04-01', 93001)",
-                    "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (93001, 93001, DATEADD(-10 DAY TO CURRENT_DATE), 93001, 0)",
-                    "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93001, 3)",
-                    "INSERT INTO MP_BUILDINGS (GID, ADDRESS_ID, SQUARE, LIVING_SQUARE, EXPLOITATION_YEAR, FARM_ID) VALUES (93001, 93001, 64, 40, 1975, 93001)",
-                    "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93002, 7)",
-                    "INSERT INTO LANDS_ITEM (ID, GID, TITLE, CADASTRE_NUM, ADDRESS_ID, SQUARE) VALUES (93002, 93002, 'Огород', '99:01:97', 93001, 1500)"
-                })
-                    db.ExecuteSQLNonQuery(sql);
-                db.Commit();
-            }
+            TestDatabase.Execute(
+                // ул. Садовая (6) of с. Ивановка: a farm with a member registered there this month, a house and a land plot
+                "INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID, HOUSE_NUMBER) VALUES (93001, 6, '5')",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, ADDRESS_ID, CLOSED, CREATE_DATE) VALUES (93001, '97', 93001, 0, '2020-01-01')",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, FARM_ID) VALUES (93001, 'Сидоров', 'Петр', 'Ильич', 'Сидоров Петр Ильич', 1, '1980-04-01', 93001)",
+                "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (93001, 93001, DATEADD(-10 DAY TO CURRENT_DATE), 93001, 0)",
+                "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93001, 3)",
+                "INSERT INTO MP_BUILDINGS (GID, ADDRESS_ID, SQUARE, LIVING_SQUARE, EXPLOITATION_YEAR, FARM_ID) VALUES (93001, 93001, 64, 40, 1975, 93001)",
+                "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93002, 7)",
+                "INSERT INTO LANDS_ITEM (ID, GID, TITLE, CADASTRE_NUM, ADDRESS_ID, SQUARE) VALUES (93002, 93002, 'Огород', '99:01:97', 93001, 1500)");
             SystemManager.Init(TestProgram.Container);
             Assert.True(ReportTests.Ready);
-            // the location a settlement licence gives (tests/Launcher)
-            AppData.Settings.Region.District = "2";
-            AppData.Settings.Region.Settlement = "99201804000";
-            AppData.Settings.Region.ShowSettlement = true;
+            TestProgram.SetLicenceLocation();
             return true;
         });
 

@@ -96,15 +96,9 @@ namespace IXDARIA.Tests.MP
         public void TaxWizardPutsTheBuildingsTaxIntoItsOwnershipOperation()
         {
             Assert.True(ready.Value);
-            using (var db = new FbDatabase(TestDatabase.ConnectionString))
-            {
-                db.Open();
-                db.BeginTransaction();
-                db.ExecuteSQLNonQuery("INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID, BALANCE_COST) VALUES (97001, 3, 1000000)");
-                db.ExecuteSQLNonQuery("INSERT INTO MP_BUILDINGS (GID, NAME, PHK_TAX) VALUES (97001, 'Дом культуры', 2)");
-                db.ExecuteSQLNonQuery("INSERT INTO MP_OPERATION (ID, OPER_TYPE, GID, BEGIN_DATE) VALUES (97001, 1, 97001, CURRENT_DATE - 1)");
-                db.Commit();
-            }
+            TestDatabase.Execute("INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID, BALANCE_COST) VALUES (97001, 3, 1000000)",
+                "INSERT INTO MP_BUILDINGS (GID, NAME, PHK_TAX) VALUES (97001, 'Дом культуры', 2)",
+                "INSERT INTO MP_OPERATION (ID, OPER_TYPE, GID, BEGIN_DATE) VALUES (97001, 1, 97001, CURRENT_DATE - 1)");
 
             var wizard = SystemManager.Instance.GetModule("MP.Operations.Service.TaxWizard");
             Answering("WizardEngine", f => ((WizardEngine)f).Next(), () => wizard.Run());

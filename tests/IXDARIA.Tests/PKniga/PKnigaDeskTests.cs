@@ -1,13 +1,11 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core;
-using IXDARIA.Core.Database;
 using IXDARIA.Core.Kernel;
 using IXDARIA.Core.Reports;
-using IXDARIA.Data;
+using IXDARIA.Tests.Reports;
 using Xunit;
 
 namespace IXDARIA.Tests.PKniga
@@ -17,28 +15,13 @@ namespace IXDARIA.Tests.PKniga
         /// <summary>A farm on the seed's street Садовая (item 6) of с. Ивановка (item 4) with a resident who has no registration</summary>
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
-            using (var db = new FbDatabase(TestDatabase.ConnectionString))
-            {
-                db.Open();
-                db.BeginTransaction();
-                foreach (var sql in new[]
-                {
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (98001, '9', 6)",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (98001, 'ЛС-98', '98', 1, 0, 98001)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (98001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 98001)"
-                })
-                    db.ExecuteSQLNonQuery(sql);
-                db.Commit();
-            }
+            TestDatabase.Execute(
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (98001, '9', 6)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (98001, 'ЛС-98', '98', 1, 0, 98001)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (98001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 98001)");
             SystemManager.Init(TestProgram.Container);
-            ReportManager.Init(TestProgram.Container);
-            ReportManager.ConfigureReportManager(
-                Path.Combine(Path.GetDirectoryName(typeof(ReportManager).Assembly.Location), "Reports"),
-                Path.Combine(Path.GetTempPath(), "rmo_export_" + System.Diagnostics.Process.GetCurrentProcess().Id));
-            // the location a settlement licence gives (as the launcher sets it)
-            AppData.Settings.Region.District = "2";
-            AppData.Settings.Region.Settlement = "99201804000";
-            AppData.Settings.Region.ShowSettlement = true;
+            Assert.True(ReportTests.Ready);
+            TestProgram.SetLicenceLocation();
             return true;
         });
 

@@ -15,6 +15,7 @@ using IXDARIA.Core.Reports.ReportWizard;
 using IXDARIA.Core.Search;
 using IXDARIA.Data;
 using Xunit;
+using static IXDARIA.Tests.TestForms;
 
 namespace IXDARIA.Tests.PKniga
 {
@@ -26,26 +27,17 @@ namespace IXDARIA.Tests.PKniga
     {
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
-            using (var db = new FbDatabase(TestDatabase.ConnectionString))
-            {
-                db.Open();
-                db.BeginTransaction();
-                foreach (var sql in new[]
-                {
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_PAGE, BOOK_ID, CLOSED) VALUES (95001, 'ЛС-951', 1, '95', 0)",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_PAGE, BOOK_ID, CLOSED) VALUES (95002, 'ЛС-952', 2, '95', 0)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (95001, 'Сидоров', 'Иван', 'Петрович', 0, 95001)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, RELATION_ID, FARM_ID) VALUES (95002, 'Сидорова', 'Анна', 1, 95001)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, RELATION_ID, FARM_ID) VALUES (95003, 'Орлов', 'Олег', 0, 95002)",
-                    "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME, ORG_FULL_NAME, INN) VALUES (95001, 'ООО Рассвет', 'Общество Рассвет', '2201000001')",
-                    "INSERT INTO BOOK_OFICIAL_SPECIALITY (ID, TITLE) VALUES (95001, 'Глава поселения')",
-                    "INSERT INTO REGION_CHIEF (ID, NAME, OFFICIAL_SPECIALITY_ID) VALUES (95001, 'Кузнецов А.В.', 95001)",
-                    "INSERT INTO REGISTRATION_JOURNAL (ID, ENQUIRY_NUMBER, DELIVERY_DATE, NAME, FARM_ID) VALUES (95001, '1', CURRENT_DATE, 'Справка ЛС-951', 95001)",
-                    "INSERT INTO REGISTRATION_JOURNAL (ID, ENQUIRY_NUMBER, DELIVERY_DATE, NAME, FARM_ID) VALUES (95002, '2', CURRENT_DATE, 'Справка ЛС-952', 95002)"
-                })
-                    db.ExecuteSQLNonQuery(sql);
-                db.Commit();
-            }
+            TestDatabase.Execute(
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_PAGE, BOOK_ID, CLOSED) VALUES (95001, 'ЛС-951', 1, '95', 0)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_PAGE, BOOK_ID, CLOSED) VALUES (95002, 'ЛС-952', 2, '95', 0)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (95001, 'Сидоров', 'Иван', 'Петрович', 0, 95001)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, RELATION_ID, FARM_ID) VALUES (95002, 'Сидорова', 'Анна', 1, 95001)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, RELATION_ID, FARM_ID) VALUES (95003, 'Орлов', 'Олег', 0, 95002)",
+                "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME, ORG_FULL_NAME, INN) VALUES (95001, 'ООО Рассвет', 'Общество Рассвет', '2201000001')",
+                "INSERT INTO BOOK_OFICIAL_SPECIALITY (ID, TITLE) VALUES (95001, 'Глава поселения')",
+                "INSERT INTO REGION_CHIEF (ID, NAME, OFFICIAL_SPECIALITY_ID) VALUES (95001, 'Кузнецов А.В.', 95001)",
+                "INSERT INTO REGISTRATION_JOURNAL (ID, ENQUIRY_NUMBER, DELIVERY_DATE, NAME, FARM_ID) VALUES (95001, '1', CURRENT_DATE, 'Справка ЛС-951', 95001)",
+                "INSERT INTO REGISTRATION_JOURNAL (ID, ENQUIRY_NUMBER, DELIVERY_DATE, NAME, FARM_ID) VALUES (95002, '2', CURRENT_DATE, 'Справка ЛС-952', 95002)");
             SystemManager.Init(TestProgram.Container);
             return true;
         });
@@ -61,43 +53,8 @@ namespace IXDARIA.Tests.PKniga
             return db;
         }
 
-        private static object Field(object o, string name)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         private static object Call(object o, string name)
             => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(o, null);
-
-        /// <summary>Runs what opens modal dialogs; each shown dialog is handed to answer once, on its own thread.</summary>
-        private static void Answering(Action<Form> answer, Action run)
-        {
-            var answered = new HashSet<Form>();
-            var timer = new System.Threading.Timer(_ =>
-            {
-                try
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            if (f.Visible && f.Modal && answered.Add(f))
-                                answer(f);
-                        }));
-                }
-                catch (InvalidOperationException)
-                {
-                    // the list of forms changed meanwhile: the next tick answers
-                }
-            }, null, 300, 300);
-            try { run(); }
-            finally { timer.Dispose(); }
-        }
 
         [Fact]
         public void PersonDirectoryReturnsTheChosenLegalPersonToItsCaller()
