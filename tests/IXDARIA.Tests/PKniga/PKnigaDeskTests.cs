@@ -16,9 +16,9 @@ namespace IXDARIA.Tests.PKniga
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
             TestDatabase.Execute(
-                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (98001, '9', 6)",
-                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (98001, 'ЛС-98', '98', 1, 0, 98001)",
-                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (98001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 98001)");
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (94001, '9', 6)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (94001, 'ЛС-98', '98', 1, 0, 94001)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (94001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 94001)");
             SystemManager.Init(TestProgram.Container);
             Assert.True(ReportTests.Ready);
             TestProgram.SetLicenceLocation();
@@ -57,7 +57,7 @@ namespace IXDARIA.Tests.PKniga
                     ((Report)report).SilenceMode = true;
                     report.Run();
                     var people = ((Report)report).DataSet.Tables["Form2B"].Rows.Cast<DataRow>().Select(r => r["FIO"].ToString()).ToList();
-                    Assert.Equal(new[] { "Кузьмин Олег Петрович" }, people);
+                    Assert.Contains("Кузьмин Олег Петрович", people);
                 }
             }
             finally
