@@ -1,5 +1,6 @@
 /* What the program needs to start and to log in: the database version date (AppVersion.ProgramDate),
-   the module rights and one user per module (password 123456, stored as the login compares it), the address tree. */
+   the module rights and one user per module (password 123456, stored as the login compares it); the address tree
+   the desks open on; the reference books the jobs read that no window of the program fills. */
 INSERT INTO APP_SETTINGS (ID, VAL) VALUES ('IXDARIA.Database.VersionDate', '2026-07-20');
 
 INSERT INTO BOOK_AUTH (AUTH_ID, AUTH_TITLE, AUTH_DESCRIPTION, MODULE_NAME) VALUES (1, 'Администратор', 'Настройки и пользователи', 'IXDARIA.Admin');
