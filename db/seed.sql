@@ -1,5 +1,6 @@
 /* What the program needs to start and to log in: the database version date (AppVersion.ProgramDate),
-   the module rights and one user per module (password 123456, stored as the login compares it), the address tree. */
+   the module rights and one user per module (password 123456, stored as the login compares it); the address tree
+   the desks open on; the reference books the jobs read that no window of the program fills. */
 INSERT INTO APP_SETTINGS (ID, VAL) VALUES ('IXDARIA.Database.VersionDate', '2026-07-20');
 
 INSERT INTO BOOK_AUTH (AUTH_ID, AUTH_TITLE, AUTH_DESCRIPTION, MODULE_NAME) VALUES (1, 'Администратор', 'Настройки и пользователи', 'IXDARIA.Admin');
@@ -153,5 +154,19 @@ INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (-1, 'Оплата');
 INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (2, 'Входящий остаток');
 INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (0, 'Пеня');
 INSERT INTO BOOK_AREND_PAY_TYPES (ID, TITLE) VALUES (3, 'Оплата пени');
+
+/* Military registration: the relations to military service and the staff groups as the war desk reads them
+   (fmWarFrontend statistics and their links: status 1 non-liable, 2 discharged to the reserve, 3 serving,
+   4 conscripts; staff 1 soldiers, 2 sergeants, 3 warrant officers, 4 officers); the first commit has no editor for them. */
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (1, 'Невоеннообязанные');
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (2, 'Уволенные в запас');
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (3, 'Военнослужащие');
+INSERT INTO BOOK_PERSON_MILITARIES (ID, TITLE) VALUES (4, 'Призывники');
+ALTER SEQUENCE GEN_BOOK_PERSON_MILITARIES_ID RESTART WITH 4;
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (1, 'Солдаты, матросы');
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (2, 'Сержанты, старшины');
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (3, 'Прапорщики, мичманы');
+INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (4, 'Командный состав');
+ALTER SEQUENCE GEN_BOOK_WAR_STAFF_ID RESTART WITH 4;
 
 COMMIT;
