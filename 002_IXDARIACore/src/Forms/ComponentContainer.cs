@@ -392,17 +392,6 @@ namespace IXDARIA.Core.Forms
             }
         }
 
-        /// <summary>
-        /// The area of the component forms scales with the container's controls (Mono's font scales the designers'
-        /// forms), so the component forms, scaled the same way, fit it
-        /// </summary>
-        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
-        {
-            _ComponentLocation = new Point((int)Math.Round(_ComponentLocation.X * factor.Width), (int)Math.Round(_ComponentLocation.Y * factor.Height));
-            _ComponentSize = new Size((int)Math.Round(_ComponentSize.Width * factor.Width), (int)Math.Round(_ComponentSize.Height * factor.Height));
-            base.ScaleControl(factor, specified);
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();

@@ -155,10 +155,9 @@ namespace IXDARIA.Tests.PKniga
                 card.Database = db;
                 cardType.GetMethod("InitData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { new object[] { null } });
                 card.Show();
-                T Field<T>(string name) => (T)cardType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
-                ComboBox group = Field<ComboBox>("cboxGroup");
+                var group = (ComboBox)TestForms.Field(card, "cboxGroup");
                 group.SelectedIndex = group.FindStringExact("Коровы");
-                Field<TextBox>("tbChip").Text = "RU-95001";
+                ((TextBox)TestForms.Field(card, "tbChip")).Text = "RU-95001";
                 cardType.GetField("ownerID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(card, 95001);
                 card.OkClick();
                 Assert.Equal(DialogResult.OK, card.DialogResult);
