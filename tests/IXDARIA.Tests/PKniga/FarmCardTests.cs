@@ -18,7 +18,7 @@ namespace IXDARIA.Tests.PKniga
 {
     /// <summary>
     /// The farm card under Mono (its font scales the designers' forms) and what its sections write, on farms of their own
-    /// (ids 95xxx, apart from the other tests' rows)
+    /// (ids 910xx, apart from the other tests' rows)
     /// </summary>
     public class FarmCardTests
     {
@@ -28,19 +28,19 @@ namespace IXDARIA.Tests.PKniga
             {
                 foreach (var sql in new[]
                 {
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (95001, '95', 6)",
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (95002, '95', 6)",
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (95003, '96', 6)",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (95001, 'ЛС-951', '95', 1, 0, 95001)",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (95002, 'ЛС-952', '95', 2, 0, 95003)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (95001, 'Орлов', 'Петр', 'Ильич', 0, 95001)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (95002, 'Орлова', 'Анна', 'Петровна', 2, 95001)",
+                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91001, '95', 6)",
+                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91002, '95', 6)",
+                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91003, '96', 6)",
+                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (91001, 'ЛС-911', '95', 1, 0, 91001)",
+                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (91002, 'ЛС-912', '95', 2, 0, 91003)",
+                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91001, 'Орлов', 'Петр', 'Ильич', 0, 91001)",
+                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91002, 'Орлова', 'Анна', 'Петровна', 2, 91001)",
                     // the wizard moves a new member in without a relation (PersonMovementService.MoveToFarm)
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (95003, 'Орлов', 'Иван', 'Петрович', NULL, 95001)",
+                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91003, 'Орлов', 'Иван', 'Петрович', NULL, 91001)",
                     // lives in the second farm, still registered at (a copy of) the first farm's address
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (95004, 'Орлов', 'Олег', 'Петрович', 0, 95002)",
-                    "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (95004, 95004, '2001-01-01', 95002, 0)",
-                    "INSERT INTO PKNIGA_CATTLE (ID, FARM_ID, TYPE_ID, \"YEAR\", QUARTER1) VALUES (95001, 95001, '01001', 2020, 3)"
+                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91004, 'Орлов', 'Олег', 'Петрович', 0, 91002)",
+                    "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (91004, 91004, '2001-01-01', 91002, 0)",
+                    "INSERT INTO PKNIGA_CATTLE (ID, FARM_ID, TYPE_ID, \"YEAR\", QUARTER1) VALUES (91001, 91001, '01001', 2020, 3)"
                 })
                     db.ExecuteSQLNonQuery(sql);
                 db.Commit();
@@ -86,7 +86,7 @@ namespace IXDARIA.Tests.PKniga
             using (var db = Open())
             using (var cattle = new Cattle { Database = db })
             {
-                cattle.InitComponent(95001);
+                cattle.InitComponent(91001);
                 cattle.Show();
                 Assert.Equal("Коровы", cattle.dgvCattle.Rows[0].Cells[0].FormattedValue);
                 cattle.Close();
@@ -100,13 +100,13 @@ namespace IXDARIA.Tests.PKniga
             using (var db = Open())
             using (var form = new PersonForm { Database = db })
             {
-                form.InitComponent(95001, 95002, 95001);
+                form.InitComponent(91001, 91002, 91001);
                 form.Show();
                 // the card goes from the wife to the member the wizard moved in, then saves him
-                form.UpdateComponent(95001, 95003, 95001);
+                form.UpdateComponent(91001, 91003, 91001);
                 form.SaveComponent();
-                Assert.Null(db.ExecuteSQLScalar("select relation_id from persons where id = 95003").ToNullableInt());
-                Assert.Equal(2, db.ExecuteSQLScalar("select relation_id from persons where id = 95002").ToNullableInt());
+                Assert.Null(db.ExecuteSQLScalar("select relation_id from persons where id = 91003").ToNullableInt());
+                Assert.Equal(2, db.ExecuteSQLScalar("select relation_id from persons where id = 91002").ToNullableInt());
                 form.Close();
                 db.Rollback();
             }
@@ -119,11 +119,11 @@ namespace IXDARIA.Tests.PKniga
             using (var db = Open())
             {
                 // fmMain.CombineLivingAndRegistered: the card opens OVER_FARM for him and its panel reads that farm's account
-                IDictionary<string, object> row = db.Query("select * from get_registred_persons_no_id(95001) where id = 95004")
+                IDictionary<string, object> row = db.Query("select * from get_registred_persons_no_id(91001) where id = 91004")
                     .Cast<IDictionary<string, object>>().Single();
-                Assert.Equal(95002, row["OVER_FARM"]);
+                Assert.Equal(91002, row["OVER_FARM"]);
                 Assert.Equal(1, row["IS_DARK"]);
-                Assert.Null(db.ExecuteSQLScalar("select over_farm from get_registred_persons_no_id(95001) where id = 95001").ToNullableInt());
+                Assert.Null(db.ExecuteSQLScalar("select over_farm from get_registred_persons_no_id(91001) where id = 91001").ToNullableInt());
             }
         }
 
@@ -157,8 +157,8 @@ namespace IXDARIA.Tests.PKniga
                 card.Show();
                 var group = (ComboBox)TestForms.Field(card, "cboxGroup");
                 group.SelectedIndex = group.FindStringExact("Коровы");
-                ((TextBox)TestForms.Field(card, "tbChip")).Text = "RU-95001";
-                cardType.GetField("ownerID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(card, 95001);
+                ((TextBox)TestForms.Field(card, "tbChip")).Text = "RU-91001";
+                cardType.GetField("ownerID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(card, 91001);
                 card.OkClick();
                 Assert.Equal(DialogResult.OK, card.DialogResult);
                 card.Close();
@@ -169,7 +169,7 @@ namespace IXDARIA.Tests.PKniga
                 list.Show();
                 var grid = list.Controls.OfType<DataGridView>().Single();
                 var animal = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<IXDARIA.SysaVio.PKniga.Cattle.Model.CattleListItem>()
-                    .Single(a => a.ChipNumber == "RU-95001");
+                    .Single(a => a.ChipNumber == "RU-91001");
                 Assert.Equal("Коровы", animal.AgeRelatedGroup);
                 Assert.Equal("Орлов Петр Ильич", animal.Owner);
                 list.Close();
