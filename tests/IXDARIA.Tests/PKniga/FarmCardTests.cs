@@ -24,27 +24,20 @@ namespace IXDARIA.Tests.PKniga
     {
         private static readonly Lazy<bool> farms = new Lazy<bool>(() =>
         {
-            using (var db = Open())
-            {
-                foreach (var sql in new[]
-                {
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91001, '95', 6)",
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91002, '95', 6)",
-                    "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91003, '96', 6)",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (91001, 'ЛС-911', '95', 1, 0, 91001)",
-                    "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (91002, 'ЛС-912', '95', 2, 0, 91003)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91001, 'Орлов', 'Петр', 'Ильич', 0, 91001)",
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91002, 'Орлова', 'Анна', 'Петровна', 2, 91001)",
-                    // the wizard moves a new member in without a relation (PersonMovementService.MoveToFarm)
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91003, 'Орлов', 'Иван', 'Петрович', NULL, 91001)",
-                    // lives in the second farm, still registered at (a copy of) the first farm's address
-                    "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91004, 'Орлов', 'Олег', 'Петрович', 0, 91002)",
-                    "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (91004, 91004, '2001-01-01', 91002, 0)",
-                    "INSERT INTO PKNIGA_CATTLE (ID, FARM_ID, TYPE_ID, \"YEAR\", QUARTER1) VALUES (91001, 91001, '01001', 2020, 3)"
-                })
-                    db.ExecuteSQLNonQuery(sql);
-                db.Commit();
-            }
+            TestDatabase.Execute(
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91001, '95', 6)",
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91002, '95', 6)",
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (91003, '96', 6)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (91001, 'ЛС-911', '95', 1, 0, 91001)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (91002, 'ЛС-912', '95', 2, 0, 91003)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91001, 'Орлов', 'Петр', 'Ильич', 0, 91001)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91002, 'Орлова', 'Анна', 'Петровна', 2, 91001)",
+                // the wizard moves a new member in without a relation (PersonMovementService.MoveToFarm)
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91003, 'Орлов', 'Иван', 'Петрович', NULL, 91001)",
+                // lives in the second farm, still registered at (a copy of) the first farm's address
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, RELATION_ID, FARM_ID) VALUES (91004, 'Орлов', 'Олег', 'Петрович', 0, 91002)",
+                "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (91004, 91004, '2001-01-01', 91002, 0)",
+                "INSERT INTO PKNIGA_CATTLE (ID, FARM_ID, TYPE_ID, \"YEAR\", QUARTER1) VALUES (91001, 91001, '01001', 2020, 3)");
             return true;
         });
 
