@@ -22,6 +22,16 @@ namespace IXDARIA.Tests
         }
 
         /// <summary>Runs what opens modal dialogs (and message boxes); each shown dialog is handed to answer once, on its own thread.</summary>
+        /// <summary>
+        /// Mono leaves a message box undisposed and owned; finalized when the run ends, it lays out its owner with fonts
+        /// already freed and the runner fails. A message box lets go of its owner when it is answered.
+        /// </summary>
+        public static void LetGoOfOwner(Form f)
+        {
+            if (f.GetType().Name == "MessageBoxForm")
+                f.Owner = null;
+        }
+
         public static void Answering(Action<Form> answer, Action run)
         {
             var answered = new HashSet<Form>();
@@ -32,6 +42,7 @@ namespace IXDARIA.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         f.BeginInvoke((Action)(() =>
                         {
+                            LetGoOfOwner(f);
                             if (f.Visible && (f.Modal || f.GetType().Name == "MessageBoxForm") && answered.Add(f))
                                 answer(f);
                         }));

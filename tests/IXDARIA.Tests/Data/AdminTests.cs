@@ -1,9 +1,13 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
 using IXDARIA.Core.Database.BaseFusion;
 using IXDARIA.Core.Database.BaseFusion.WizardPanels;
+using IXDARIA.Core.Forms;
 using IXDARIA.Core.WizardEngine;
 using IXDARIA.Data;
 using IXDARIA.Data.Settings;
@@ -152,6 +156,41 @@ namespace IXDARIA.Tests.Data
                 Assert.Equal(new System.DateTime(1980, 1, 2), (System.DateTime)kin.KIN_BIRTHDATE);
                 Assert.Equal("с. Ивановка", (string)kin.KIN_ADDRESS);
                 Assert.Equal("Своя семья", db.ExecuteSQLScalar("select KIN_NAME from WAR_PERSON_FAMILY where PERSON_ID = 11"));
+            }
+        }
+
+        private static void Click(Control button)
+            => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void TheUsersPageAddsAUserWithARightAndDeletesHim()
+        {
+            SystemManager.Init(TestProgram.Container);
+            using (var db = new FbDatabase(TestDatabase.ConnectionStringFor(TestDatabase.Create("users"))))
+            {
+                db.Open();
+                db.BeginTransaction();
+                var page = (cmpUsers)SystemManager.Instance.GetComponent("IXDARIA.Admin.Users", null);
+                page.Database = db;
+                page.InitComponent();
+                TestForms.Answering(f =>
+                {
+                    ((TextBox)TestForms.Field(f, "tbUserName")).Text = "clerk";
+                    ((TextBox)TestForms.Field(f, "tbPassword")).Text = "secret";
+                    ((TextBox)TestForms.Field(f, "tbConfirmPswd")).Text = "secret";
+                    var rights = (CheckedListBox)TestForms.Field(f, "clb");
+                    rights.SetItemChecked(rights.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "Документооборот"), true);
+                    ((DataEditorDialog)f).OkClick();
+                }, () => Click((Button)TestForms.Field(page, "btAdd")));
+                page.SaveComponent();
+                Assert.Equal(70, db.ExecuteSQLScalar("select a.right_id from auth_users u join auth_users_access a on a.auth_users_id = u.auth_users_id where u.auth_name = 'clerk' and u.auth_password = 'secret'"));
+
+                var bs = (BindingSource)TestForms.Field(page, "bs");
+                bs.Position = bs.Find("auth_name", "clerk");
+                TestForms.Answering(f => f.DialogResult = DialogResult.Yes, () => Click((Button)TestForms.Field(page, "btDelete")));
+                page.SaveComponent();
+                Assert.Equal(0, db.ExecuteSQLScalar("select count(*) from auth_users where auth_name = 'clerk'"));
+                page.Dispose();
             }
         }
     }

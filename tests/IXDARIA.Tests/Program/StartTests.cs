@@ -30,6 +30,7 @@ namespace IXDARIA.Tests.Program
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
                         shown.Add(box.Text);
+                        TestForms.LetGoOfOwner(box);
                         box.Close();
                     }
                 };

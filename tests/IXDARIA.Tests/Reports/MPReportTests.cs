@@ -91,6 +91,7 @@ namespace IXDARIA.Tests.Reports
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         f.BeginInvoke((Action)(() =>
                         {
+                            TestForms.LetGoOfOwner(f);
                             if (f.Visible && !answered.Contains(f) && answers.Any(a => a(f)))
                                 answered.Add(f);
                         }));

@@ -123,6 +123,7 @@ namespace IXDARIA.Tests.Reports
                         f.BeginInvoke((Action)(() =>
                         {
                             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+                            TestForms.LetGoOfOwner(f);
                             try { Answer(f); }
                             catch (Exception e) { Messages.Add(e.ToString()); }
                         }));

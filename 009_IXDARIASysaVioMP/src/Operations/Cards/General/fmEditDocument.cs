@@ -72,7 +72,15 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.General
             LoadTypes();
             if (beginDate is DateTime)
                 dtpDate.Value = (DateTime)beginDate;
-            return ShowDialog(owner);
+            return ShowOwned(owner);
+        }
+
+        private DialogResult ShowOwned(fmDocuments owner)
+        {
+            DialogResult result = ShowDialog(owner);
+            // как в .NET, владелец диалога - только на время показа (Mono его оставляет)
+            Owner = null;
+            return result;
         }
 
         public DialogResult Edit(fmDocuments owner, int docId, int opId)
@@ -92,7 +100,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.General
                 chbBaseDoc.Checked = !reader.IsDBNull(5) && Convert.ToInt32(reader[5]) == 1;
                 chbStopRight.Checked = !reader.IsDBNull(6) && Convert.ToInt32(reader[6]) == 1;
             }
-            return ShowDialog(owner);
+            return ShowOwned(owner);
         }
 
         /// <summary>
