@@ -31,4 +31,20 @@ public static class ControlsService
         reader.Close();
         command.Dispose();
     }
+
+    /// <summary>
+    /// Модальный показ диалога с владельцем на время показа, как в .NET: Mono оставляет владельца после закрытия,
+    /// и диалог, освобождаемый при выходе, перестраивает владельца с уже освобожденными шрифтами
+    /// </summary>
+    public static DialogResult ShowDialogOwned(Form dialog, IWin32Window owner)
+    {
+        try
+        {
+            return dialog.ShowDialog(owner);
+        }
+        finally
+        {
+            dialog.Owner = null;
+        }
+    }
 }

@@ -83,15 +83,7 @@ namespace IXDARIA.Core.Forms
             // окно по центру вызвавшего (CenterParent): Mono без явного владельца ставит диалог в угол экрана;
             // без оконного менеджера (Xvfb) активного окна нет - владелец последнее открытое окно
             Form owner = ActiveForm ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.TopLevel && f.Visible);
-            try
-            {
-                return ShowDialog(owner) == DialogResult.OK;
-            }
-            finally
-            {
-                // как в .NET, владелец диалога - только на время показа (Mono его оставляет)
-                Owner = null;
-            }
+            return ControlsService.ShowDialogOwned(this, owner) == DialogResult.OK;
         }
 
         protected virtual bool InitData(params object[] Params)

@@ -84,14 +84,8 @@ namespace IXDARIA.SysaVio.MP.GNIExport
             btExport.Enabled = data.Select("land_id = -1 and active = 1").Length == 1 && data.Select("land_id <> -1 and active = 1").Length > 0;
             if (noErrors && type == GNICheckType.Check)
                 MessageBox.Show("Ошибок не найдено", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            else
-            {
-                DialogResult result = ShowDialog(GridForPaint?.FindForm());
-                // как в .NET, владелец диалога - только на время показа (Mono его оставляет)
-                Owner = null;
-                if (result == DialogResult.OK)
-                    handler(data);
-            }
+            else if (ControlsService.ShowDialogOwned(this, GridForPaint?.FindForm()) == DialogResult.OK)
+                handler(data);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using IXDARIA.Core.Database;
+using IXDARIA.Core.Forms;
 
 namespace IXDARIA.SysaVio.MP.Operations.Cards.General
 {
@@ -72,15 +73,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.General
             LoadTypes();
             if (beginDate is DateTime)
                 dtpDate.Value = (DateTime)beginDate;
-            return ShowOwned(owner);
-        }
-
-        private DialogResult ShowOwned(fmDocuments owner)
-        {
-            DialogResult result = ShowDialog(owner);
-            // как в .NET, владелец диалога - только на время показа (Mono его оставляет)
-            Owner = null;
-            return result;
+            return ControlsService.ShowDialogOwned(this, owner);
         }
 
         public DialogResult Edit(fmDocuments owner, int docId, int opId)
@@ -100,7 +93,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.General
                 chbBaseDoc.Checked = !reader.IsDBNull(5) && Convert.ToInt32(reader[5]) == 1;
                 chbStopRight.Checked = !reader.IsDBNull(6) && Convert.ToInt32(reader[6]) == 1;
             }
-            return ShowOwned(owner);
+            return ControlsService.ShowDialogOwned(this, owner);
         }
 
         /// <summary>
