@@ -4,6 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build RegistrMO.sln -nologo -v q -clp:NoSummary
 bash db/firebird-start.sh
+# the tests run under the Russian locale, as the start does (start.sh)
+export LANG=ru_RU.UTF-8
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
 set +e

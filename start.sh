@@ -10,6 +10,7 @@ bash db/firebird-start.sh
 export MONO_IOMAP=all
 # the program reads and writes dates in the Russian format (dd.MM.yyyy), as under a Russian Windows
 export LANG=ru_RU.UTF-8
+locale -a | grep -qix ru_RU.utf8 || localedef -i ru_RU -f UTF-8 ru_RU.UTF-8
 cd bin  # the program keeps its time-check file (last_time.dat) in the working folder
 if [ -n "${DISPLAY:-}" ]; then
   exec mono IXDARIA.SysaVio.exe "$@"
