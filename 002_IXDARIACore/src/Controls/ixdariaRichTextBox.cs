@@ -41,7 +41,7 @@ namespace IXDARIA.Core.Controls
         /// (Cyrillic) gets three or four digits that no reader takes: it is written as \uN? instead. The
         /// escapes follow the text's characters above 0x7F in order
         /// </summary>
-        private static string MendMonoRtf(string rtf, string text)
+        public static string MendMonoRtf(string rtf, string text)
         {
             if (rtf.IndexOf(@"{\*\generator Mono RichTextBox;}") < 0)
                 return rtf;

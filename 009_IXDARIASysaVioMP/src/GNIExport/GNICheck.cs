@@ -143,12 +143,12 @@ namespace IXDARIA.SysaVio.MP.GNIExport
                 newRow["active"] = 1;
                 Form.AddGreenLine("Ошибок не найдено", FontStyle.Bold, 14);
             }
-            newRow["errors"] = Form.rtb.Rtf;
+            newRow["errors"] = IXDARIA.Core.Controls.ixdariaRichTextBox.MendMonoRtf(Form.rtb.Rtf, Form.rtb.Text);
             if (landsDataRow != null)
             {
                 // The plot row's errors field is written only when the plot failed.
                 if (newRow["active"].ToString() != "1")
-                    landsDataRow["errors"] = Form.rtb.Rtf;
+                    landsDataRow["errors"] = IXDARIA.Core.Controls.ixdariaRichTextBox.MendMonoRtf(Form.rtb.Rtf, Form.rtb.Text);
             }
             if (sortid != 1)
             {
