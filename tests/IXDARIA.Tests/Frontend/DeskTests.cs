@@ -15,7 +15,7 @@ namespace IXDARIA.Tests.Frontend
 {
     /// <summary>
     /// The lands, passport and statistics desks as ProgramConsole.Init_* starts them (the module's InitModule behind
-    /// the licence's location that the launcher sets), over data of the seed's locality с. Ивановка.
+    /// the licence's location that the launcher sets), over data of the seed's localities с. Ивановка and д. Петровка.
     /// </summary>
     public class DeskTests : IDisposable
     {
@@ -30,7 +30,16 @@ namespace IXDARIA.Tests.Frontend
                 "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93001, 3)",
                 "INSERT INTO MP_BUILDINGS (GID, ADDRESS_ID, SQUARE, LIVING_SQUARE, EXPLOITATION_YEAR, FARM_ID) VALUES (93001, 93001, 64, 40, 1975, 93001)",
                 "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (93002, 7)",
-                "INSERT INTO LANDS_ITEM (ID, GID, TITLE, CADASTRE_NUM, ADDRESS_ID, SQUARE) VALUES (93002, 93002, 'Огород', '99:01:97', 93001, 1500)");
+                "INSERT INTO LANDS_ITEM (ID, GID, TITLE, CADASTRE_NUM, ADDRESS_ID, SQUARE) VALUES (93002, 93002, 'Огород', '99:01:97', 93001, 1500)",
+                // д. Петровка (5): a farm with 3 head of КРС this year, two members registered there with no date (as the new-farm
+                // wizard and the person card leave it)
+                "INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID, HOUSE_NUMBER) VALUES (93101, 5, '3')",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, ADDRESS_ID, CLOSED, CREATE_DATE) VALUES (93101, '98', 93101, 0, '2020-01-01')",
+                "INSERT INTO PKNIGA_CATTLE (ID, FARM_ID, TYPE_ID, \"YEAR\", QUARTER1) VALUES (93101, 93101, '01000', EXTRACT(YEAR FROM CURRENT_DATE), 3)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, FULLNAME, SEX, BIRTHDATE, FARM_ID) VALUES (93101, 'Орлов', 'Иван', 'Орлов Иван', 1, '1970-01-01', 93101)",
+                "INSERT INTO PERSONS (ID, SURNAME, NAME, FULLNAME, SEX, BIRTHDATE, FARM_ID) VALUES (93102, 'Орлова', 'Анна', 'Орлова Анна', 0, '1972-01-01', 93101)",
+                "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, ADDRESS_ID, ARCHIVED) VALUES (93101, 93101, 93101, 0)",
+                "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, ADDRESS_ID, ARCHIVED) VALUES (93102, 93102, 93101, 0)");
             SystemManager.Init(TestProgram.Container);
             Assert.True(ReportTests.Ready);
             TestProgram.SetLicenceLocation();
@@ -99,6 +108,35 @@ namespace IXDARIA.Tests.Frontend
             Select(((fmMunStatFrontend)module.MainForm).tvSettle, "с/п Ивановское");
             // its house, of no kind, among the houses other tests put in the seed's settlement
             Assert.Contains("Вид строения не указан | 1 | 64 | 40", Report(module, "ПХК.Статистика.Жилищный фонд.Наличие жилищного фонда"));
+        }
+
+        [Fact]
+        public void StatisticsDeskChartsTheCattleAndCountsTheSameMembersInAllRows()
+        {
+            var module = Start("Frontends.MunStat");
+            // КРС chosen in the chart's dialog on the settlement: the line of д. Петровка holds the head entered for this year
+            ReportTests.Fill = f => f.Controls.OfType<ComboBox>().Single().SelectedValue = "01000";
+            try
+            {
+                Assert.Matches("д. Петровка: .*" + DateTime.Now.Year + "=3", ReportTests.Run("МунСтат.Скот.График изменения поголовья скота", ("Okato", "99201804000")));
+            }
+            finally
+            {
+                ReportTests.Fill = null;
+            }
+            Select(((fmMunStatFrontend)module.MainForm).tvSettle, "д. Петровка");
+            const string report = "ПХК.Статистика.Население.Население муниципального образования", warning = "В отчёте могут быть расхождения из-за отсутствия пола у людей в базе.";
+            // members registered with no date are counted by no row (1.1 by the procedure, 1.8 by the persons' list); both have a sex
+            var text = Report(module, report);
+            Assert.Contains("(всего)</b> <b>0</b>", text);
+            Assert.Contains("домохозяйств <b>0</b>", text);
+            Assert.DoesNotContain(warning, ReportTests.Messages);
+            // registered on a date, one with no sex: both rows count them, and the report warns
+            TestDatabase.Execute("UPDATE PERSON_REGISTRATION SET DATE_FROM = '2000-01-01' WHERE ID IN (93101, 93102)", "UPDATE PERSONS SET SEX = NULL WHERE ID = 93102");
+            text = Report(module, report);
+            Assert.Contains("(всего)</b> <b>2</b>", text);
+            Assert.Contains("домохозяйств <b>2</b>", text);
+            Assert.Contains(warning, ReportTests.Messages);
         }
     }
 }

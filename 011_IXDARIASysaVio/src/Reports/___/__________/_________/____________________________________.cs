@@ -49,9 +49,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Статистика.Население
                 return;
             }
 
-            // The warning is shown only after the user confirms the parameters. Cancelling the
-            // dialog returns before any calculation or wait form.
-            MessageBox.Show("В отчёте могут быть расхождения из-за отсутствия пола у людей в базе.", "Предупреждение");
+            // Cancelling the dialog returns before any calculation or wait form.
             WaitForm.Show("Вычисление статистики. Это займет некоторое время...");
             DateTime date = this._reportParameters.GetParameter<DateParameter>().Date;
             PersonRegistrationType type = this._reportParameters.GetParameter<RegistrationParameter>().Type;
@@ -143,7 +141,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Статистика.Население
             {
                 // The "all" query does not filter by sex, so people with no recorded sex appear
                 // here but in neither the men nor the women row. That is why 1.1 can differ from
-                // 1.2 plus 1.3, as the warning shown before the calculation says.
+                // 1.2 plus 1.3, and then the warning is shown before the report.
                 all.total = reader.GetInt32(0);
                 all.pensioner = reader.GetInt32(3); 
                 all.children = reader.GetInt32(4);
@@ -405,6 +403,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Статистика.Население
             // The wait form is closed before the viewer opens, so it does not stay over the
             // report.
             WaitForm.Close();
+            if (all.total != men.total + women.total)
+                MessageBox.Show("В отчёте могут быть расхождения из-за отсутствия пола у людей в базе.", "Предупреждение");
             ShowReport(ReportExportFormat.DotMatrix);
         }
 
