@@ -369,15 +369,15 @@ namespace IXDARIA.SysaVio.Docs.Card
             // 
             this.aUTHORDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.aUTHORDataGridViewTextBoxColumn.DataPropertyName = "AUTHOR";
-            this.aUTHORDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.aUTHORDataGridViewTextBoxColumn.DisplayMember = "AUTH_USERS.COALESCE";
+            this.aUTHORDataGridViewTextBoxColumn.DataSource = this.dst.Tables["AUTH_USERS"];
+            this.aUTHORDataGridViewTextBoxColumn.DisplayMember = "COALESCE";
             this.aUTHORDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.aUTHORDataGridViewTextBoxColumn.HeaderText = "Автор";
             this.aUTHORDataGridViewTextBoxColumn.Name = "aUTHORDataGridViewTextBoxColumn";
             this.aUTHORDataGridViewTextBoxColumn.ReadOnly = true;
             this.aUTHORDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.aUTHORDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.aUTHORDataGridViewTextBoxColumn.ValueMember = "AUTH_USERS.AUTH_USERS_ID";
+            this.aUTHORDataGridViewTextBoxColumn.ValueMember = "AUTH_USERS_ID";
             this.aUTHORDataGridViewTextBoxColumn.Width = 62;
             // 
             // tITLEDataGridViewTextBoxColumn

@@ -32,6 +32,15 @@ namespace IXDARIA.SysaVio.Docs.Card
         public fmCard()
         {
             InitializeComponent();
+            // Mono's combo cell shows its value as it is: the author's id is shown by his name from AUTH_USERS
+            dgvSol.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == aUTHORDataGridViewTextBoxColumn.Index && e.Value is int && dst.AUTH_USERS.Rows.Find(e.Value) is DataRow user)
+                {
+                    e.Value = user["COALESCE"];
+                    e.FormattingApplied = true;
+                }
+            };
             // ToolStripManager.Renderer is static, so this renderer applies to every tool strip
             // that uses the manager's renderer, not just this form's.
             System.Windows.Forms.ToolStripManager.Renderer = new IXDARIA.Core.Controls.ixdariaOffice2007Renderer();
@@ -715,6 +724,8 @@ namespace IXDARIA.SysaVio.Docs.Card
            {
                cbComplete.Checked = true;
                dtpCompleteDate.Value = DateTime.Now.Date;
+               (this.bs.Current as DataRowView).Row["complete"] = 1;
+               (this.bs.Current as DataRowView).Row["complete_date"] = DateTime.Now.Date;
            }
            
                 IModule Module = SystemManager.Instance.GetModule("IXDARIA.SysaVio.Docs.Card");

@@ -25,7 +25,7 @@ namespace IXDARIA.Tests.Docs
                 "insert into d_book_journals (id, parent_id, title, num_prefix, num_postfix) values (97002, 97001, 'Тест журнал', 'Т-', '')",
                 "insert into d_docs_templates (id, title, journal_id) values (97001, 'Тест шаблон', 97002)",
                 "insert into d_docs_templates (id, title, journal_id) values (97002, 'Шаблон книги', 97002)",
-                "insert into d_docs (id, title, reg_date, journal_id, number, author) values (97001, 'Отчетный документ', current_date, 97002, 'Т-77', 1)",
+                "insert into d_docs (id, title, reg_date, journal_id, number, author, to_exec, complete, oral) values (97001, 'Отчетный документ', current_date, 97002, 'Т-77', 1, 0, 0, 0)",
                 "insert into d_docs_solutions (id, doc_id, sol_date, title, author) values (97001, 97001, current_date, 'Резолюция к отчету', 1)");
             SystemManager.Init(TestProgram.Container);
             ReportManager.Init(TestProgram.Container);
@@ -106,6 +106,31 @@ namespace IXDARIA.Tests.Docs
             Assert.Equal(id, remove.Parameters["id"]);
             Assert.Equal(0, Scalar("select count(*) from d_docs where id = " + id));
             Assert.Equal(0, Scalar("select count(*) from d_docs_solutions where doc_id = " + id));
+        }
+
+        [Fact]
+        public void CardNamesTheResolutionsAuthorAndSavesTheCompletionAskedBeforeAnAnswer()
+        {
+            Assert.True(ready.Value);
+            IModule card = SystemManager.Instance.GetModule("IXDARIA.SysaVio.Docs.Card");
+            object author = null;
+            Form document = null;
+            Answering(f =>
+            {
+                if (f.GetType().Name == "MessageBoxForm")
+                    f.DialogResult = DialogResult.Yes;
+                else if (document != null)
+                    ((Button)Field(f, "btCancel")).PerformClick();
+                else
+                {
+                    document = f;
+                    author = ((DataGridView)Field(f, "dgvSol")).Rows[0].Cells["aUTHORDataGridViewTextBoxColumn"].FormattedValue;
+                    ((ToolStripItem)Field(f, "btAsnwer")).PerformClick();
+                    ((Button)Field(f, "btOK")).PerformClick();
+                }
+            }, () => card.Run(97001, EditFlag.Modify));
+            Assert.Equal("Администратор", author);
+            Assert.Equal(1, Scalar("select count(*) from d_docs where id = 97001 and complete = 1 and complete_date = current_date"));
         }
 
         [Fact]
