@@ -142,7 +142,6 @@ namespace IXDARIA.Books.Lands
             this.btOK.AnimationLength = 100;
             this.btOK.BackColor = System.Drawing.Color.Gainsboro;
             this.btOK.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btOK.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.btOK.ForeColor = System.Drawing.Color.Black;
             this.btOK.GlowColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));

@@ -68,13 +68,14 @@ namespace IXDARIA.Books.Lands
 
         private void btOK_Click(object sender, EventArgs e)
         {
+            // Mono keeps the grid's row in edit after the grid loses focus: the edit is ended before the check and the update
+            BindingContext[dstPayRecipient, "PayRecipient"].EndCurrentEdit();
             bool flag = CheckCompenent();
             if (flag == true)
             {
                 // Answering No keeps the dialog open with the edits still unsaved.
                 if (MessageBox.Show(this, "№ Казначейского счета введен неверно. Продолжить?", "Внимание", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {
-                    needClosing = true;
                     return;
                 }
                 else
@@ -85,6 +86,8 @@ namespace IXDARIA.Books.Lands
                 }
             }
             else daPayRecipient.Update(dstPayRecipient.Tables["PayRecipient"]);
+            // OK closes here, once checked: Mono closes a modal form on a button's DialogResult before its Click runs
+            DialogResult = DialogResult.OK;
         }
 
         private void удалитьToolStripMenuItem_Click(object sender, EventArgs e)
@@ -140,9 +143,9 @@ namespace IXDARIA.Books.Lands
                 return false;
         }
         /// <summary>
-        /// Despite its name, needClosing cancels the close. btOK has DialogResult.OK, so clicking
-        /// it always starts a close; btOK_Click sets this flag to keep the dialog open. It is reset
-        /// so that the next close goes through.
+        /// Despite its name, needClosing cancels the close; it is reset so that the next close goes
+        /// through. btOK has no DialogResult: btOK_Click closes the dialog itself only when its
+        /// check passes, so it does not set the flag.
         /// </summary>
         private void fmPayRecipients_FormClosing(object sender, FormClosingEventArgs e)
         {

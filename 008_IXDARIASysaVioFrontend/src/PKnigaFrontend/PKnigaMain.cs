@@ -142,8 +142,8 @@ namespace IXDARIA.SysaVio.Frontend.PKnigaFrontend
         {
             AddressItem ai = Form.CurrentAddressItem;
             IModule module = SystemManager.Instance.GetModule("PKniga.Service.RenumFarms");
-            module.Parameters["AID"] = GetCurrentAddressItemID();
-            module.Parameters["OKATO"] = ai == null ? AppData.Settings.Region.Settlement : ai.OKATO;
+            module.Parameters["AID"] = ai != null && ai.IsSettle == 1 ? null : GetCurrentAddressItemID();
+            module.Parameters["OKATO"] = ai == null ? AppData.Settings.Region.Settlement : ai.NormalizeOkato();
             module.Parameters["TITLE"] = Form.CurrentAddressTitle;
             module.Run();
             Form.RefreshList();

@@ -1,5 +1,7 @@
 using System.Data;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using IXDARIA.Books.Lands;
 using IXDARIA.Core.Database;
 using Xunit;
@@ -45,6 +47,46 @@ namespace IXDARIA.Tests.Books
                 }
                 Assert.Equal(0L, System.Convert.ToInt64(Count(db, "TITLE = 'Банк тестовый'")));
                 db.Rollback();
+            }
+        }
+
+        [Fact]
+        public void PayRecipientsStayOpenWhenTheWrongAccountIsNotConfirmedAndOKThenSavesTheEdits()
+        {
+            TestDatabase.Execute("INSERT INTO BOOK_PAY_RECIPIENT (ID, TITLE, CHECK_NUM) VALUES (88001, 'Получатель', '0310')");
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                bool keptOpen = false;
+                TestForms.Answering(f =>
+                {
+                    if (!(f is fmPayRecipients))
+                    {
+                        f.DialogResult = DialogResult.No;
+                        return;
+                    }
+                    var grid = (DataGridView)TestForms.Field(f, "dgvPayRecipient");
+                    System.Action<string, string> type = (column, text) =>
+                    {
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["dgvid"].Value.ToString() == "88001").Cells[column];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text;
+                        grid.EndEdit();
+                    };
+                    var ok = (Button)TestForms.Field(f, "btOK");
+                    type("dgvtitle", "Казначейство");
+                    ok.PerformClick();
+                    // the dialog's loop goes on: the account is put right and OK saves both edits
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        keptOpen = f.Visible;
+                        type("dgvcheck_num", "03100643000000019500");
+                        ok.PerformClick();
+                    }));
+                }, () => new IXDARIA.Books.MP.Books().Run(db, "PayRecipient"));
+                Assert.True(keptOpen);
+                Assert.Equal("Казначейство", db.ExecuteSQLScalar("select TITLE from BOOK_PAY_RECIPIENT where ID = 88001 and CHECK_NUM = '03100643000000019500'"));
             }
         }
     }

@@ -12,12 +12,14 @@ namespace IXDARIA.Tests.PKniga
 {
     public class PKnigaDeskTests
     {
-        /// <summary>A farm on the seed's street Садовая (item 6) of с. Ивановка (item 4) with a resident who has no registration</summary>
+        /// <summary>A farm on the seed's street Садовая (item 6) of с. Ивановка (item 4) with a resident who has no registration, and one in д. Петровка (item 5)</summary>
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
             TestDatabase.Execute(
                 "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (94001, '9', 6)",
                 "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (94001, 'ЛС-98', '98', 1, 0, 94001)",
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (94002, '4', 5)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (94002, 'ЛС-99', '98', 2, 0, 94002)",
                 "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (94001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 94001)");
             SystemManager.Init(TestProgram.Container);
             Assert.True(ReportTests.Ready);
@@ -25,8 +27,8 @@ namespace IXDARIA.Tests.PKniga
             return true;
         });
 
-        [Fact]
-        public void TheDeskListsTheFarmsOfTheSelectedLocalityAndItsStatementsReadThem()
+        /// <summary>The household book desk started (ProgramConsole.InitModule starts it so), closed after the body</summary>
+        private static void OnDesk(Action<IMainModule, IXDARIA.Core.Forms.ModuleForm> body)
         {
             Assert.True(ready.Value);
             AppContainer.Instance = null;
@@ -34,6 +36,21 @@ namespace IXDARIA.Tests.PKniga
             module.InitModule();
             var form = module.MainForm;
             try
+            {
+                body(module, form);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+                module.Database.Close();
+            }
+        }
+
+        [Fact]
+        public void TheDeskListsTheFarmsOfTheSelectedLocalityAndItsStatementsReadThem()
+        {
+            OnDesk((module, form) =>
             {
                 Assert.Equal(new[] { "Файл", "Правка", "Справочники", "Сервис", "Отчеты", "Справка" },
                     AppContainer.Instance.MainMenu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
@@ -59,13 +76,26 @@ namespace IXDARIA.Tests.PKniga
                     var people = ((Report)report).DataSet.Tables["Form2B"].Rows.Cast<DataRow>().Select(r => r["FIO"].ToString()).ToList();
                     Assert.Contains("Кузьмин Олег Петрович", people);
                 }
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void RenumberingOnTheSettlementListsTheFarmsOfItsLocalities()
+        {
+            OnDesk((module, form) =>
             {
-                form.Close();
-                form.Dispose();
-                module.Database.Close();
-            }
+                form.Show();
+                Assert.Equal("с/п Ивановское", ((TreeView)form.FindControl("tvSettle")).SelectedNode.Text);
+                string[] listed = null;
+                TestForms.Answering(f =>
+                {
+                    listed = ((DataSet)TestForms.Field(f, "dst")).Tables["PKNIGA_FARMS"].Rows.Cast<DataRow>().Select(r => r["ACCOUNT_NUMBER"].ToString()).ToArray();
+                    ((Button)TestForms.Field(f, "btCancel")).PerformClick();
+                }, () => AppContainer.Instance.MainMenu.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "Сервис")
+                    .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.StartsWith("Перенумерация хозяйств")).PerformClick());
+                Assert.Contains("ЛС-98", listed);
+                Assert.Contains("ЛС-99", listed);
+            });
         }
     }
 }
