@@ -178,4 +178,101 @@ INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (3, 'Прапорщики, мич�
 INSERT INTO BOOK_WAR_STAFF (ID, TITLE) VALUES (4, 'Командный состав');
 ALTER SEQUENCE GEN_BOOK_WAR_STAFF_ID RESTART WITH 4;
 
+/* Person card (household book): the kinds of pensions, privileges and their documents of its «Пенсии и льготы» page
+   (PensionPriv), which the pensioners' statements and certificates print; privileges 9 and 10 the disabled whom the
+   statistics count apart (PersonAgeSpecifications). No window edits them. */
+INSERT INTO BOOK_PENSIONS (ID, TITLE) VALUES (1, 'По старости');
+INSERT INTO BOOK_PENSIONS (ID, TITLE) VALUES (2, 'По инвалидности');
+INSERT INTO BOOK_PENSIONS (ID, TITLE) VALUES (3, 'По случаю потери кормильца');
+INSERT INTO BOOK_PENSION_DOCUMENTS (ID, TITLE) VALUES (1, 'Пенсионное удостоверение');
+INSERT INTO BOOK_PENSION_DOCUMENTS (ID, TITLE) VALUES (2, 'Справка органа СФР');
+INSERT INTO BOOK_PRIVILEGES (ID, TITLE) VALUES (8, 'Ветеран труда');
+INSERT INTO BOOK_PRIVILEGES (ID, TITLE) VALUES (9, 'Инвалид I группы');
+INSERT INTO BOOK_PRIVILEGES (ID, TITLE) VALUES (10, 'Инвалид II группы');
+INSERT INTO BOOK_PRIVILEGE_DOCS (ID, TITLE) VALUES (1, 'Удостоверение');
+INSERT INTO BOOK_PRIVILEGE_DOCS (ID, TITLE) VALUES (2, 'Справка МСЭ');
+/* Person card: the levels of education (ids as the population statistics group them: 3 higher, 1 secondary and
+   2 basic vocational, 5 secondary, 4 basic and 6 primary general, 7 none), the specialities (also the read-only
+   book Справочники - Образование), the diplomas, the professions (the read-only book Профессии; the main profession
+   and the post at work), the kinds of schools of the pupil's page, the services and the reasons of absence. */
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (1, 'Среднее профессиональное');
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (2, 'Начальное профессиональное');
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (3, 'Высшее');
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (4, 'Основное общее');
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (5, 'Среднее общее');
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (6, 'Начальное общее');
+INSERT INTO BOOK_EDUCATION (ID, TITLE) VALUES (7, 'Не имеет начального общего');
+INSERT INTO BOOK_SPECIALITY (ID, PARENT_ID, TITLE, CODE) VALUES (1, NULL, 'Сельское и рыбное хозяйство', '110000');
+INSERT INTO BOOK_SPECIALITY (ID, PARENT_ID, TITLE, CODE) VALUES (2, 1, 'Агрономия', '110201');
+INSERT INTO BOOK_SPECIALITY (ID, PARENT_ID, TITLE, CODE) VALUES (3, NULL, 'Экономика и управление', '080000');
+INSERT INTO BOOK_SPECIALITY (ID, PARENT_ID, TITLE, CODE) VALUES (4, 3, 'Бухгалтерский учет, анализ и аудит', '080109');
+INSERT INTO BOOK_DIPLOMA (ID, TITLE) VALUES (1, 'Диплом о высшем образовании');
+INSERT INTO BOOK_DIPLOMA (ID, TITLE) VALUES (2, 'Диплом о среднем профессиональном образовании');
+INSERT INTO BOOK_DIPLOMA (ID, TITLE) VALUES (3, 'Аттестат о среднем общем образовании');
+INSERT INTO BOOK_APPOINTMENT (ID, CODE, TITLE) VALUES (1, 11442, 'Водитель автомобиля');
+INSERT INTO BOOK_APPOINTMENT (ID, CODE, TITLE) VALUES (2, 19205, 'Тракторист-машинист сельскохозяйственного производства');
+INSERT INTO BOOK_APPOINTMENT (ID, CODE, TITLE) VALUES (3, 20336, 'Бухгалтер');
+INSERT INTO BOOK_APPOINTMENT (ID, CODE, TITLE) VALUES (4, 27244, 'Учитель');
+INSERT INTO BOOK_EDUCORG (ID, TITLE) VALUES (1, 'Детский сад');
+INSERT INTO BOOK_EDUCORG (ID, TITLE) VALUES (2, 'Общеобразовательная школа');
+INSERT INTO BOOK_EDUCORG (ID, TITLE) VALUES (3, 'Колледж, техникум');
+INSERT INTO BOOK_EDUCORG (ID, TITLE) VALUES (4, 'Высшее учебное заведение');
+INSERT INTO BOOK_SERVICES (ID, TITLE) VALUES (1, 'Социальное обслуживание на дому');
+INSERT INTO BOOK_SERVICES (ID, TITLE) VALUES (2, 'Субсидия на оплату жилого помещения и коммунальных услуг');
+INSERT INTO BOOK_TEMP_FALLS (ID, TITLE) VALUES (1, 'Служба в армии');
+INSERT INTO BOOK_TEMP_FALLS (ID, TITLE) VALUES (2, 'Учеба');
+INSERT INTO BOOK_TEMP_FALLS (ID, TITLE) VALUES (3, 'Работа в другой местности');
+/* The read-only book ОКВЭД of the household book (sections and codes; the labour statistics group by section). */
+INSERT INTO BOOK_OKVED_PARTITION (CODE, TITLE) VALUES ('A', 'Сельское, лесное хозяйство, охота, рыболовство и рыбоводство');
+INSERT INTO BOOK_OKVED_PARTITION (CODE, TITLE) VALUES ('O', 'Государственное управление и обеспечение военной безопасности; социальное обеспечение');
+INSERT INTO BOOK_OKVED_PARTITION (CODE, TITLE) VALUES ('P', 'Образование');
+INSERT INTO BOOK_OKVED (CODE, PARTITION, TITLE) VALUES ('01.11', 'A', 'Выращивание зерновых, зернобобовых культур и семян масличных культур');
+INSERT INTO BOOK_OKVED (CODE, PARTITION, TITLE) VALUES ('01.41', 'A', 'Разведение молочного крупного рогатого скота');
+INSERT INTO BOOK_OKVED (CODE, PARTITION, TITLE) VALUES ('84.11', 'O', 'Деятельность органов государственного управления и местного самоуправления');
+INSERT INTO BOOK_OKVED (CODE, PARTITION, TITLE) VALUES ('85.14', 'P', 'Образование среднее общее');
+/* MP building card: the equipment of its «Благоустройство» page (ids by kind as its boxes filter them: water 10-29,
+   heating 30-49, drainage 50-69, cooking 70-89, power 90-109, gas 110-129; the extracts read 31 and 72 as comfort)
+   and the categories that fill them (EQUIP, the read-only book Категории of the household book). */
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (10, 'Водопровод');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (11, 'Колодец');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (30, 'Печное отопление');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (31, 'Центральное отопление');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (50, 'Канализация');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (51, 'Выгребная яма');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (70, 'Дровяная плита');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (72, 'Газовая плита');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (90, 'Электроснабжение');
+INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (110, 'Сетевой газ');
+INSERT INTO BOOK_HOUSING_CATEGORY (ID, TITLE, EQUIP) VALUES (1, 'Благоустроенное', '10, 31, 50, 72, 90, 110');
+INSERT INTO BOOK_HOUSING_CATEGORY (ID, TITLE, EQUIP) VALUES (2, 'Частично благоустроенное', '10, 30, 51, 72, 90');
+INSERT INTO BOOK_HOUSING_CATEGORY (ID, TITLE, EQUIP) VALUES (3, 'Неблагоустроенное', '11, 30, 51, 70, 90');
+/* MP building card: the kinds of buildings (ids as the code reads them: 1 house, 8 flat, 59 block of flats, 6 bath
+   house, 10 non-residential building; CATEGORY 0, 4, 5 dwellings, 3 outbuildings, as the structure page counts them)
+   and the purposes (3 residential, which the housing reports take). No window edits them. */
+INSERT INTO MP_BOOK_BUILDINGS (ID, TITLE, CATEGORY) VALUES (1, 'Жилой дом', 0);
+INSERT INTO MP_BOOK_BUILDINGS (ID, TITLE, CATEGORY) VALUES (8, 'Квартира', 4);
+INSERT INTO MP_BOOK_BUILDINGS (ID, TITLE, CATEGORY) VALUES (59, 'Многоквартирный жилой дом', 5);
+INSERT INTO MP_BOOK_BUILDINGS (ID, TITLE, CATEGORY) VALUES (6, 'Баня', 3);
+INSERT INTO MP_BOOK_BUILDINGS (ID, TITLE, CATEGORY) VALUES (10, 'Нежилое здание', 1);
+INSERT INTO MP_BOOK_BUILD_APPOINTMENT (ID, TITLE) VALUES (1, 'Административное');
+INSERT INTO MP_BOOK_BUILD_APPOINTMENT (ID, TITLE) VALUES (2, 'Производственное');
+INSERT INTO MP_BOOK_BUILD_APPOINTMENT (ID, TITLE) VALUES (3, 'Жилое');
+/* MP engineering card: the kinds of objects (ids as the card picks its page by them, Infrastructure/fmGeneral.cs
+   GetExtensionControl), the fuels of a boiler house and the tube materials of a pipeline. No window edits them. */
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (0, 'Прочие объекты');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (1, 'Автомобильная дорога');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (2, 'Котельная');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (3, 'Трубопровод');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (4, 'Водоочистные сооружения');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (5, 'Водозаборная скважина');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (6, 'Водонапорная башня');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (7, 'Канализационные очистные сооружения');
+INSERT INTO MP_ENGINEERING_TYPES (ID, TITLE) VALUES (8, 'Канализационная насосная станция');
+INSERT INTO MP_ENGINEERING_FUELS (ID, TITLE) VALUES (1, 'Газ');
+INSERT INTO MP_ENGINEERING_FUELS (ID, TITLE) VALUES (2, 'Уголь');
+INSERT INTO MP_ENGINEERING_FUELS (ID, TITLE) VALUES (3, 'Дрова');
+INSERT INTO MP_ENGINEERING_TUBE_MATERIALS (ID, TITLE) VALUES (1, 'Сталь');
+INSERT INTO MP_ENGINEERING_TUBE_MATERIALS (ID, TITLE) VALUES (2, 'Чугун');
+INSERT INTO MP_ENGINEERING_TUBE_MATERIALS (ID, TITLE) VALUES (3, 'Полиэтилен');
+
 COMMIT;

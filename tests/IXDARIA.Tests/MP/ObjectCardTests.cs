@@ -46,16 +46,24 @@ namespace IXDARIA.Tests.MP
             finally { timer.Dispose(); }
         }
 
-        /// <summary>The building panel gets a name, then OK (or Cancel) closes the card</summary>
-        private static Action<Form> Card(string name, bool ok) => f =>
+        /// <summary>The card's panel is filled in once, then OK (or Cancel) closes the card</summary>
+        private static Action<Form> Card(string panel, Action<Form> fill, bool ok)
         {
-            var card = (ComponentContainer)f;
-            if (!card.IsBuilded("Buildings.Card.General"))
-                return;
-            Field<TextBox>(card.GetComponent("Buildings.Card.General"), "tbName").Text = name;
-            f.GetType().GetMethod(ok ? "btnOk_Click" : "btnCancel_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { null, EventArgs.Empty });
-        };
+            bool done = false;
+            return f =>
+            {
+                var card = (ComponentContainer)f;
+                if (done || !card.IsBuilded(panel))
+                    return;
+                done = true;
+                fill((Form)card.GetComponent(panel));
+                f.GetType().GetMethod(ok ? "btnOk_Click" : "btnCancel_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, EventArgs.Empty });
+            };
+        }
+
+        /// <summary>The building panel gets a name</summary>
+        private static Action<Form> Card(string name, bool ok) => Card("Buildings.Card.General", p => Field<TextBox>(p, "tbName").Text = name, ok);
 
         [Fact]
         public void CardCreatesABuildingInTheCallersTransactionCancelUndoesItAndDeleteRemovesIt()
@@ -70,10 +78,18 @@ namespace IXDARIA.Tests.MP
 
                 var card = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
                 card.Parameters["Database"] = db;
-                Answering("ObjectProperties", Card("Клуб", true), () => card.Run(null, EditFlag.New, "MP_BUILDINGS", null, null, false));
+                // named, and on its «Благоустройство» page given a category, which (answered yes) applies the category's equipment
+                Answering("MessageBoxForm", f => f.DialogResult = DialogResult.Yes, () => Answering("ObjectProperties", Card("Buildings.Card.General", p =>
+                {
+                    Field<TextBox>(p, "tbName").Text = "Клуб";
+                    var c = ((IFormComponent)p).ComponentContainer;
+                    Field<IXDARIA.Core.Controls.ControlPanel>(c, "navPanel").ShowComponent("Buildings.Card.Equipment");
+                    Field<ComboBox>(c.GetComponent("Buildings.Card.Equipment"), "cbCat").SelectedValue = 3;
+                }, true), () => card.Run(null, EditFlag.New, "MP_BUILDINGS", null, null, false)));
                 Assert.True((bool)card.Parameters["OkResult"]);
                 int gid = (int)card.Parameters["GID"];
                 Assert.Equal("Клуб", db.ExecuteSQLScalar("SELECT NAME FROM MP_BUILDINGS WHERE GID = {0}", gid));
+                Assert.Equal("11,30,51,70,90", db.ExecuteSQLScalar("SELECT LIST(EQUIPMENT_ID) FROM (SELECT EQUIPMENT_ID FROM MP_BUILD_EQUIPMENTS WHERE GID = {0} ORDER BY 1)", gid));
                 Assert.Equal(3, db.ExecuteSQLScalar("SELECT MP_BOOK_OBJECTS_ID FROM MP_GENERAL WHERE ID = {0}", gid));
 
                 var cancelled = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
@@ -88,6 +104,34 @@ namespace IXDARIA.Tests.MP
                 Assert.True((bool)delete.Parameters["OkResult"]);
                 Assert.Equal(before, objects());
                 Assert.Equal(0, db.ExecuteSQLScalar("SELECT COUNT(*) FROM MP_BUILDINGS WHERE GID = {0}", gid));
+                db.Rollback();
+            }
+        }
+
+        [Fact]
+        public void VehicleCardSavesTheYearAndKeepsTheBodyNumber()
+        {
+            Assert.True(ready.Value);
+            var card = SystemManager.Instance.GetModule("IXDARIA.MP.Object.Properties");
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                card.Parameters["Database"] = db;
+                // the user picks the kind, types the year and the body number and leaves the boxes
+                Answering("ObjectProperties", Card("Transport.Card.General", p =>
+                {
+                    Field<IXDARIA.Core.Controls.ixdariaComboTreeBox>(p, "cbMark").DataAccessor = "030001";
+                    foreach (var (box, text) in new[] { ("tbPrice", "2015"), ("tbBody", "BODY456"), ("tbMotor", "") })
+                    {
+                        Field<TextBox>(p, box).Focus();
+                        Field<TextBox>(p, box).Text += text;
+                    }
+                }, true), () => card.Run(null, EditFlag.New, "MP_TRANSPORT", null, null, false));
+                Assert.True((bool)card.Parameters["OkResult"]);
+                int gid = (int)card.Parameters["GID"];
+                Assert.Equal(2015, db.ExecuteSQLScalar("SELECT ISSUE_YEAR FROM MP_TRANSPORT WHERE GID = {0}", gid));
+                Assert.Equal("BODY456", db.ExecuteSQLScalar("SELECT BODY_NUMBER FROM MP_TRANSPORT WHERE GID = {0}", gid));
                 db.Rollback();
             }
         }

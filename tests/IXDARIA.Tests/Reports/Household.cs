@@ -57,21 +57,15 @@ namespace IXDARIA.Tests.Reports
             {
                 db.Open();
                 db.BeginTransaction();
-                // the reference books as their editors write them (the relations come with the seed)
+                // the reference books as their editors write them (the relations, pensions, privileges, kinds of buildings and equipment come with the seed)
                 foreach (var sql in new[]
                 {
                     "INSERT INTO BOOK_NEWCOMERS (ID, TITLE) VALUES (1, 'По месту жительства')",
                     "INSERT INTO BOOK_FALLS (ID, TITLE) VALUES (1, 'Выезд на новое место жительства')",
                     "INSERT INTO BOOK_DOCUMENT_CHANGE (ID, TITLE) VALUES (1, 'Достижение 20 лет')",
-                    "INSERT INTO BOOK_PRIVILEGES (ID, TITLE) VALUES (8, 'Ветеран труда')",
                     "INSERT INTO BOOK_DOCUMENT (ID, TITLE) VALUES (1, 'Паспорт гражданина РФ')",
-                    "INSERT INTO BOOK_PENSIONS (ID, TITLE) VALUES (1, 'По старости')",
-                    "INSERT INTO MP_BOOK_BUILDINGS (ID, TITLE) VALUES (1, 'Жилой дом')",
-                    "INSERT INTO MP_BOOK_BUILD_APPOINTMENT (ID, TITLE) VALUES (3, 'Жилое')",
                     "INSERT INTO MP_BOOK_MATERIALS (ID, NAME) VALUES ('0201', 'Кирпич')",
                     "INSERT INTO MP_BOOK_MATERIALS (ID, NAME) VALUES ('0101', 'Шифер')",
-                    "INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (10, 'Водопровод')",
-                    "INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (31, 'Центральное отопление')",
                     "INSERT INTO BOOK_LANDS_DOCUMENTS (ID, CODE, TITLE) VALUES (1, '01', 'Свидетельство о государственной регистрации права')",
                     "INSERT INTO BOOK_LANDS_FUNCTIONS (ID_CODE, TITLE, FULL_TITLE) VALUES ('0101001', 'ЛПХ', 'Для ведения личного подсобного хозяйства')",
                     "INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE, FULL_TITLE) VALUES ('003002000000', 'Земли поселений', 'Земли населенных пунктов')",

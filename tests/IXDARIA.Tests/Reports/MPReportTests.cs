@@ -204,6 +204,13 @@ namespace IXDARIA.Tests.Reports
         }
 
         [Fact]
+        public void TransportRegistryListsTheMunicipalVehicle()
+        {
+            var text = RunReport("IXDARIA.MP.Registry.Transport", new Dictionary<string, object>());
+            Assert.Contains("103 |  | ГАЗ-3307 | А123АА99 | 2010", text);
+        }
+
+        [Fact]
         public void YearNoticeOfAContractGivesItsTenantRentAndPayments()
         {
             var text = RunReport("МИ.Аренда.Уведомление", new Dictionary<string, object> { { "NoticeType", "SINGLE" }, { "OperationID", 98004 } },

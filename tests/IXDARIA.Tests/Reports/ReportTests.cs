@@ -27,8 +27,8 @@ namespace IXDARIA.Tests.Reports
                     "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, FULLNAME, SEX, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (96002, 'Иванова', 'Мария', 'Петровна', 'Иванова Мария Петровна', 0, '1955-03-02', 2, 96001)",
                     "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (96001, 96001, '2000-01-01', 96001, 0)",
                     "INSERT INTO PERSON_REGISTRATION (ID, PERSON_ID, DATE_FROM, ADDRESS_ID, ARCHIVED) VALUES (96002, 96002, '2001-02-03', 96001, 0)",
-                    "INSERT INTO BOOK_PENSIONS (ID, TITLE) VALUES (96001, 'По старости')",
-                    "INSERT INTO PERSON_PENSION (ID, PERSON_ID, TYPE_ID, PENSION_DATE, SERIA, NUMBER, ARCHIVED) VALUES (96001, 96001, 96001, '2015-01-01', 'ПС', '123456', 0)"
+                    // the pension page (PensionPriv) offers the kinds of the seed
+                    "INSERT INTO PERSON_PENSION (ID, PERSON_ID, TYPE_ID, PENSION_DATE, SERIA, NUMBER, ARCHIVED) VALUES (96001, 96001, 1, '2015-01-01', 'ПС', '123456', 0)"
                 })
                     db.ExecuteSQLNonQuery(sql);
                 db.Commit();

@@ -180,7 +180,9 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Buildings
             if (o == null)
                 return;
             DataSet.BOOK_HOUSING_CATEGORYRow r = (o as DataRowView).Row as DataSet.BOOK_HOUSING_CATEGORYRow;
-            if (r == null)
+            // While the book fills, the building has no category row yet: .NET drops what the
+            // handler throws then (CurrencyManager.OnPositionChanged), Mono does not.
+            if (r == null || this.mPBUILDCATEGORYBindingSource.Current == null)
                 return;
             DataSet.MP_BUILD_CATEGORYRow mbc = (this.mPBUILDCATEGORYBindingSource.Current as DataRowView).Row as DataSet.MP_BUILD_CATEGORYRow;
             // Returning when the chosen category equals the stored one keeps binding-driven

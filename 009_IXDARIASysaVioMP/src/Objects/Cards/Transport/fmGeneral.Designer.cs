@@ -454,7 +454,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Transport
             // 
             // tbPrice
             // 
-            this.tbPrice.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mPTRANSPORTBindingSource, "BODY_NUMBER", true));
+            this.tbPrice.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mPTRANSPORTBindingSource, "ISSUE_YEAR", true));
             this.tbPrice.Location = new System.Drawing.Point(189, 119);
             this.tbPrice.MaxLength = 4;
             this.tbPrice.Name = "tbPrice";

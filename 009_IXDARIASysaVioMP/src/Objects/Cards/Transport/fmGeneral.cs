@@ -91,8 +91,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Transport
             // Reads the current tree selection so its Tag can be written to BOOK_CARS_ID below.
             cbMark.SelectedNode = cbMark.SelectNode();
             
-            // Without a FarmID parameter, farm_id, BOOK_CARS_ID and ISSUE_YEAR keep the values
-            // they were loaded with.
+            // Without a FarmID parameter, farm_id keeps the value it was loaded with, and
+            // BOOK_CARS_ID and ISSUE_YEAR keep what their bound boxes wrote.
             if (ComponentContainer.Parameters["FarmID"] != null && ComponentContainer.Parameters["FarmID"] != DBNull.Value)
                 foreach (DataSet.MP_TRANSPORTRow row in dataSet.MP_TRANSPORT)
                 {
