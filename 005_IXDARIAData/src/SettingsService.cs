@@ -5,7 +5,8 @@ using FirebirdSql.Data.FirebirdClient;
 namespace IXDARIA.Data
 {
     /// <summary>
-    /// Хранилище настроек в таблице APP_SETTINGS (ID, VAL). Ключи сравниваются без учета регистра.
+    /// Хранилище настроек в таблице APP_SETTINGS (ID, VAL). Ключи сравниваются без учета регистра; новый ключ
+    /// записывается заглавными буквами, как его читает SQL программы (например 'IXDARIA.MP.OWNER').
     /// </summary>
     public static class SettingsService
     {
@@ -46,7 +47,7 @@ namespace IXDARIA.Data
                 con.Open();
                 FbCommand cmd = new FbCommand("UPDATE APP_SETTINGS SET VAL = @val WHERE UPPER(ID) = @uid", con);
                 cmd.Parameters.AddWithValue("@uid", key.ToUpperInvariant());
-                cmd.Parameters.AddWithValue("@id", key);
+                cmd.Parameters.AddWithValue("@id", key.ToUpperInvariant());
                 cmd.Parameters.AddWithValue("@val", value);
                 if (cmd.ExecuteNonQuery() == 0)
                 {

@@ -111,6 +111,27 @@ namespace IXDARIA.Tests.Reports
             }
         }
 
+        [Fact]
+        public void OwnershipOfTheSettingsOwnerAsksToMarkTheObjectMunicipal()
+        {
+            string question = null;
+            WithAnswers(() =>
+            {
+                using (var db = new FbDatabase(TestDatabase.ConnectionString))
+                {
+                    db.Open();
+                    db.BeginTransaction();
+                    var controls = SysaVio.MP.Operations.Controls.OperationControlManager.ControlCollection[""];
+                    controls.Database = db;
+                    controls.ObjectID = 98002;
+                    controls.Run();
+                    Assert.Equal(1, Convert.ToInt32(db.ExecuteSQLScalar("SELECT MUNICIPAL FROM MP_GENERAL WHERE ID = 98002")));
+                    db.Rollback();
+                }
+            }, f => f.GetType().Name == "MessageBoxForm" && (question = f.Text) != null && (f.DialogResult = DialogResult.Yes) == DialogResult.Yes);
+            Assert.Equal("Объект муниципального имущества?", question);
+        }
+
         private static Func<Form, bool> Close(string typeName, DialogResult result)
             => f => f.GetType().Name == typeName && (f.DialogResult = result) == result;
 
