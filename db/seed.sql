@@ -67,6 +67,22 @@ INSERT INTO MP_BOOK_OPERATION (ID, CATEGORY_ID, NAME, DESCRIPTION, TABLE_NAME, E
   VALUES (3, 3, 'Аренда', 'Передача объекта в аренду', NULL,
   'IXDARIA.SysaVio.MP.Operations.ArendOperation, IXDARIA.SysaVio.MP', 'Арендодатель', 'Арендатор');
 ALTER SEQUENCE GEN_MP_BOOK_OPERATION_ID RESTART WITH 3;
+/* Categories of land (BOOK_LANDS_CATEGORIES, the classifier's codes as the tax office export sends them), a select-only
+   tree in the program: the land card's «Категория» list, the lands filter and the land reports read them. */
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003001000000', 'Земли сельскохозяйственного назначения');
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003002000000', 'Земли населенных пунктов');
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003003000000', 'Земли промышленности, энергетики, транспорта, связи и иного специального назначения');
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003004000000', 'Земли особо охраняемых территорий и объектов');
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003005000000', 'Земли лесного фонда');
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003006000000', 'Земли водного фонда');
+INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE) VALUES ('003007000000', 'Земли запаса');
+/* Rent payment schemes (BOOK_OPERATION_PAY_SCHEME, ids as ArendSchemeType numbers them), no window edits them: the rent
+   year's scheme list of the rent card (fmEditPeriod) reads them in id order. */
+INSERT INTO BOOK_OPERATION_PAY_SCHEME (ID, TITLE) VALUES (1, 'Ежемесячно');
+INSERT INTO BOOK_OPERATION_PAY_SCHEME (ID, TITLE) VALUES (2, 'Поквартально');
+INSERT INTO BOOK_OPERATION_PAY_SCHEME (ID, TITLE) VALUES (3, 'Ежегодно');
+INSERT INTO BOOK_OPERATION_PAY_SCHEME (ID, TITLE) VALUES (4, 'Полугодие');
+ALTER SEQUENCE GEN_BOOK_OPERATION_PAY_SCHEME_I RESTART WITH 4;
 /* Relations to the member recorded first (BOOK_RELATIONSHIP_TO_FIRST; 0 is the one recorded first, 5 and 6 the
    children the military reports look for): the person card offers them, no window edits them. */
 INSERT INTO BOOK_RELATIONSHIP_TO_FIRST (ID, TITLE) VALUES (0, 'Записан первым');

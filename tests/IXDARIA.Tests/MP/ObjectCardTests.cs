@@ -28,7 +28,7 @@ namespace IXDARIA.Tests.MP
             => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         /// <summary>Runs the call while a timer answers each visible form of the given type on its own thread</summary>
-        private static void Answering(string formType, Action<Form> answer, Action run)
+        internal static void Answering(string formType, Action<Form> answer, Action run)
         {
             var timer = new System.Threading.Timer(_ =>
             {

@@ -1,14 +1,86 @@
 using System;
 using System.Collections.Generic;
+using IXDARIA.Core;
 using IXDARIA.Core.Database;
+using IXDARIA.Core.WizardEngine;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Arend;
+using IXDARIA.SysaVio.MP.Operations.Cards.Arend.EditForms;
+using IXDARIA.Tests.Reports;
 using Xunit;
 
 namespace IXDARIA.Tests.MP
 {
-    /// <summary>The rent of a plot reckoned by the first commit's engine as the rent wizard's working page does</summary>
+    /// <summary>
+    /// The rent of plots: a year made in the rent card, the rent wizard's pay periods, the land tax forecast, and the rent
+    /// reckoned by the first commit's engine as the rent wizard's working page does
+    /// </summary>
     public class RentCalculationTests
     {
+        private static readonly int Year = DateTime.Today.Year;
+
+        /// <summary>
+        /// Two plots of Ивановка in the permitted use a user adds, each in a cost zone (the first with this year's cost, the
+        /// second with next year's), both let to citizens since 1 January
+        /// </summary>
+        private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
+        {
+            SystemManager.Init(TestProgram.Container);
+            TestDatabase.Execute("INSERT INTO BOOK_LANDS_FUNCTIONS (ID_CODE, TITLE) VALUES ('9702000', 'Для ИЖС')",
+                "INSERT INTO BOOK_LANDS_ZONES (ID, TITLE) VALUES (97201, 'Зона 97201')",
+                "INSERT INTO BOOK_LANDS_ZONES (ID, TITLE) VALUES (97202, 'Зона 97202')",
+                $"INSERT INTO LANDS_CADASTRE_COSTS (ZONE_ID, FUNCTIONS_ID, \"YEAR\", CADASTRE_COST, SUMMARY_COEF, TAX_COEF) VALUES (97201, '9702000', {Year}, 150, 2, 0.3)",
+                $"INSERT INTO LANDS_CADASTRE_COSTS (ZONE_ID, FUNCTIONS_ID, \"YEAR\", CADASTRE_COST, SUMMARY_COEF, TAX_COEF) VALUES (97202, '9702000', {Year + 1}, 100, 1, 0.3)",
+                $"INSERT INTO BOOK_FINES (ID, \"YEAR\", \"VALUE\") VALUES (97201, {Year + 1}, 0.1)",
+                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID, HASH_CODE) VALUES (97201, '9', 6, 'R97201')",
+                "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (97201, 7)",
+                "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (97202, 7)",
+                "INSERT INTO LANDS_ITEM (ID, GID, ZONE_ID, FUNCTIONS_ID, SQUARE, ADDRESS_ID) VALUES (97201, 97201, 97201, '9702000', 1000, 97201)",
+                "INSERT INTO LANDS_ITEM (ID, GID, ZONE_ID, FUNCTIONS_ID, SQUARE, ADDRESS_ID) VALUES (97202, 97202, 97202, '9702000', 600, 97201)",
+                $"INSERT INTO MP_OPERATION (ID, OPER_TYPE, GID, BEGIN_DATE) SELECT ID, 3, ID, '{Year}-01-01' FROM MP_GENERAL WHERE ID IN (97201, 97202)",
+                "INSERT INTO MP_OPERATION_PERSON (ID, OID, PID, ISJUR, SHARE, FROM_FACE) SELECT ID, ID, ID, 0, '1/1', 0 FROM MP_OPERATION WHERE ID IN (97201, 97202)");
+            return true;
+        });
+
+        [Fact]
+        public void RentCardMakesTheYearWithTheQuarterlySchemeOfItsList()
+        {
+            Assert.True(ready.Value);
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                var form = new fmEditPeriod(db, 97201);
+                // answered as a Russian user: its OK, the sums in the Russian format
+                ReportTests.Answering(() => form.Run());
+                Assert.Equal(2, db.ExecuteSQLScalar($"SELECT SCHEME FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97201 AND \"YEAR\" = {Year}"));
+                Assert.Equal(3000m, db.ExecuteSQLScalar($"SELECT YEARCOST FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97201 AND \"YEAR\" = {Year}"));
+                db.Rollback();
+            }
+        }
+
+        [Fact]
+        public void RentWizardMakesNextYearsPayPeriodsOfTheSettlementsRentPlots()
+        {
+            Assert.True(ready.Value);
+            var wizard = SystemManager.Instance.GetModule("MP.Operations.Service.ArendWizard");
+            wizard.Parameters["AddressItem"] = new AddressItem { ID = 3 };
+            ObjectCardTests.Answering("WizardEngine", f => ((WizardEngine)f).Next(), () => wizard.Run());
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                Assert.Equal(600m, db.ExecuteSQLScalar($"SELECT YEARCOST FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97202 AND \"YEAR\" = {Year + 1}"));
+            }
+        }
+
+        [Fact]
+        public void LandTaxForecastShowsTheTaxOfTheZonesPermittedUse()
+        {
+            Assert.True(ready.Value);
+            var text = ReportTests.Run("Земли.Ведомости.Прогноз налога по земле", ("okato", "99201804000"), ("AddressItemID", "3"));
+            // 1000 m² at 150 a m², 0.3 % of it
+            Assert.Contains("Зона 97201 | 9702000 Для ИЖС | 1 | 1000 | 150 | 0,3 | 150000 | 450", text);
+        }
+
         [Fact]
         public void RentOfAPlotIsItsAreaTimesTheZonesCostAndCoefficientSpreadOverTheChargeDates()
         {

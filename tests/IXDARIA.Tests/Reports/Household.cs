@@ -74,7 +74,6 @@ namespace IXDARIA.Tests.Reports
                     "INSERT INTO BOOK_HOUSING_EQUIPMENT (ID, TITLE) VALUES (31, 'Центральное отопление')",
                     "INSERT INTO BOOK_LANDS_DOCUMENTS (ID, CODE, TITLE) VALUES (1, '01', 'Свидетельство о государственной регистрации права')",
                     "INSERT INTO BOOK_LANDS_FUNCTIONS (ID_CODE, TITLE, FULL_TITLE) VALUES ('0101001', 'ЛПХ', 'Для ведения личного подсобного хозяйства')",
-                    "INSERT INTO BOOK_LANDS_CATEGORIES (ID, TITLE, FULL_TITLE) VALUES ('003002000000', 'Земли поселений', 'Земли населенных пунктов')",
                     "INSERT INTO BOOK_OFICIAL_SPECIALITY (ID, TITLE) VALUES (1, 'Глава поселения')",
                     "INSERT INTO REGION_CHIEF (ID, NAME, OFFICIAL_SPECIALITY_ID, BASED_ON) VALUES (1, 'Петров Петр Петрович', 1, 'Устава')",
                     // fmPKnigaBooks

@@ -220,14 +220,13 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend.EditForms
             // 
             // cboxScheme
             // 
-            this.cboxScheme.DataSource = this.dst;
-            this.cboxScheme.DisplayMember = "BOOK_OPERATION_PAY_SCHEME.TITLE";
+            this.cboxScheme.DisplayMember = "TITLE";
             this.cboxScheme.FormattingEnabled = true;
             this.cboxScheme.Location = new System.Drawing.Point(168, 197);
             this.cboxScheme.Name = "cboxScheme";
             this.cboxScheme.Size = new System.Drawing.Size(187, 21);
             this.cboxScheme.TabIndex = 17;
-            this.cboxScheme.ValueMember = "BOOK_OPERATION_PAY_SCHEME.ID";
+            this.cboxScheme.ValueMember = "ID";
             // 
             // dst
             // 
@@ -411,6 +410,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend.EditForms
             this.Controls.SetChildIndex(this.cboxYear, 0);
             this.Controls.SetChildIndex(this.lblDays, 0);
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
+            this.cboxScheme.DataSource = this.dst.Tables["BOOK_OPERATION_PAY_SCHEME"];
             this.tbYearArendCost.ResumeLayout(false);
             this.tbPeriodArendCost.ResumeLayout(false);
             this.ResumeLayout(false);
