@@ -12,14 +12,12 @@ namespace IXDARIA.Tests.PKniga
 {
     public class PKnigaDeskTests
     {
-        /// <summary>A farm on the seed's street Садовая (item 6) of с. Ивановка (item 4) with a resident who has no registration, and one in д. Петровка (item 5)</summary>
+        /// <summary>A farm on the seed's street Садовая (item 6) of с. Ивановка (item 4) with a resident who has no registration</summary>
         private static readonly Lazy<bool> ready = new Lazy<bool>(() =>
         {
             TestDatabase.Execute(
                 "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (94001, '9', 6)",
                 "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (94001, 'ЛС-98', '98', 1, 0, 94001)",
-                "INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (94002, '4', 5)",
-                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (94002, 'ЛС-99', '98', 2, 0, 94002)",
                 "INSERT INTO PERSONS (ID, SURNAME, NAME, PATRONYMIC, BIRTHDATE, RELATION_ID, FARM_ID) VALUES (94001, 'Кузьмин', 'Олег', 'Петрович', '1971-03-04', 0, 94001)");
             SystemManager.Init(TestProgram.Container);
             Assert.True(ReportTests.Ready);
@@ -82,20 +80,30 @@ namespace IXDARIA.Tests.PKniga
         [Fact]
         public void RenumberingOnTheSettlementListsTheFarmsOfItsLocalities()
         {
-            OnDesk((module, form) =>
+            // a farm in д. Петровка (item 5) for this test alone: the statistics desk counts the farms of д. Петровка
+            TestDatabase.Execute("INSERT INTO ADDRESS (ADDRESS_ID, HOUSE_NUMBER, ADDRESS_ITEM_ID) VALUES (94002, '4', 5)",
+                "INSERT INTO PKNIGA_FARMS (ID, ACCOUNT_NUMBER, BOOK_ID, BOOK_PAGE, BOOK_TYPE, ADDRESS_ID) VALUES (94002, 'ЛС-99', '98', 2, 0, 94002)");
+            try
             {
-                form.Show();
-                Assert.Equal("с/п Ивановское", ((TreeView)form.FindControl("tvSettle")).SelectedNode.Text);
-                string[] listed = null;
-                TestForms.Answering(f =>
+                OnDesk((module, form) =>
                 {
-                    listed = ((DataSet)TestForms.Field(f, "dst")).Tables["PKNIGA_FARMS"].Rows.Cast<DataRow>().Select(r => r["ACCOUNT_NUMBER"].ToString()).ToArray();
-                    ((Button)TestForms.Field(f, "btCancel")).PerformClick();
-                }, () => AppContainer.Instance.MainMenu.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "Сервис")
-                    .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.StartsWith("Перенумерация хозяйств")).PerformClick());
-                Assert.Contains("ЛС-98", listed);
-                Assert.Contains("ЛС-99", listed);
-            });
+                    form.Show();
+                    Assert.Equal("с/п Ивановское", ((TreeView)form.FindControl("tvSettle")).SelectedNode.Text);
+                    string[] listed = null;
+                    TestForms.Answering(f =>
+                    {
+                        listed = ((DataSet)TestForms.Field(f, "dst")).Tables["PKNIGA_FARMS"].Rows.Cast<DataRow>().Select(r => r["ACCOUNT_NUMBER"].ToString()).ToArray();
+                        ((Button)TestForms.Field(f, "btCancel")).PerformClick();
+                    }, () => AppContainer.Instance.MainMenu.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "Сервис")
+                        .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.StartsWith("Перенумерация хозяйств")).PerformClick());
+                    Assert.Contains("ЛС-98", listed);
+                    Assert.Contains("ЛС-99", listed);
+                });
+            }
+            finally
+            {
+                TestDatabase.Execute("DELETE FROM PKNIGA_FARMS WHERE ID = 94002", "DELETE FROM ADDRESS WHERE ADDRESS_ID = 94002");
+            }
         }
     }
 }
