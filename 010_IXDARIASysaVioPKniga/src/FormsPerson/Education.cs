@@ -69,6 +69,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             if (this.canShow)
             {
                 base.Show();
+                // Mono selects the list's first profession when the list is first shown: the person's own is read again
+                this.cboxMainProf.DataBindings["SelectedValue"].ReadValue();
             }
             else
             {

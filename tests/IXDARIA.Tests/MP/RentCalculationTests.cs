@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Database;
+using IXDARIA.Core.Forms;
 using IXDARIA.Core.WizardEngine;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Arend;
+using IXDARIA.SysaVio.MP.Operations.Cards.Arend;
 using IXDARIA.SysaVio.MP.Operations.Cards.Arend.EditForms;
 using IXDARIA.Tests.Reports;
 using Xunit;
@@ -54,6 +57,13 @@ namespace IXDARIA.Tests.MP
                 ReportTests.Answering(() => form.Run());
                 Assert.Equal(2, db.ExecuteSQLScalar($"SELECT SCHEME FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97201 AND \"YEAR\" = {Year}"));
                 Assert.Equal(3000m, db.ExecuteSQLScalar($"SELECT YEARCOST FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97201 AND \"YEAR\" = {Year}"));
+                // the rent card lists the year's charges by their type's name
+                using (var card = new fmGeneral { ComponentContainer = new ComponentContainer { Database = db } })
+                {
+                    card.InitComponent(97201);
+                    card.Show();
+                    Assert.Equal("Начисление", ((DataGridView)TestForms.Field(card, "dgv")).Rows[0].Cells["pAYTYPEDataGridViewTextBoxColumn"].FormattedValue);
+                }
                 db.Rollback();
             }
         }

@@ -106,6 +106,33 @@ namespace IXDARIA.Tests.PKniga
         }
 
         [Fact]
+        public void AnUnchosenMainProfessionStaysEmptyAndAChosenOneIsSaved()
+        {
+            Assert.True(farms.Value);
+            using (var db = Open())
+            using (var card = new fmMain())
+            using (var education = new Education { Database = db, ComponentContainer = card })
+            {
+                // «Образование» as the shown card builds and shows it; the focus leaves the list as on «Применить»
+                education.SetParentControl(card);
+                card.Show();
+                education.InitComponent(91001, 91001, 91001);
+                education.ShowComponent();
+                var profession = (ComboBox)TestForms.Field(education, "cboxMainProf");
+                var grid = (Control)TestForms.Field(education, "dgvEducation");
+                grid.Focus();
+                education.SaveComponent();
+                Assert.Null(db.ExecuteSQLScalar("select main_profession_id from persons where id = 91001").ToNullableInt());
+                profession.Focus();
+                profession.SelectedValue = 4;
+                grid.Focus();
+                education.SaveComponent();
+                Assert.Equal(4, db.ExecuteSQLScalar("select main_profession_id from persons where id = 91001").ToNullableInt());
+                db.Rollback();
+            }
+        }
+
+        [Fact]
         public void ARegisteredPersonLivingInAnotherFarmIsListedWithThatFarm()
         {
             Assert.True(farms.Value);

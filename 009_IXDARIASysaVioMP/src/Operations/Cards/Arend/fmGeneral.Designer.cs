@@ -209,15 +209,15 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
             // 
             this.pAYTYPEDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.pAYTYPEDataGridViewTextBoxColumn.DataPropertyName = "PAY_TYPE";
-            this.pAYTYPEDataGridViewTextBoxColumn.DataSource = this.dst;
-            this.pAYTYPEDataGridViewTextBoxColumn.DisplayMember = "BOOK_AREND_PAY_TYPES.TITLE";
+            this.pAYTYPEDataGridViewTextBoxColumn.DataSource = this.dst.Tables["BOOK_AREND_PAY_TYPES"];
+            this.pAYTYPEDataGridViewTextBoxColumn.DisplayMember = "TITLE";
             this.pAYTYPEDataGridViewTextBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.pAYTYPEDataGridViewTextBoxColumn.HeaderText = "Тип";
             this.pAYTYPEDataGridViewTextBoxColumn.Name = "pAYTYPEDataGridViewTextBoxColumn";
             this.pAYTYPEDataGridViewTextBoxColumn.ReadOnly = true;
             this.pAYTYPEDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.pAYTYPEDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.pAYTYPEDataGridViewTextBoxColumn.ValueMember = "BOOK_AREND_PAY_TYPES.ID";
+            this.pAYTYPEDataGridViewTextBoxColumn.ValueMember = "ID";
             this.pAYTYPEDataGridViewTextBoxColumn.Width = 50;
             // 
             // dst

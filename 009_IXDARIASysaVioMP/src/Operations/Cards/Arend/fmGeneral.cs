@@ -28,6 +28,16 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
         public fmGeneral()
         {
             InitializeComponent();
+            // Mono's combo cell shows its value as it is: the pay type is shown by its title from BOOK_AREND_PAY_TYPES
+            dgv.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == pAYTYPEDataGridViewTextBoxColumn.Index && e.Value is int)
+                    foreach (DataRow type in dst.BOOK_AREND_PAY_TYPES.Select("ID = " + e.Value))
+                    {
+                        e.Value = type["TITLE"];
+                        e.FormattingApplied = true;
+                    }
+            };
         }
         #region IFormComponent Members
 
