@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using IXDARIA.Core.Collections;
 using IXDARIA.Core.Database;
@@ -46,5 +47,26 @@ public static class ControlsService
         {
             dialog.Owner = null;
         }
+    }
+
+    /// <summary>
+    /// Ячейка выпадающего списка в Mono показывает значение как есть: столбцы-списки сетки, привязанные к таблице,
+    /// показывают DisplayMember строки, чей ValueMember равен значению
+    /// </summary>
+    public static void NameComboValues(DataGridView grid)
+    {
+        grid.CellFormatting += (s, e) =>
+        {
+            if (e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column) || !(column.DataSource is DataTable table)
+                || e.Value == null || e.Value == System.DBNull.Value)
+                return;
+            foreach (DataRow row in table.Rows)
+                if (row.RowState != DataRowState.Deleted && row[column.ValueMember].ToString() == e.Value.ToString())
+                {
+                    e.Value = row[column.DisplayMember];
+                    e.FormattingApplied = true;
+                    return;
+                }
+        };
     }
 }

@@ -33,14 +33,7 @@ namespace IXDARIA.SysaVio.Docs.Card
         {
             InitializeComponent();
             // Mono's combo cell shows its value as it is: the author's id is shown by his name from AUTH_USERS
-            dgvSol.CellFormatting += (s, e) =>
-            {
-                if (e.ColumnIndex == aUTHORDataGridViewTextBoxColumn.Index && e.Value is int && dst.AUTH_USERS.Rows.Find(e.Value) is DataRow user)
-                {
-                    e.Value = user["COALESCE"];
-                    e.FormattingApplied = true;
-                }
-            };
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgvSol);
             // ToolStripManager.Renderer is static, so this renderer applies to every tool strip
             // that uses the manager's renderer, not just this form's.
             System.Windows.Forms.ToolStripManager.Renderer = new IXDARIA.Core.Controls.ixdariaOffice2007Renderer();

@@ -24,15 +24,7 @@ namespace IXDARIA.SysaVio.PKniga.FormsCattle
         {
             this.InitializeComponent();
             // Mono's combo cell shows its value as it is: the kind's code is shown by its title from BOOK_ANIMALS
-            dgvCattle.CellFormatting += (s, e) =>
-            {
-                if (e.ColumnIndex == tYPEIDDataGridViewTextBoxColumn.Index && e.Value is string)
-                    foreach (DataRow kind in dst.BOOK_ANIMALS.Select("ID = '" + ((string)e.Value).Replace("'", "''") + "'"))
-                    {
-                        e.Value = kind["TITLE"];
-                        e.FormattingApplied = true;
-                    }
-            };
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgvCattle);
         }
 
         #region IFormComponent Members

@@ -29,15 +29,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Cards.Arend
         {
             InitializeComponent();
             // Mono's combo cell shows its value as it is: the pay type is shown by its title from BOOK_AREND_PAY_TYPES
-            dgv.CellFormatting += (s, e) =>
-            {
-                if (e.ColumnIndex == pAYTYPEDataGridViewTextBoxColumn.Index && e.Value is int)
-                    foreach (DataRow type in dst.BOOK_AREND_PAY_TYPES.Select("ID = " + e.Value))
-                    {
-                        e.Value = type["TITLE"];
-                        e.FormattingApplied = true;
-                    }
-            };
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgv);
         }
         #region IFormComponent Members
 
