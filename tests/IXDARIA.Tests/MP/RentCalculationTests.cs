@@ -8,6 +8,7 @@ using IXDARIA.Core.WizardEngine;
 using IXDARIA.SysaVio.MP.Operations.Calculations.Arend;
 using IXDARIA.SysaVio.MP.Operations.Cards.Arend;
 using IXDARIA.SysaVio.MP.Operations.Cards.Arend.EditForms;
+using IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard;
 using IXDARIA.Tests.Reports;
 using Xunit;
 
@@ -79,6 +80,43 @@ namespace IXDARIA.Tests.MP
             {
                 db.Open();
                 Assert.Equal(600m, db.ExecuteSQLScalar($"SELECT YEARCOST FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97202 AND \"YEAR\" = {Year + 1}"));
+            }
+        }
+
+        [Fact]
+        public void RentWizardListsAPlotLetToALegalPersonUnderLegalPersonsAndMakesItsPayPeriods()
+        {
+            Assert.True(ready.Value);
+            // let as the rent card lets it: the lessor's row first (PID 0, FROM_FACE 1), then the tenant's
+            TestDatabase.Execute("INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (97203, 'ООО Арендатор')",
+                "INSERT INTO MP_GENERAL (ID, MP_BOOK_OBJECTS_ID) VALUES (97203, 7)",
+                "INSERT INTO LANDS_ITEM (ID, GID, ZONE_ID, FUNCTIONS_ID, SQUARE, ADDRESS_ID) VALUES (97203, 97203, 97202, '9702000', 800, 97201)",
+                $"INSERT INTO MP_OPERATION (ID, OPER_TYPE, GID, BEGIN_DATE) VALUES (97203, 3, 97203, '{Year}-01-01')",
+                "INSERT INTO MP_OPERATION_PERSON (ID, OID, PID, ISJUR, FROM_FACE) VALUES (97203, 97203, 0, 0, 1)",
+                "INSERT INTO MP_OPERATION_PERSON (ID, OID, PID, ISJUR, SHARE, FROM_FACE) VALUES (97204, 97203, 97203, 1, '1/1', 0)");
+            var wizard = SystemManager.Instance.GetModule("MP.Operations.Service.ArendWizard");
+            wizard.Parameters["AddressItem"] = new AddressItem { ID = 3 };
+            var tenants = new List<string>();
+            ObjectCardTests.Answering("WizardEngine", f =>
+            {
+                var engine = (WizardEngine)f;
+                if (engine.CurrentPage is wpArendParameters)
+                    ((ComboBox)TestForms.Field(engine.CurrentPage, "cboxOwner")).SelectedIndex = 2;   // «Юридические лица»
+                if (engine.CurrentPage is wpLandsList)
+                    foreach (DataGridViewRow row in ((DataGridView)TestForms.Field(engine.CurrentPage, "dgv")).Rows)
+                        tenants.Add(row.Cells["Арендаторы"].Value.ToString());
+                // an empty plots page refuses «Далее» with a message: the wizard is closed instead
+                if (engine.CurrentPage is wpLandsList && tenants.Count == 0)
+                    engine.Close();
+                else
+                    engine.Next();
+            }, () => wizard.Run());
+            Assert.Equal(new[] { "ООО Арендатор" }, tenants);
+            using (var db = new FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                // 800 m² at next year's 100 a m²
+                Assert.Equal(800m, db.ExecuteSQLScalar($"SELECT YEARCOST FROM MP_OPERATION_PAY_PERIODS WHERE OID = 97203 AND \"YEAR\" = {Year + 1}"));
             }
         }
 
