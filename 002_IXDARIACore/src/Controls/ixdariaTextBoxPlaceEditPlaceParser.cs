@@ -91,7 +91,8 @@ namespace IXDARIA.Core.Controls
                 result.City = part;
             else if (_StreetTypes.Contains(type) && result.Street == null)
                 result.Street = part;
-            else if (type.Length > 0 && result.Town == null)
+            // населенный пункт - нижний уровень до улицы (с. под с/п)
+            else if (type.Length > 0 && (result.Town == null || result.Street == null))
                 result.Town = part;
             else if (type.Length == 0 && result.Region == null && result.District == null && result.City == null && result.Town == null)
                 result.Region = part;

@@ -43,6 +43,8 @@ namespace IXDARIA.Tests.Domain
             Exec(item, 97011, null, "Ясенево", "97901000002", 0);
             Exec(item, 97012, null, "Берёзовка", "97901000001", 0);
             Exec(item, 97013, 97012, "Лесная", "97901000003", 1);
+            // the street of the seed's street type (ул.), as the address book makes it
+            Exec("UPDATE ADDRESS_ITEM SET ADDRESS_ITEM_TYPE_ID = 6 WHERE ADDRESS_ITEM_ID = 97013");
             Exec("INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID) VALUES (97021, 97012)");
             Exec("INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID) VALUES (97022, 97011)");
             Exec("INSERT INTO PKNIGA_BOOKS (ID, COMMENT) VALUES ('T97', @p0)", "Книга 97");

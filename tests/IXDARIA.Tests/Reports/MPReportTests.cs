@@ -186,6 +186,12 @@ namespace IXDARIA.Tests.Reports
             Assert.Contains("<КадастНомер>99:01:0101001:15</КадастНомер>", xml);
             Assert.Contains("<НаимОрг>Администрация Ивановского сельсовета</НаимОрг>", xml);
             Assert.Contains("<ДоляПрав>1/1</ДоляПрав>", xml);
+            // the plot's and the holder's addresses in the village under the rural settlement: no city, the region's code
+            Func<string, string, string> levels = (street, house) => "<КодРегион>99</КодРегион><Район><Наим>Заречный</Наим><Тип>р-н</Тип></Район>"
+                + "<Город><Наим /><Тип /></Город><НаселПункт><Наим>Ивановка</Наим><Тип>с</Тип></НаселПункт><Улица><Наим>" + street
+                + "</Наим><Тип>ул</Тип></Улица><Дом>" + house + "</Дом>";
+            Assert.Contains("<АдрЗУ><Индекс />" + levels("Центральная", "3"), xml);
+            Assert.Contains("<АдрМЖ><Страна>643</Страна><Индекс />" + levels("Садовая", "1"), xml);
         }
         [Fact]
         public void LocationTreeGivesTheChosenStreet()
