@@ -28,6 +28,10 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public Education()
         {
             this.InitializeComponent();
+            // Mono binds a grid's columns only to a data source given after InitializeComponent
+            this.dgvEducation.DataSource = this.bs;
+            // Mono's combo cell shows its value as it is: the level, speciality and document are shown by their titles from dstB
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(this.dgvEducation);
         }
 
         /// <summary>
@@ -451,7 +455,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.dIPLOMATYPEIDDataGridViewTextBoxColumn,
             this.dIPLOMASERIADataGridViewTextBoxColumn,
             this.dIPLOMANUMBERDataGridViewTextBoxColumn});
-            this.dgvEducation.DataSource = this.bs;
             this.dgvEducation.Location = new System.Drawing.Point(5, 19);
             this.dgvEducation.Name = "dgvEducation";
             this.dgvEducation.ReadOnly = true;

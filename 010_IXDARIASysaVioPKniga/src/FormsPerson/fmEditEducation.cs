@@ -14,6 +14,10 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public fmEditEducation()
         {
             InitializeComponent();
+            // Mono binds the lists only when the form is shown, on their first items: bound now, they keep the values the caller selects
+            this.BindingContext = new BindingContext();
+            // Mono's list drops its selection when its levels are sorted: they are sorted before the caller selects one
+            bsEdu.Sort = "ID";
             rB_OKSO2003.Text = SettingsEducationClassifier.cbTextOKSO2003;
             rB_OKSO2016.Text = SettingsEducationClassifier.cbTextOKSO2016;
         }
@@ -46,7 +50,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             SetCheckedOKSO();
             SetFilterEducation();
             SetFilterSpecialty();
-            bsEdu.Sort = "ID";
             if (_flag == EditFlag.NewRecord)
                 {           
                 cboxDoc.Clear();
