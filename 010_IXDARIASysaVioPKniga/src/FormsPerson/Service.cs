@@ -22,6 +22,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public Service()
         {
             InitializeComponent();
+            // Mono's combo cell shows its value as it is: the service's code is shown by its title from BOOK_SERVICES
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgvPens);
         }
 
         #region IFormComponent Члены

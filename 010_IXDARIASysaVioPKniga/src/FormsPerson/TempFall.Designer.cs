@@ -194,7 +194,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.fALLDATEDataGridViewTextBoxColumn,
             this.rETURNDATEDataGridViewTextBoxColumn,
             this.fALLREASONDataGridViewTextBoxColumn});
-            this.dgv.DataSource = this.bsArchive;
             this.dgv.Location = new System.Drawing.Point(5, 19);
             this.dgv.Name = "dgv";
             this.dgv.ReadOnly = true;

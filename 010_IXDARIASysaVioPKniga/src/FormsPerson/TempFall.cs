@@ -21,6 +21,10 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public TempFall()
         {
             this.InitializeComponent();
+            // Mono binds a grid's columns only when its data source is set after the form's initialisation
+            this.dgv.DataSource = this.bsArchive;
+            // Mono's combo cell shows its value as it is: the reason's code is shown by its title from BOOK_TEMP_FALLS
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgv);
         }
 
         public string CheckAttentions(params object[] Params)
@@ -47,7 +51,13 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         {
             Location = ComponentContainer.ComponentLocation;
             Size = ComponentContainer.ComponentSize;
-            if (canShow) Show(); else Hide();
+            if (canShow)
+            {
+                Show();
+                // Mono selects the list's first reason when the list is first shown: the person's own is read again
+                cboxReason.DataBindings["SelectedValue"].ReadValue();
+            }
+            else Hide();
             BringToFront();
 
         }

@@ -23,6 +23,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public fmEditService()
         {
             InitializeComponent();
+            // Mono binds the lists only when the form is shown, on their first items: bound now, they keep the values the caller selects
+            this.BindingContext = new BindingContext();
         }
 
         private void fmEditService_Load(object sender, EventArgs e)
