@@ -52,6 +52,10 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public Teaching()
         {
             InitializeComponent();
+            // Mono binds a grid's columns only to a data source given after the form's initialisation
+            this.dgv.DataSource = this.bsArchive;
+            // Mono's combo cell shows its value as it is: the kind of school is shown by its title from BOOK_EDUCORG
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgv);
         }
 
         #region IFormComponent Members
@@ -83,7 +87,11 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.Location = ComponentContainer.ComponentLocation;
             this.Size = ComponentContainer.ComponentSize;
             if (canShow)
+            {
                 base.Show();
+                // Mono selects the list's first kind of school when the list is first shown: the person's own is read again
+                this.cboxTT.DataBindings["SelectedValue"].ReadValue();
+            }
             else this.Hide();
             this.BringToFront();
         }
@@ -443,7 +451,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.tEACHPLACEDataGridViewTextBoxColumn,
             this.eDUCORGIDDataGridViewTextBoxColumn,
             this.gRADEDataGridViewTextBoxColumn});
-            this.dgv.DataSource = this.bsArchive;
             this.dgv.Location = new System.Drawing.Point(5, 19);
             this.dgv.Name = "dgv";
             this.dgv.ReadOnly = true;

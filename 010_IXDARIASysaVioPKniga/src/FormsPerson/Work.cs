@@ -23,6 +23,10 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
 		public Work()
 		{
 			InitializeComponent();
+			// Mono binds a grid's columns only to a data source given after the form's initialisation
+			this.dgv.DataSource = this.bsArchive;
+			// Mono's combo cell shows its value as it is: the organisation's id is shown by its name from ORGS_LIST
+			IXDARIA.Core.Forms.ControlsService.NameComboValues(dgv);
 		}
 
 		/// <summary>
@@ -66,7 +70,12 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
 			Location = ComponentContainer.ComponentLocation;
 			Size = ComponentContainer.ComponentSize;
 			if (canShow)
+			{
 				Show();
+				// Mono selects the lists' first organisation and post when they are first shown: the person's own are read again
+				cboxOrg.DataBindings["SelectedValue"].ReadValue();
+				cboxPost.DataBindings["Text"].ReadValue();
+			}
 			else
 				Hide();
 			BringToFront();
@@ -539,7 +548,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.fIREDDATEDataGridViewTextBoxColumn,
             this.wORKPLACEIDDataGridViewTextBoxColumn,
             this.pOSTDataGridViewTextBoxColumn});
-            this.dgv.DataSource = this.bsArchive;
             this.dgv.Location = new System.Drawing.Point(5, 19);
             this.dgv.Name = "dgv";
             this.dgv.ReadOnly = true;
