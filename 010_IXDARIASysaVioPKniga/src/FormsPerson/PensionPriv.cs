@@ -30,6 +30,12 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
         public PensionPriv()
         {
             InitializeComponent();
+            // Mono binds a grid's columns only when it gets its data source after the form's initialisation
+            this.dgvPriv.DataSource = this.bsPriv;
+            this.dgvPens.DataSource = this.bsPens;
+            // Mono's combo cell shows its value as it is: the kinds and documents are shown by their titles from the books
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgvPens);
+            IXDARIA.Core.Forms.ControlsService.NameComboValues(dgvPriv);
         }
 
 
@@ -614,7 +620,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.dataGridViewTextBoxColumn3,
             this.dataGridViewComboBoxColumn2,
             this.dataGridViewTextBoxColumn4});
-            this.dgvPriv.DataSource = this.bsPriv;
             this.dgvPriv.Location = new Point(5, 19);
             this.dgvPriv.Name = "dgvPriv";
             this.dgvPriv.ReadOnly = true;
@@ -719,7 +724,6 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             this.nUMBERDataGridViewTextBoxColumn,
             this.dOCTYPEDataGridViewTextBoxColumn,
             this.eNDDATEDataGridViewTextBoxColumn});
-            this.dgvPens.DataSource = this.bsPens;
             this.dgvPens.Location = new Point(5, 19);
             this.dgvPens.Name = "dgvPens";
             this.dgvPens.ReadOnly = true;

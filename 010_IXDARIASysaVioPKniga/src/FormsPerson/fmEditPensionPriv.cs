@@ -32,6 +32,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             cboxDocType = AddField("Документ:", new ixdariaComboBox { DataSource = bsDoc, DisplayMember = "TITLE", ValueMember = "ID", DropDownStyle = ComboBoxStyle.DropDownList }, 118);
             tbSeria = AddField("Серия:", new TextBox(), 144);
             tbNumber = AddField("Номер:", new TextBox(), 170);
+            // Mono gives a form its binding context only when it is shown, and binds its lists then at their first items: given one once the lists are in, they keep the caller's SelectedValue
+            BindingContext = new BindingContext();
         }
 
         private T AddField<T>(string caption, T control, int top) where T : Control

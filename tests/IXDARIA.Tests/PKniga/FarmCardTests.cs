@@ -133,6 +133,36 @@ namespace IXDARIA.Tests.PKniga
         }
 
         [Fact]
+        public void APensionDialogShowsItsRowAndOkUnchangedKeepsIt()
+        {
+            Assert.True(farms.Value);
+            // По старости, Справка органа СФР: neither is its list's first item
+            TestDatabase.Execute("INSERT INTO PERSON_PENSION (ID, PERSON_ID, TYPE_ID, DOC_TYPE, ARCHIVED) VALUES (91002, 91002, 1, 2, 0)");
+            using (var db = Open())
+            using (var card = new fmMain())
+            using (var page = new PensionPriv { Database = db, ComponentContainer = card })
+            {
+                page.SetParentControl(card);
+                card.Show();
+                page.InitComponent(91001, 91002, 91001);
+                page.ShowComponent();
+                string shown = null;
+                // a double-click on the row, OK in its dialog as it opened, then the card's OK
+                TestForms.Answering(f =>
+                {
+                    var dialog = (fmEditPensionPriv)f;
+                    shown = dialog.cboxType.Text + ", " + dialog.cboxDocType.Text;
+                    dialog.OkClick();
+                }, () => typeof(PensionPriv).GetMethod("dgvPens_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { null, new DataGridViewCellEventArgs(1, 0) }));
+                page.SaveComponent();
+                Assert.Equal("По старости, Справка органа СФР", shown);
+                Assert.Equal("1, 2", db.ExecuteSQLScalar("select type_id || ', ' || doc_type from person_pension where id = 91002"));
+                db.Rollback();
+            }
+        }
+
+        [Fact]
         public void ARegisteredPersonLivingInAnotherFarmIsListedWithThatFarm()
         {
             Assert.True(farms.Value);
