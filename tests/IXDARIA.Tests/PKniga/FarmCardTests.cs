@@ -136,12 +136,12 @@ namespace IXDARIA.Tests.PKniga
         public void APensionDialogShowsItsRowAndOkUnchangedKeepsIt()
         {
             Assert.True(farms.Value);
-            // По старости, Справка органа СФР: neither is its list's first item
-            TestDatabase.Execute("INSERT INTO PERSON_PENSION (ID, PERSON_ID, TYPE_ID, DOC_TYPE, ARCHIVED) VALUES (91002, 91002, 1, 2, 0)");
             using (var db = Open())
             using (var card = new fmMain())
             using (var page = new PensionPriv { Database = db, ComponentContainer = card })
             {
+                // По старости, Справка органа СФР: neither is its list's first item
+                db.ExecuteSQLNonQuery("INSERT INTO PERSON_PENSION (ID, PERSON_ID, TYPE_ID, DOC_TYPE, ARCHIVED) VALUES (91002, 91002, 1, 2, 0)");
                 page.SetParentControl(card);
                 card.Show();
                 page.InitComponent(91001, 91002, 91001);
@@ -158,6 +158,68 @@ namespace IXDARIA.Tests.PKniga
                 page.SaveComponent();
                 Assert.Equal("По старости, Справка органа СФР", shown);
                 Assert.Equal("1, 2", db.ExecuteSQLScalar("select type_id || ', ' || doc_type from person_pension where id = 91002"));
+                db.Rollback();
+            }
+        }
+
+        [Fact]
+        public void TheReopenedPersonCardListsItsRowsByNameAndItsPagesKeepThePersonsChoices()
+        {
+            Assert.True(farms.Value);
+            using (var db = Open())
+            using (var card = new fmMain())
+            {
+                // Орлов Олег's rows as the pages write them, none with its list's first item: archived jobs and studies, current ones
+                foreach (var sql in new[] {
+                    "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (91001, 'Агрофирма Восход')",
+                    "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (91002, 'Колхоз Заря')",
+                    "INSERT INTO PERSON_EDUCATION (ID, PERSON_ID, EDUCATION_ID, DIPLOMA_TYPE_ID) VALUES (91004, 91004, 3, 1)",
+                    "INSERT INTO PERSON_WORK (ID, PERSON_ID, WORK_PLACE_ID, POST, ARCHIVED) VALUES (91004, 91004, 91002, 'Водитель', 1)",
+                    "INSERT INTO PERSON_WORK (ID, PERSON_ID, WORK_PLACE_ID, POST, ARCHIVED) VALUES (91005, 91004, 91002, 'Учитель', 0)",
+                    "INSERT INTO PERSON_TEACHING (ID, PERSON_ID, EDUCORG_ID, ARCHIVED) VALUES (91004, 91004, 2, 1)",
+                    "INSERT INTO PERSON_TEACHING (ID, PERSON_ID, EDUCORG_ID, ARCHIVED) VALUES (91005, 91004, 3, 0)",
+                    "INSERT INTO PERSON_PENSION (ID, PERSON_ID, TYPE_ID, DOC_TYPE, ARCHIVED) VALUES (91004, 91004, 1, 2, 0)",
+                    "INSERT INTO PERSON_PRIVILEGE (ID, PERSON_ID, PRIVILEGE_ID, DOC_TYPE, ARCHIVED) VALUES (91004, 91004, 10, 1, 0)",
+                    "INSERT INTO PERSON_SERVICE (ID, PERSON_ID, SERVICE_ID) VALUES (91004, 91004, 2)",
+                    "INSERT INTO PERSON_TEMP_FALL (ID, PERSON_ID, FALL_REASON, ARCHIVED) VALUES (91004, 91004, 1, 1)",
+                    "INSERT INTO PERSON_TEMP_FALL (ID, PERSON_ID, FALL_REASON, ARCHIVED) VALUES (91005, 91004, 2, 0)" })
+                    db.ExecuteSQLNonQuery(sql);
+                var shown = new List<string>();
+                var pages = new (Form page, string[] grids, string[] lists)[] { (new Education(), new[] { "dgvEducation" }, new string[0]),
+                    (new Work(), new[] { "dgv" }, new[] { "cboxOrg", "cboxPost" }), (new Teaching(), new[] { "dgv" }, new[] { "cboxTT" }),
+                    (new PensionPriv(), new[] { "dgvPens", "dgvPriv" }, new string[0]), (new Service(), new[] { "dgvPens" }, new string[0]),
+                    (new TempFall(), new[] { "dgv" }, new[] { "cboxReason" }) };
+                foreach (var (page, grids, lists) in pages)
+                    using (page)
+                    {
+                        // each page as the shown card builds it; its lists tabbed through, then «Применить»
+                        var component = (IFormComponent)page;
+                        component.Database = db;
+                        component.ComponentContainer = card;
+                        component.SetParentControl(card);
+                        card.Show();
+                        component.InitComponent(91002, 91004, 91002);
+                        component.ShowComponent();
+                        foreach (var grid in grids.Select(g => (DataGridView)TestForms.Field(page, g)))
+                            shown.AddRange(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue?.ToString()));
+                        foreach (var list in lists.Select(l => (Control)TestForms.Field(page, l)))
+                        {
+                            shown.Add(list.Text);
+                            list.Focus();
+                        }
+                        ((Control)TestForms.Field(page, grids[0])).Focus();
+                        component.SaveComponent();
+                    }
+                Assert.Empty(new[] { "Высшее", "Диплом о высшем образовании", "Колхоз Заря", "Учитель", "Общеобразовательная школа", "Колледж, техникум",
+                    "По старости", "Справка органа СФР", "Инвалид II группы", "Удостоверение", "Субсидия на оплату жилого помещения и коммунальных услуг",
+                    "Служба в армии", "Учеба" }.Except(shown));
+                Assert.Equal("3 1 91002 Учитель 3 1 2 10 1 2 2", db.ExecuteSQLScalar(@"select e.education_id || ' ' || e.diploma_type_id
+                    || (select ' ' || w.work_place_id || ' ' || w.post from person_work w where w.id = 91005)
+                    || (select ' ' || t.educorg_id from person_teaching t where t.id = 91005)
+                    || (select ' ' || p.type_id || ' ' || p.doc_type from person_pension p where p.id = 91004)
+                    || (select ' ' || p.privilege_id || ' ' || p.doc_type from person_privilege p where p.id = 91004)
+                    || (select ' ' || v.service_id from person_service v where v.id = 91004)
+                    || (select ' ' || f.fall_reason from person_temp_fall f where f.id = 91005) from person_education e where e.id = 91004"));
                 db.Rollback();
             }
         }
