@@ -55,6 +55,13 @@ public static class ControlsService
     /// </summary>
     public static void NameComboValues(DataGridView grid)
     {
+        // Mono sizes the columns that fit their cells by the values as they are: sized again by the names once the grid is shown
+        grid.VisibleChanged += (s, e) =>
+        {
+            foreach (DataGridViewColumn column in grid.Columns)
+                if (column.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.AllCells)
+                    grid.AutoResizeColumn(column.Index);
+        };
         grid.CellFormatting += (s, e) =>
         {
             if (e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column) || !(column.DataSource is DataTable table)

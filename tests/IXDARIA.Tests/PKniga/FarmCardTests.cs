@@ -201,7 +201,13 @@ namespace IXDARIA.Tests.PKniga
                         component.InitComponent(91002, 91004, 91002);
                         component.ShowComponent();
                         foreach (var grid in grids.Select(g => (DataGridView)TestForms.Field(page, g)))
+                        {
                             shown.AddRange(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue?.ToString()));
+                            // the columns that fit their cells fit the names
+                            Assert.All(grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                                .Where(c => c.OwningColumn.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.AllCells),
+                                c => Assert.True(c.OwningColumn.Width >= TextRenderer.MeasureText(c.FormattedValue?.ToString(), grid.Font).Width, c.OwningColumn.HeaderText));
+                        }
                         foreach (var list in lists.Select(l => (Control)TestForms.Field(page, l)))
                         {
                             shown.Add(list.Text);
