@@ -75,6 +75,9 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 base.Show();
                 // Mono selects the list's first profession when the list is first shown: the person's own is read again
                 this.cboxMainProf.DataBindings["SelectedValue"].ReadValue();
+                // and without one the list keeps the first profession's text
+                if (this.cboxMainProf.SelectedIndex < 0)
+                    this.cboxMainProf.Clear();
             }
             else
             {

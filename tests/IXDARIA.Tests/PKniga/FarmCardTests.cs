@@ -120,6 +120,7 @@ namespace IXDARIA.Tests.PKniga
                 education.ShowComponent();
                 var profession = (ComboBox)TestForms.Field(education, "cboxMainProf");
                 var grid = (Control)TestForms.Field(education, "dgvEducation");
+                Assert.Equal("", profession.Text);
                 grid.Focus();
                 education.SaveComponent();
                 Assert.Null(db.ExecuteSQLScalar("select main_profession_id from persons where id = 91001").ToNullableInt());
