@@ -4669,12 +4669,16 @@ BEGIN
     /* the region by its code (as the holders' addresses take it), the city only where it is a city (GET_ADDRESS_LEVELS
        gives the rural settlement there too), the types without their dots */
     SELECT (SELECT FIRST 1 SUBSTRING(br.KLADR_CODE FROM 1 FOR 2) FROM BOOK_REGIONS br WHERE UPPER(br.TITLE) = UPPER(l.REGION)),
-      l.DISTRICT, REPLACE(l.DISTRICT_PREFIX, '.', ''), IIF(REPLACE(l.CITY_PREFIX_S, '.', '') IN ('г', 'город'), l.CITY, NULL),
-      IIF(REPLACE(l.CITY_PREFIX_S, '.', '') IN ('г', 'город'), REPLACE(l.CITY_PREFIX_S, '.', ''), NULL), l.TOWN,
+      l.DISTRICT, REPLACE(l.DISTRICT_PREFIX, '.', ''), l.CITY, REPLACE(l.CITY_PREFIX_S, '.', ''), l.TOWN,
       REPLACE(l.TOWN_PREFIX, '.', ''), l.STREET, REPLACE(l.STREET_PREFIX, '.', ''), l.HOUSE_NUM, l.CORP_NUM, l.FLAT_NUM
     FROM GET_ADDRESS_LEVELS(:ADDR_ID) l
     INTO :REGION, :RAION_NAIMEN, :RAION_TIP, :GOROD_NAIMEN, :GOROD_TIP, :NASEL_PUNKT_NAIMEN, :NASEL_PUNKT_TIP, :ULICA_NAIMEN, :ULICA_TIP,
       :DOM, :KORPUS, :KVART;
+    IF (COALESCE(GOROD_TIP, '') NOT IN ('г', 'город')) THEN
+    BEGIN
+      GOROD_NAIMEN = NULL;
+      GOROD_TIP = NULL;
+    END
     SUSPEND;
   END
 END^
