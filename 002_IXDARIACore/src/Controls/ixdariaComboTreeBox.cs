@@ -58,10 +58,12 @@ namespace IXDARIA.Core.Controls
             get { return _SelectedNode; }
             set
             {
+                bool changed = value != _SelectedNode;
                 _SelectedNode = value;
                 _Tree.SelectedNode = value;
                 SetTreeViewText(this, EventArgs.Empty);
-                DataAccessorChanged?.Invoke(this, EventArgs.Empty);
+                if (changed)
+                    DataAccessorChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

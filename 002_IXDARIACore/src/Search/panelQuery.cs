@@ -177,6 +177,24 @@ namespace IXDARIA.Core.Search
         {
             List<SearchControl> list = CheckedControls();
             SearchControl root = list.First(c => !string.IsNullOrEmpty(c.TableName));
+            List<string> joins = new List<string>();
+            List<string> conditions = new List<string>();
+            foreach (SearchControl control in list)
+            {
+                if (control != root)
+                {
+                    if (control.Joins.Contains(root.TableName))
+                        joins.Add(control.Joins[root.TableName]);
+                    string link = control.GetIntercomponentQuery();
+                    if (link != string.Empty)
+                        conditions.Add("(" + link + ")");
+                }
+                joins.AddRange(control.ChildJoins.OfType<string>().Where(j => !joins.Contains(j)));
+                // the cards' queries fill the columns that they list (ColumnsArray), so they come before the column list
+                string query = control.GetQuery();
+                if (!string.IsNullOrWhiteSpace(query))
+                    conditions.Add("(" + query + ")");
+            }
             List<string> fields = new List<string>();
             List<string> titles = new List<string>();
             List<bool> totals = new List<bool>();
@@ -197,23 +215,6 @@ namespace IXDARIA.Core.Search
                     titles.Add(column.Title);
                     totals.Add(column.Totolize);
                 }
-            }
-            List<string> joins = new List<string>();
-            List<string> conditions = new List<string>();
-            foreach (SearchControl control in list)
-            {
-                if (control != root)
-                {
-                    if (control.Joins.Contains(root.TableName))
-                        joins.Add(control.Joins[root.TableName]);
-                    string link = control.GetIntercomponentQuery();
-                    if (link != string.Empty)
-                        conditions.Add("(" + link + ")");
-                }
-                joins.AddRange(control.ChildJoins.OfType<string>().Where(j => !joins.Contains(j)));
-                string query = control.GetQuery();
-                if (!string.IsNullOrWhiteSpace(query))
-                    conditions.Add("(" + query + ")");
             }
             string sql = "select distinct " + string.Join(",\r\n  ", fields.Select((f, i) => f + " as C" + i)) +
                          "\r\nfrom " + root.TableName + "\r\n" + string.Join("\r\n", joins) +

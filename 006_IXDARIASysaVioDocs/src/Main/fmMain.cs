@@ -604,6 +604,7 @@ namespace IXDARIA.SysaVio.Docs.Main
 
             m.Parameters["invoker"] = new PKnigaParams("null", "null");
             m.Parameters["MailList"] = true;
+            m.Parameters["AddressItemID"] = AppData.Settings.Region.District;
             m.Parameters["SearchScanFolder"] = AppData.Constants.Paths.AppFolder;
             m.Parameters["CRMetadataFile"] = AppData.Constants.Paths.ReportsCRMetadataFile;
             m.Parameters["SearchExportPath"] = AppData.Constants.Paths.ReportsSearchExcelExport;
