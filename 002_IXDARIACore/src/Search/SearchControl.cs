@@ -292,6 +292,7 @@ namespace IXDARIA.Core.Search
         public void GetAddrQuery(ixdariaComboTreeBox cbox)
         {
             addrQueryStatic = string.Empty;
+            addresslvl = 0;
             if (StringUtils.IsNullOrEmpty(cbox.Text))
             {
                 cbox.SelectedNode = null;

@@ -181,10 +181,11 @@ namespace IXDARIA.Core.Search
             List<string> conditions = new List<string>();
             foreach (SearchControl control in list)
             {
+                // a card's Joins are keyed by the table the query starts from, the root card's own table too
+                if (control.Joins.Contains(root.TableName))
+                    joins.Add(control.Joins[root.TableName]);
                 if (control != root)
                 {
-                    if (control.Joins.Contains(root.TableName))
-                        joins.Add(control.Joins[root.TableName]);
                     string link = control.GetIntercomponentQuery();
                     if (link != string.Empty)
                         conditions.Add("(" + link + ")");
@@ -216,7 +217,9 @@ namespace IXDARIA.Core.Search
                     totals.Add(column.Totolize);
                 }
             }
-            string sql = "select distinct " + string.Join(",\r\n  ", fields.Select((f, i) => f + " as C" + i)) +
+            // the ticked cards' keys (IDFields) last, as IDFIELD<table>_<column>: a row a farm or person under distinct
+            IEnumerable<string> keys = list.SelectMany(c => c.IDFields.OfType<string>()).Distinct().Select(f => f + " as IDFIELD" + f.Replace(".", "_"));
+            string sql = "select distinct " + string.Join(",\r\n  ", fields.Select((f, i) => f + " as C" + i).Concat(keys)) +
                          "\r\nfrom " + root.TableName + "\r\n" + string.Join("\r\n", joins) +
                          (conditions.Count > 0 ? "\r\nwhere " + string.Join("\r\nand ", conditions) : string.Empty);
             ParametersCollection result = new ParametersCollection();

@@ -175,14 +175,13 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             | System.Windows.Forms.AnchorStyles.Right)));
             this.cboxAppointment.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxAppointment.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboxAppointment.DataSource = this.dst;
-            this.cboxAppointment.DisplayMember = "app.TITLE";
+            this.cboxAppointment.DisplayMember = "TITLE";
             this.cboxAppointment.FormattingEnabled = true;
             this.cboxAppointment.Location = new System.Drawing.Point(120, 134);
             this.cboxAppointment.Name = "cboxAppointment";
             this.cboxAppointment.Size = new System.Drawing.Size(499, 21);
             this.cboxAppointment.TabIndex = 29;
-            this.cboxAppointment.ValueMember = "app.ID";
+            this.cboxAppointment.ValueMember = "ID";
             this.cboxAppointment.Visible = false;
             // 
             // label7
@@ -200,14 +199,13 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             | System.Windows.Forms.AnchorStyles.Right)));
             this.cboxWorkPlace.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxWorkPlace.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboxWorkPlace.DataSource = this.dst;
-            this.cboxWorkPlace.DisplayMember = "orgs.org_name";
+            this.cboxWorkPlace.DisplayMember = "org_name";
             this.cboxWorkPlace.FormattingEnabled = true;
             this.cboxWorkPlace.Location = new System.Drawing.Point(120, 107);
             this.cboxWorkPlace.Name = "cboxWorkPlace";
             this.cboxWorkPlace.Size = new System.Drawing.Size(499, 21);
             this.cboxWorkPlace.TabIndex = 27;
-            this.cboxWorkPlace.ValueMember = "orgs.org_id";
+            this.cboxWorkPlace.ValueMember = "org_id";
             // 
             // label5
             // 
@@ -342,6 +340,8 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             this.Name = "PersonEduWork";
             this.Size = new System.Drawing.Size(630, 346);
             ((System.ComponentModel.ISupportInitialize)(this.dst)).EndInit();
+            this.cboxAppointment.DataSource = this.dst.Tables["app"];
+            this.cboxWorkPlace.DataSource = this.dst.Tables["orgs"];
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable3)).EndInit();

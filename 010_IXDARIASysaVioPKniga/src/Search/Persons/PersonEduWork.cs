@@ -130,6 +130,11 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             reader = cmd.ExecuteReader();
             dst.Tables["orgs"].Load(reader);
             reader.Close();
+
+            cmd.CommandText = "select id, title from book_appointment order by title";
+            reader = cmd.ExecuteReader();
+            dst.Tables["app"].Load(reader);
+            reader.Close();
         }
 
         /// <summary>

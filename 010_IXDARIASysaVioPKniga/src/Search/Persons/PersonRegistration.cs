@@ -89,7 +89,8 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
         {
             InitializeComponent();
             ID = "IXDARIA.Search.Persons.Registration";
-            TableName = "person_registration";
+            TableName = "persons";
+            IDFields.Add("persons.id");
         }
 
         /// <summary>
@@ -316,6 +317,7 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
             }
             else
             {
+                ChildJoins.Add("left join pkniga_farms on (pkniga_farms.id = persons.farm_id)");
                 ChildJoins.Add("left join address on (pkniga_farms.address_id = address.address_id)");
                 ChildJoins.Add("left join address_item ai1 on(address.address_item_id = ai1.address_item_id)");
                 // The key opens a parenthesis that the value closes, so rows with REG_TYPE = 3 or
