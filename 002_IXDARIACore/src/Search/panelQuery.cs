@@ -37,7 +37,7 @@ namespace IXDARIA.Core.Search
             this.scanFolder = scanFolder;
             Parameters = new ParameterCollection();
             BackColor = Color.White;
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
+            SplitContainer split = new SplitContainer { Width = 800, Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1, SplitterDistance = 220 };
             split.Panel1.Controls.Add(tvPanels);
             split.Panel2.Controls.Add(pnPanel);
             split.Panel2.Controls.Add(clbColumns);
