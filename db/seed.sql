@@ -157,6 +157,15 @@ INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('08002', 'Нутрии');
 INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('08003', 'Норки');
 INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('08004', 'Прочие пушные звери');
 INSERT INTO BOOK_ANIMALS (ID, TITLE) VALUES ('09000', 'Пчелосемьи');
+/* Kinds of agricultural products (BOOK_AGRICULTURAL_PRODUCTS), no window edits them: the criteria search's card
+   «Сельскохозяйственная продукция» lists them, VW_AGRICULTURAL_PRODUCTS has a column pair for each. */
+INSERT INTO BOOK_AGRICULTURAL_PRODUCTS (ID, TITLE, MEASURE) VALUES (1, 'Картофель', 'кг');
+INSERT INTO BOOK_AGRICULTURAL_PRODUCTS (ID, TITLE, MEASURE) VALUES (2, 'Овощи', 'кг');
+INSERT INTO BOOK_AGRICULTURAL_PRODUCTS (ID, TITLE, MEASURE) VALUES (3, 'Молоко', 'л');
+INSERT INTO BOOK_AGRICULTURAL_PRODUCTS (ID, TITLE, MEASURE) VALUES (4, 'Мясо', 'кг');
+INSERT INTO BOOK_AGRICULTURAL_PRODUCTS (ID, TITLE, MEASURE) VALUES (5, 'Яйца', 'шт');
+INSERT INTO BOOK_AGRICULTURAL_PRODUCTS (ID, TITLE, MEASURE) VALUES (6, 'Мёд', 'кг');
+ALTER SEQUENCE GEN_BOOK_AGRICULTURAL_PRODUCTS_ RESTART WITH 6;
 /* Sex and age groups of an animal in the cattle list (CATTLE_AGE_RELATED_GROUPS, the cattle kinds of BOOK_ANIMALS),
    read-only in the program: the animal's card asks for one. */
 INSERT INTO CATTLE_AGE_RELATED_GROUPS (ID, TITLE) VALUES (1, 'Коровы');

@@ -37,13 +37,19 @@ namespace IXDARIA.Core.Search
             this.scanFolder = scanFolder;
             Parameters = new ParameterCollection();
             BackColor = Color.White;
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 220 };
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Width = 1000, FixedPanel = FixedPanel.Panel1, SplitterDistance = 220 };
             split.Panel1.Controls.Add(tvPanels);
             split.Panel2.Controls.Add(pnPanel);
             split.Panel2.Controls.Add(clbColumns);
             Controls.Add(split);
             tvPanels.AfterSelect += (s, e) => ShowControl(e.Node);
-            tvPanels.AfterCheck += (s, e) => RefreshColumns();
+            tvPanels.AfterCheck += (s, e) =>
+            {
+                // a card under another card is searched within it (its joins and columns name the parent's table)
+                if (e.Node.Checked && e.Node.Parent != null && controls.ContainsKey(e.Node.Parent.Name))
+                    e.Node.Parent.Checked = true;
+                RefreshColumns();
+            };
             _Current = this;
         }
 
@@ -189,9 +195,12 @@ namespace IXDARIA.Core.Search
                     if (link != string.Empty)
                         conditions.Add("(" + link + ")");
                 }
-                joins.AddRange(control.ChildJoins.OfType<string>().Where(j => !joins.Contains(j)));
-                // the cards' queries fill the columns that they list (ColumnsArray), so they come before the column list
+                // the cards learn which of their columns are shown; their queries fill the columns that they list
+                // (ColumnsArray) and add their joins, so they come before the joins and the column list
+                foreach (ViewColumn column in control.Columns.Values)
+                    control.ItemChecked(column.ID, clbColumns.CheckedItems.Contains(column));
                 string query = control.GetQuery();
+                joins.AddRange(control.ChildJoins.OfType<string>().Where(j => !joins.Contains(j)));
                 if (!string.IsNullOrWhiteSpace(query))
                     conditions.Add("(" + query + ")");
             }
@@ -200,7 +209,7 @@ namespace IXDARIA.Core.Search
             List<bool> totals = new List<bool>();
             foreach (ViewColumn column in clbColumns.CheckedItems.Cast<ViewColumn>())
             {
-                if (column.ColumnsArray != null && column.ColumnsArray.Count > 0)
+                if (column.ColumnsArray != null)
                 {
                     foreach (var pair in column.ColumnsArray)
                     {

@@ -76,12 +76,15 @@ namespace IXDARIA.Core.Search
                     status.Append("; " + titles[i] + ": " + table.AsEnumerable().Where(r => r[i] != DBNull.Value).Sum(r => Convert.ToDecimal(r[i])));
             }
             lbStatus.Text = status.ToString();
+            // Mono does not size the columns to their cells by itself once the data is bound
+            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
         private void Export()
         {
-            string file = Parameters["SearchExportPath"] as string;
-            if (string.IsNullOrEmpty(file))
+            // the export's file without its extension (Export/Search), or the save dialog when the settings ask for it
+            string file = (Parameters["SearchExportPath"] as string) + ".csv";
+            if (file == ".csv" || true.Equals(Parameters["ShowExportDialog"]))
             {
                 using (SaveFileDialog sfd = new SaveFileDialog { Filter = "Файлы CSV (*.csv)|*.csv", FileName = "Поиск.csv" })
                 {

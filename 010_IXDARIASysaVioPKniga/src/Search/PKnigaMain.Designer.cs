@@ -476,14 +476,14 @@ namespace IXDARIA.SysaVio.PKniga.Search
             // 
             this.cboxShift.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxShift.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboxShift.DataSource = this.dst;
-            this.cboxShift.DisplayMember = "Shift.TITLE";
+            this.cboxShift.DataSource = this.dst.Tables["Shift"];
+            this.cboxShift.DisplayMember = "TITLE";
             this.cboxShift.FormattingEnabled = true;
             this.cboxShift.Location = new System.Drawing.Point(0, 262);
             this.cboxShift.Name = "cboxShift";
             this.cboxShift.Size = new System.Drawing.Size(277, 21);
             this.cboxShift.TabIndex = 79;
-            this.cboxShift.ValueMember = "Shift.ID";
+            this.cboxShift.ValueMember = "ID";
             // 
             // label10
             // 
@@ -498,14 +498,14 @@ namespace IXDARIA.SysaVio.PKniga.Search
             // 
             this.cboxMoney.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxMoney.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboxMoney.DataSource = this.dst;
-            this.cboxMoney.DisplayMember = "Money.Title";
+            this.cboxMoney.DataSource = this.dst.Tables["Money"];
+            this.cboxMoney.DisplayMember = "Title";
             this.cboxMoney.FormattingEnabled = true;
             this.cboxMoney.Location = new System.Drawing.Point(292, 222);
             this.cboxMoney.Name = "cboxMoney";
             this.cboxMoney.Size = new System.Drawing.Size(304, 21);
             this.cboxMoney.TabIndex = 77;
-            this.cboxMoney.ValueMember = "Money.ID";
+            this.cboxMoney.ValueMember = "ID";
             // 
             // label9
             // 
@@ -520,14 +520,14 @@ namespace IXDARIA.SysaVio.PKniga.Search
             // 
             this.cboxFarmType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboxFarmType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboxFarmType.DataSource = this.dst;
-            this.cboxFarmType.DisplayMember = "FarmType.title";
+            this.cboxFarmType.DataSource = this.dst.Tables["FarmType"];
+            this.cboxFarmType.DisplayMember = "title";
             this.cboxFarmType.FormattingEnabled = true;
             this.cboxFarmType.Location = new System.Drawing.Point(0, 222);
             this.cboxFarmType.Name = "cboxFarmType";
             this.cboxFarmType.Size = new System.Drawing.Size(277, 21);
             this.cboxFarmType.TabIndex = 75;
-            this.cboxFarmType.ValueMember = "FarmType.ID";
+            this.cboxFarmType.ValueMember = "ID";
             // 
             // label8
             // 
