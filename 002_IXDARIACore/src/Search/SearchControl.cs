@@ -181,10 +181,13 @@ namespace IXDARIA.Core.Search
                        ai.address_item_parent_id = " + addrQueryStatic + @"  and ai.address_item_street_flag = 1 order by title";
 
                 FbDataReader dr = Database.ExecuteSQL(select);
+                // the list selects its first street while it loads (SelectedIndexChanged sets streetid): the chosen street stays
+                string street = streetid;
                 dst.Tables["Streets"].Clear();
                 dst.Tables["Streets"].Load(dr);
                 dr.Close();
                 cboxstreet.Clear();
+                streetid = street;
             }
             else
             {

@@ -43,7 +43,13 @@ namespace IXDARIA.Core.Search
             split.Panel2.Controls.Add(clbColumns);
             Controls.Add(split);
             tvPanels.AfterSelect += (s, e) => ShowControl(e.Node);
-            tvPanels.AfterCheck += (s, e) => RefreshColumns();
+            tvPanels.AfterCheck += (s, e) =>
+            {
+                // a card under another card is searched within it (its joins and columns name the parent's table)
+                if (e.Node.Checked && e.Node.Parent != null && controls.ContainsKey(e.Node.Parent.Name))
+                    e.Node.Parent.Checked = true;
+                RefreshColumns();
+            };
             _Current = this;
         }
 
@@ -181,17 +187,23 @@ namespace IXDARIA.Core.Search
             List<string> conditions = new List<string>();
             foreach (SearchControl control in list)
             {
+                // a card's Joins are keyed by the table it is joined to: the root's (the root card's own too), else an earlier card's
+                string from = new[] { root.TableName }.Concat(list.TakeWhile(c => c != control).Select(c => c.TableName))
+                    .FirstOrDefault(table => !string.IsNullOrEmpty(table) && control.Joins.Contains(table));
+                if (from != null)
+                    joins.Add(control.Joins[from]);
                 if (control != root)
                 {
-                    if (control.Joins.Contains(root.TableName))
-                        joins.Add(control.Joins[root.TableName]);
                     string link = control.GetIntercomponentQuery();
                     if (link != string.Empty)
                         conditions.Add("(" + link + ")");
                 }
-                joins.AddRange(control.ChildJoins.OfType<string>().Where(j => !joins.Contains(j)));
-                // the cards' queries fill the columns that they list (ColumnsArray), so they come before the column list
+                // the cards learn which of their columns are shown; their queries fill the columns that they list
+                // (ColumnsArray) and add their joins, so they come before the joins and the column list
+                foreach (ViewColumn column in control.Columns.Values)
+                    control.ItemChecked(column.ID, clbColumns.CheckedItems.Contains(column));
                 string query = control.GetQuery();
+                joins.AddRange(control.ChildJoins.OfType<string>().Where(j => !joins.Contains(j)));
                 if (!string.IsNullOrWhiteSpace(query))
                     conditions.Add("(" + query + ")");
             }
@@ -200,7 +212,7 @@ namespace IXDARIA.Core.Search
             List<bool> totals = new List<bool>();
             foreach (ViewColumn column in clbColumns.CheckedItems.Cast<ViewColumn>())
             {
-                if (column.ColumnsArray != null && column.ColumnsArray.Count > 0)
+                if (column.ColumnsArray != null)
                 {
                     foreach (var pair in column.ColumnsArray)
                     {

@@ -46,7 +46,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
             this.Joins.Add("mp_general", @"LEFT JOIN MP_LANDS ON MP_LANDS.GID = MP_GENERAL.ID");
             this.Joins.Add("pkniga_farms", @"left join MP_LANDS on MP_LANDS.farm_id = pkniga_farms.id");
 
-            this.Columns.Add("mp_lands.CADASTRAL_NUMBER", "Кадастровый номер");Columns.Add("(select text from get_address_text(mp_lands.address_ID,1))", "Адрес участка");
+            this.Columns.Add("mp_lands.CADASTRAL_NUMBER", "Кадастровый номер", true);Columns.Add("(select text from get_address_text(mp_lands.address_ID,1))", "Адрес участка");
             this.Columns.Add("BOOK_LANDS_CATEGORIES.TITLE", "Категория земли");
             this.Columns.Add("BOOK_LANDS_FUNCTIONS.TITLE", "Назначение");
             this.Columns.Add("mp_lands.square", "Площадь");
@@ -305,7 +305,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
 
             if (ctbCategories.DataAccessor != null)
                 if (ctbCategories.DataAccessor != System.DBNull.Value)
-                    columns["mp_lands.category_id"] = " like " + ctbCategories.DataAccessor.ToString().Replace("000000", "%");
+                    columns["mp_lands.category_id"] = " like '" + ctbCategories.DataAccessor.ToString().Replace("000000", "%") + "'";
             if (this.ctbFunctions.SelectedNode != null)
                 columns["mp_lands.function_id"] = " like " + this.GetFunctionsQuery();
 
@@ -635,6 +635,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
         {
             SearchControl.NodeChanged(tvAddr);
             SearchControl.LoadStreet(cboxStreet, tvAddr, dst, SearchControl);
+            SearchControl.GetAddrQuery(tvAddr);
             SearchControl.SetOkato();
         }
 
