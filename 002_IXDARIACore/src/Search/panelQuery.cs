@@ -187,10 +187,13 @@ namespace IXDARIA.Core.Search
             List<string> conditions = new List<string>();
             foreach (SearchControl control in list)
             {
+                // a card's Joins are keyed by the table it is joined to: the root's (the root card's own too), else an earlier card's
+                string from = new[] { root.TableName }.Concat(list.TakeWhile(c => c != control).Select(c => c.TableName))
+                    .FirstOrDefault(table => !string.IsNullOrEmpty(table) && control.Joins.Contains(table));
+                if (from != null)
+                    joins.Add(control.Joins[from]);
                 if (control != root)
                 {
-                    if (control.Joins.Contains(root.TableName))
-                        joins.Add(control.Joins[root.TableName]);
                     string link = control.GetIntercomponentQuery();
                     if (link != string.Empty)
                         conditions.Add("(" + link + ")");
