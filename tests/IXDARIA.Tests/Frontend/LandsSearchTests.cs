@@ -25,7 +25,7 @@ namespace IXDARIA.Tests.Frontend
         public void LandsCardsListTheMatchingPlots()
         {
             // ObjectProperties.Create (MP_GENERAL), the plot's page (LANDS_ITEM), the operation card with its document and person
-            foreach (var (id, item, cadastre, type, doc) in new[] { (95001, 6, "95:01:0000001:1", 1, "ЗУ-95001"), (95002, 5, "95:02:0000002:2", 3, "ЗУ-95002") })
+            foreach (var (id, item, cadastre, type, doc) in new[] { (92001, 6, "95:01:0000001:1", 1, "ЗУ-92001"), (92002, 5, "95:02:0000002:2", 3, "ЗУ-92002") })
                 TestDatabase.Execute(
                     $"INSERT INTO PERSONS (ID, SURNAME, NAME, FULLNAME, SEX) VALUES ({id}, 'Земцев', 'Иван', 'Земцев Иван', 1)",
                     $"INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID, HOUSE_NUMBER) VALUES ({id}, {item}, '9')",
@@ -64,7 +64,7 @@ namespace IXDARIA.Tests.Frontend
 
                 // a document number
                 var docs = s.Tick<Document>("IXDARIA.Search.MP.Operations.Docs");
-                ((TextBox)Field(docs, "tbNum")).Text = "ЗУ-95001";
+                ((TextBox)Field(docs, "tbNum")).Text = "ЗУ-92001";
                 Assert.Equal(new[] { "95:01:0000001:1" }, Find());
                 // the export writes the listed rows
                 string path = (string)((panelResult)s.CurrentPanel).Parameters["SearchExportPath"];
