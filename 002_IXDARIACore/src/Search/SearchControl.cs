@@ -167,6 +167,8 @@ namespace IXDARIA.Core.Search
 
         public void LoadStreet(ixdariaComboBox cboxstreet, ixdariaComboTreeBox cbox, DataSet dst, SearchControl searchcontrol)
         {
+            // the list selects its first street by itself while it is loaded and cleared: no street the user chose
+            string street = streetid;
             if (cbox.SelectedNode != null && cbox.SelectedNode.Parent != null)
             {
                 searchcontrol.GetAddrQuery(cbox);
@@ -191,6 +193,7 @@ namespace IXDARIA.Core.Search
                 dst.Tables["Streets"].Clear();
                 cboxstreet.Clear();
             }
+            streetid = street;
         }
 
         public void FindNodeByLevelAndName(string addrId, int lvl, ixdariaComboTreeBox cbox)

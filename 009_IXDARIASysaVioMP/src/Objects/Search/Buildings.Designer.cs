@@ -245,8 +245,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
             // 
             // bsStreets
             // 
-            this.bsStreets.DataMember = "Streets";
             this.bsStreets.DataSource = this.dst;
+            this.bsStreets.DataMember = "Streets";
             // 
             // lblTown
             // 

@@ -247,8 +247,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
             // 
             // bsStreets
             // 
-            this.bsStreets.DataMember = "Streets";
             this.bsStreets.DataSource = this.dst;
+            this.bsStreets.DataMember = "Streets";
             // 
             // cboxStreet
             // 
@@ -267,14 +267,14 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
             // 
             this.cboxTown.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.cboxTown.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboxTown.DataSource = this.dst;
-            this.cboxTown.DisplayMember = "Towns.title";
+            this.cboxTown.DataSource = this.dataTable1;
+            this.cboxTown.DisplayMember = "title";
             this.cboxTown.FormattingEnabled = true;
             this.cboxTown.Location = new System.Drawing.Point(157, 57);
             this.cboxTown.Name = "cboxTown";
             this.cboxTown.Size = new System.Drawing.Size(192, 21);
             this.cboxTown.TabIndex = 106;
-            this.cboxTown.ValueMember = "Towns.ID";
+            this.cboxTown.ValueMember = "ID";
             this.cboxTown.SelectedValueChanged += new System.EventHandler(this.cboxTown_SelectedValueChanged);
             // 
             // tbDateEnd

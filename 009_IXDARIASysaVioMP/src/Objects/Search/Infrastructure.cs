@@ -47,8 +47,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
 
         protected override void InitData()
         {
-            Joins.Add("MP_LANDS", "LEFT JOIN mp_general ON MP_LANDS.GID = MP_GENERAL.ID");
-            Joins.Add("mp_general", "LEFT JOIN MP_LANDS ON MP_LANDS.GID = MP_GENERAL.ID");
+            Joins.Add("MP_ENGINEERING", "LEFT JOIN mp_general ON MP_ENGINEERING.GID = MP_GENERAL.ID");
+            Joins.Add("mp_general", "LEFT JOIN MP_ENGINEERING ON MP_ENGINEERING.GID = MP_GENERAL.ID");
             Joins.Add("pkniga_farms", "left join MP_LANDS on MP_LANDS.farm_id = pkniga_farms.id");
 
             Columns.Add("MP_ENGINEERING.TITLE", "Наименование");
@@ -60,8 +60,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
             Columns.Add("MP_ENGINEERING.LENGTH", "Протяженность, км.");
             Columns.Add("MP_ENGINEERING.LENGHT_OTHEROBJECT", "Протяженность, м.");
 
-            ChildJoins.Add("left join mp_engineering on mp_general.id = mp_engineering.gid");
-            ChildJoins.Add("left join VW_LANDS_ADDRESSES on (VW_LANDS_ADDRESSES.LANDS_ID = mp_lands.ID)");
+            ChildJoins.Add("left join VW_ENGINEERING_ADDRESSES on (VW_ENGINEERING_ADDRESSES.GID = mp_engineering.GID)");
             ChildJoins.Add("left join MP_ENGINEERING_TYPES on mp_engineering.type_id = mp_engineering_types.id");
 
             LoadBooks();
@@ -72,7 +71,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
         public override string GetQuery()
         {
             // если не один из кондишенов не выбран, то поиск не производиться
-            if ((cbCadastryEquals.SelectedIndex + cbNameEquals.SelectedIndex + cbTypeEquals.SelectedIndex) == 0)
+            if ((cbCadastryEquals.SelectedIndex + cbNameEquals.SelectedIndex + cbTypeEquals.SelectedIndex + cbDateEquals.SelectedIndex) == 0 && cboxTown.SelectedIndex < 0)
                 return string.Empty;
             //заполянем условия запроса
             Dictionary<string, string> conditions = new Dictionary<string, string>();
@@ -91,12 +90,12 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
                     string.Format(costs[cbDateEquals.SelectedIndex], getDate(tbDateBegin.Value, true), getDate(tbDateEnd.Value, false));
 
             if (cboxStreet.SelectedValue != null & cboxStreet.SelectedValue != DBNull.Value)
-                conditions["VW_LANDS_ADDRESSES.address_item_id"] = " = " + cboxStreet.SelectedValue.ToString();
+                conditions["VW_ENGINEERING_ADDRESSES.address_item_id"] = " = " + cboxStreet.SelectedValue.ToString();
             else
             {
                 if (cboxTown.SelectedValue != DBNull.Value && cboxTown.SelectedValue != null)
                     if (cboxStreet.SelectedValue == null | cboxStreet.SelectedValue == DBNull.Value)
-                        conditions["VW_LANDS_ADDRESSES.town_id"] = " = " + cboxTown.SelectedValue.ToString();
+                        conditions["VW_ENGINEERING_ADDRESSES.town_id"] = " = " + cboxTown.SelectedValue.ToString();
             }
             return MakeQuery(conditions, this);
         }

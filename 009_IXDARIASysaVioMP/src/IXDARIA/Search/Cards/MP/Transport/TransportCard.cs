@@ -96,7 +96,7 @@ namespace IXDARIA.Search.Cards.MP.Transport
             Columns.Add("MP_TRANSPORT.STATE_NUMBER", "Регистрационный знак");
             Columns.Add("BOOK_CARS_STATE.TITLE", "Состояние");
             Columns.Add("MP_TRANSPORT.TITLE", "Наименование");
-            Columns.Add("MP_TRANSPORT.LOG_SERIES || ' '|| MP_TRANSPORT.LOG_NUMBER as series_and_number", "Серия и номер тех. паспорта");
+            Columns.Add("MP_TRANSPORT.LOG_SERIES || ' '|| MP_TRANSPORT.LOG_NUMBER", "Серия и номер тех. паспорта");
 
 
             // Keys name the table the search starts from; each key gives the join that brings
