@@ -167,8 +167,6 @@ namespace IXDARIA.Core.Search
 
         public void LoadStreet(ixdariaComboBox cboxstreet, ixdariaComboTreeBox cbox, DataSet dst, SearchControl searchcontrol)
         {
-            // the list selects its first street by itself while it is loaded and cleared: no street the user chose
-            string street = streetid;
             if (cbox.SelectedNode != null && cbox.SelectedNode.Parent != null)
             {
                 searchcontrol.GetAddrQuery(cbox);
@@ -183,17 +181,19 @@ namespace IXDARIA.Core.Search
                        ai.address_item_parent_id = " + addrQueryStatic + @"  and ai.address_item_street_flag = 1 order by title";
 
                 FbDataReader dr = Database.ExecuteSQL(select);
+                // the list selects its first street while it loads (SelectedIndexChanged sets streetid): the chosen street stays
+                string street = streetid;
                 dst.Tables["Streets"].Clear();
                 dst.Tables["Streets"].Load(dr);
                 dr.Close();
                 cboxstreet.Clear();
+                streetid = street;
             }
             else
             {
                 dst.Tables["Streets"].Clear();
                 cboxstreet.Clear();
             }
-            streetid = street;
         }
 
         public void FindNodeByLevelAndName(string addrId, int lvl, ixdariaComboTreeBox cbox)
