@@ -76,6 +76,9 @@ namespace IXDARIA.Core.Search
                     status.Append("; " + titles[i] + ": " + table.AsEnumerable().Where(r => r[i] != DBNull.Value).Sum(r => Convert.ToDecimal(r[i])));
             }
             lbStatus.Text = status.ToString();
+            // the cards' keys after the titled columns (IDFIELD…) are for the result's readers, not shown
+            for (int i = titles.Count; i < grid.Columns.Count; i++)
+                grid.Columns[i].Visible = false;
             // Mono does not size the columns to their cells by itself once the data is bound
             grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
@@ -95,9 +98,10 @@ namespace IXDARIA.Core.Search
             }
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(string.Join(";", grid.Columns.Cast<DataGridViewColumn>().Select(c => Quote(c.HeaderText))));
+            List<DataGridViewColumn> shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            sb.AppendLine(string.Join(";", shown.Select(c => Quote(c.HeaderText))));
             foreach (DataGridViewRow row in grid.Rows)
-                sb.AppendLine(string.Join(";", row.Cells.Cast<DataGridViewCell>().Select(c => Quote(Convert.ToString(c.Value)))));
+                sb.AppendLine(string.Join(";", shown.Select(c => Quote(Convert.ToString(row.Cells[c.Index].Value)))));
             File.WriteAllText(file, sb.ToString(), Encoding.GetEncoding(1251));
             MessageBox.Show(this, "Результаты поиска сохранены в файл\r\n" + file, "Экспорт", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
