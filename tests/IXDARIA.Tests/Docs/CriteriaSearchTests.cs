@@ -23,10 +23,10 @@ namespace IXDARIA.Tests.Docs
         {
             var farm = Household.Farm;
             // the person card's Работа and Услуги pages: the head works at the school, his wife is served at home
-            TestDatabase.Execute("INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (98001, 'Ивановская школа')",
-                "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (98002, 'Почта')",
-                $"INSERT INTO PERSON_WORK (ID, PERSON_ID, WORK_PLACE_ID, POST, ARCHIVED) VALUES (98001, {farm.HeadId}, 98001, 'Учитель', 0)",
-                $"INSERT INTO PERSON_SERVICE (ID, PERSON_ID, SERVICE_ID, SERVICE_DATE) VALUES (98001, {farm.WifeId}, 1, '2020-03-03')");
+            TestDatabase.Execute("INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (99301, 'Ивановская школа')",
+                "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (99302, 'Почта')",
+                $"INSERT INTO PERSON_WORK (ID, PERSON_ID, WORK_PLACE_ID, POST, ARCHIVED) VALUES (99301, {farm.HeadId}, 99301, 'Учитель', 0)",
+                $"INSERT INTO PERSON_SERVICE (ID, PERSON_ID, SERVICE_ID, SERVICE_DATE) VALUES (99301, {farm.WifeId}, 1, '2020-03-03')");
             SystemManager.Init(TestProgram.Container);
             TestProgram.SetLicenceLocation();
             CriteriaSearch.Run("IXDARIA.Search.Docs", p => { p["MailList"] = true; p["AddressItemID"] = AppData.Settings.Region.District; }, s =>
@@ -49,8 +49,8 @@ namespace IXDARIA.Tests.Docs
                 from.Value = to.Value = null;
                 // «Образование и работа»: works at the school
                 var work = (ixdariaComboBox)Field(s.Tick<PersonEduWork>("IXDARIA.Search.Persons.EduWork"), "cboxWorkPlace");
-                Assert.Equal(new[] { farm.HeadId }, Find(() => work.SelectedValue = 98001));
-                Assert.Empty(Find(() => work.SelectedValue = 98002));
+                Assert.Equal(new[] { farm.HeadId }, Find(() => work.SelectedValue = 99301));
+                Assert.Empty(Find(() => work.SelectedValue = 99302));
                 work.Clear();
                 // «Пенсии и льготы»: served on 3 March 2020
                 var pen = s.Tick<PersonPenPriv>("IXDARIA.Search.Persons.PenPriv");
