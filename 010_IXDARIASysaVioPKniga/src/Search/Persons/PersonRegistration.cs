@@ -89,8 +89,7 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
         {
             InitializeComponent();
             ID = "IXDARIA.Search.Persons.Registration";
-            TableName = "persons";
-            IDFields.Add("persons.id");
+            TableName = "person_registration";
         }
 
         /// <summary>
