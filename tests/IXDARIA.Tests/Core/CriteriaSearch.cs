@@ -94,6 +94,15 @@ namespace IXDARIA.Tests.Core
             return (T)((Dictionary<string, SearchControl>)TestForms.Field(CurrentPanel, "controls"))[id];
         }
 
+        /// <summary>«Экспорт результатов в файл» on the result panel, its message answered: the lines of the file it writes</summary>
+        public string[] Export()
+        {
+            string file = AppData.Constants.Paths.ReportsSearchExcelExport + ".csv";
+            File.Delete(file);
+            TestForms.Answering(f => f.Close(), () => CurrentPanel.GetType().GetMethod("Export", NP).Invoke(CurrentPanel, null));
+            return File.ReadAllLines(file, System.Text.Encoding.GetEncoding(1251));
+        }
+
         /// <summary>The rows of the result panel</summary>
         public DataTable Result => (DataTable)((DataGridView)TestForms.Field(CurrentPanel, "grid")).DataSource;
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IXDARIA.Core;
@@ -67,11 +66,7 @@ namespace IXDARIA.Tests.Frontend
                 ((TextBox)Field(docs, "tbNum")).Text = "ЗУ-92001";
                 Assert.Equal(new[] { "95:01:0000001:1" }, Find());
                 // the export writes the listed rows
-                string path = (string)((panelResult)s.CurrentPanel).Parameters["SearchExportPath"];
-                var files = new[] { path, path + ".csv" };
-                Array.ForEach(files, File.Delete);
-                Answering(f => f.Close(), () => s.CurrentPanel.GetType().GetMethod("Export", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(s.CurrentPanel, null));
-                Assert.Contains("\"95:01:0000001:1\"", File.ReadAllText(files.First(File.Exists), System.Text.Encoding.GetEncoding(1251)));
+                Assert.Contains("\"95:01:0000001:1\"", string.Join("\n", s.Export()));
                 Back();
                 ((TextBox)Field(docs, "tbNum")).Text = "";
                 s.Node("IXDARIA.Search.MP.Operations.Docs").Checked = false;

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
@@ -52,11 +50,7 @@ namespace IXDARIA.Tests.MP
                         if (names.Length > 0)
                         {
                             // «Экспорт результатов в файл» writes the listed rows where the settings say
-                            string path = (string)((panelResult)s.CurrentPanel).Parameters["SearchExportPath"];
-                            foreach (var f in new[] { path, path + ".csv" })
-                                File.Delete(f);
-                            TestForms.Answering(f => f.Close(), () => typeof(panelResult).GetMethod("Export", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s.CurrentPanel, null));
-                            var lines = File.ReadAllLines(new[] { path, path + ".csv" }.First(File.Exists), System.Text.Encoding.GetEncoding(1251));
+                            var lines = s.Export();
                             Assert.Equal(names.Length + 1, lines.Length);
                             Assert.All(names, n => Assert.Contains(lines, l => l.Contains("\"" + n + "\"")));
                         }

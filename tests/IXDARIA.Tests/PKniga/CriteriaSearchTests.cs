@@ -1,7 +1,5 @@
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using IXDARIA.Core;
 using IXDARIA.Core.Controls;
@@ -105,10 +103,7 @@ namespace IXDARIA.Tests.PKniga
                 s.Find();
                 Assert.Equal(new[] { "ЛС-305" }, Accounts());
                 Assert.Equal(3m, System.Convert.ToDecimal(s.Result.Rows[0][2]));
-                string file = AppData.Constants.Paths.ReportsSearchExcelExport + ".csv";
-                File.Delete(file);
-                Answering(f => f.Close(), () => s.CurrentPanel.GetType().GetMethod("Export", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(s.CurrentPanel, null));
-                var lines = File.ReadAllLines(file, Encoding.GetEncoding(1251));
+                var lines = s.Export();
                 Assert.Equal("\"№ ЛС\";\"Адрес хозяйства\";\"Коровы\"", lines[0]);
                 Assert.Equal(2, lines.Length);
                 Assert.StartsWith("\"ЛС-305\";\"обл. Северная, р-н Заречный, с/п Ивановское, с. Ивановка, ул. Садовая, д. 12", lines[1]);
