@@ -13,8 +13,8 @@ namespace IXDARIA.Updater.Common.Data {
         public static string TriggersSql = @"select RDB$TRIGGER_NAME from RDB$TRIGGERS where ((RDB$SYSTEM_FLAG = 0) or (RDB$SYSTEM_FLAG is null)) and (RDB$TRIGGER_INACTIVE = 0)";
         /// <summary>
         /// Pairs each foreign key with the unique or primary key it references by joining the index
-        /// segments of both sides. A key with several columns yields one row per combination of
-        /// segments, so only single-column keys come out as one clean statement.
+        /// segments of both sides. Segments are matched by position and ordered, so a key with
+        /// several columns yields one row per column, which are gathered into one statement.
         /// </summary>
         public static string ForeignKeysSql = @"select 
                                                     A.RDB$CONSTRAINT_NAME as fk, 
@@ -35,7 +35,10 @@ namespace IXDARIA.Updater.Common.Data {
                                                     (A.RDB$CONSTRAINT_NAME = B.RDB$CONSTRAINT_NAME) and 
                                                     (B.RDB$CONST_NAME_UQ = C.RDB$CONSTRAINT_NAME) and 
                                                     (C.RDB$INDEX_NAME = D.RDB$INDEX_NAME) and 
-                                                    (A.RDB$INDEX_NAME = E.RDB$INDEX_NAME)";
+                                                    (A.RDB$INDEX_NAME = E.RDB$INDEX_NAME) and 
+                                                    (D.RDB$FIELD_POSITION = E.RDB$FIELD_POSITION)
+                                                order by 
+                                                    A.RDB$CONSTRAINT_NAME, E.RDB$FIELD_POSITION";
         /// <summary>
         /// Trigger type 1 keeps one of the system triggers behind each check, so each constraint
         /// yields one row rather than one per trigger.
@@ -69,13 +72,17 @@ namespace IXDARIA.Updater.Common.Data {
             );
             result.AddRange(c.Query(ForeignKeysSql)
                 .ToList()
-                .Select(x =>
+                .GroupBy(r => (string)r.FK)
+                .Select(g =>
                 {
+                    var x = g.First();
+                    var fields = string.Join(", ", g.Select(r => ((string)r.FIELD).Trim()));
+                    var refFields = string.Join(", ", g.Select(r => ((string)r.REFFIELD).Trim()));
                     var sqlOff = $"ALTER TABLE {x.TABLENAME.Trim()} DROP CONSTRAINT {x.FK.Trim()}";
                     // Firebird reports referential rules like RESTRICT, which the recreated
                     // constraint writes as NO ACTION. Both the update and delete rule go through
                     // the same mapping, so any other rule text passes through unchanged.
-                    var sqlOn = $"ALTER TABLE {x.TABLENAME.Trim()} ADD CONSTRAINT {x.FK.Trim()} FOREIGN KEY ({x.FIELD.Trim()}) REFERENCES {x.REFTABLE.Trim()} ({x.REFFIELD.Trim()}) ON UPDATE {x.UPDATERULE.Trim().Replace("RESTRICT", "NO ACTION")} ON DELETE {x.DELETERULE.Trim().Replace("RESTRICT", "NO ACTION")}";
+                    var sqlOn = $"ALTER TABLE {x.TABLENAME.Trim()} ADD CONSTRAINT {x.FK.Trim()} FOREIGN KEY ({fields}) REFERENCES {x.REFTABLE.Trim()} ({refFields}) ON UPDATE {x.UPDATERULE.Trim().Replace("RESTRICT", "NO ACTION")} ON DELETE {x.DELETERULE.Trim().Replace("RESTRICT", "NO ACTION")}";
 
                     return new DbConstraint(sqlOff, sqlOn);
                 })
