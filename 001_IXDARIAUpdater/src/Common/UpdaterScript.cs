@@ -15,7 +15,7 @@ namespace IXDARIA.Updater.Common
 {
     /// <summary>
     /// Runs the whole upgrade in a fixed order: back up program files, copy new files, update the
-    /// database, drop the backup, then move settings. Any exception before the backup is cleared
+    /// database, move settings, then drop the backup. Any exception before the backup is cleared
     /// triggers a restore and is rethrown.
     /// </summary>
     public class UpdaterScript
@@ -54,14 +54,13 @@ namespace IXDARIA.Updater.Common
                 }
 
                 busy.SetTitle("Завершение");
-                busy.SetText("Удаление резервной копии");
                 busy.UseIndeterminate();
-                // The backup is cleared before settings migration, so a failure in
-                // MigrateDataFolder still reaches the catch, but Restore then finds no backup
-                // copies and only deletes files.
-                backup.Clear();
+                // Settings migration runs before the backup is cleared, so a failure in
+                // MigrateDataFolder reaches the catch while the backup copies still exist.
                 busy.SetText("Миграция настроек");
                 MigrateDataFolder();
+                busy.SetText("Удаление резервной копии");
+                backup.Clear();
             }
             catch
             {
@@ -172,13 +171,20 @@ namespace IXDARIA.Updater.Common
             // All replacements commit together; a failure leaves orgs_list unchanged.
             using (var t = con.BeginTransaction())
             {
+                var rowsByOkved = okveds.Where(x => okvedMap.ContainsKey(x))
+                    .ToDictionary(x => x, x => con.Query<byte[]>("select rdb$db_key from orgs_list where okved = @okved",
+                        new { okved = x }, t).ToList());
+
                 foreach (var okved in okveds)
                 {
                     busy.Increment();
                     if (okvedMap.ContainsKey(okved))
                     {
-                        con.Execute("update orgs_list set okved = @newOkved where okved = @oldOkved",
-                            (new { newOkved = okvedMap[okved], oldOkved = okved }), t);
+                        foreach (var key in rowsByOkved[okved])
+                        {
+                            con.Execute("update orgs_list set okved = @newOkved where rdb$db_key = @key",
+                                (new { newOkved = okvedMap[okved], key }), t);
+                        }
                     }
                 }
 
