@@ -30,7 +30,7 @@ namespace IXDARIA.Core.Controls
 
             if (!Parse(addr))
             {
-                this.Close();
+                this.Load += (sender, e) => this.Close();
             }
 
             lbAddrSplit1.Text = _addrPart1;
