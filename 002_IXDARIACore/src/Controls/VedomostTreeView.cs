@@ -212,7 +212,8 @@ namespace IXDARIA.Core.Controls
         {
             int parentId;
             if (int.TryParse(parent, out parentId)) parent = parentId.ToString(); else parent = "null";
-            string sql = "SELECT * FROM LIST_ADDRESS_ITEM_NODE(" + parent + ",'" + (parent_okato ?? "").Replace("'", "''") + "',1)";
+            if (parent_okato != "null") parent_okato = "'" + (parent_okato ?? "").Replace("'", "''") + "'";
+            string sql = "SELECT * FROM LIST_ADDRESS_ITEM_NODE(" + parent + "," + parent_okato + ",1)";
             FirebirdSql.Data.FirebirdClient.FbDataReader dr = Database.ExecuteSQL(sql);
             dr.Read();
             AddressItem ai = new AddressItem();
