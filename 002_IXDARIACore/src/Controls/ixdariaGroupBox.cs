@@ -14,6 +14,7 @@ namespace IXDARIA.Core.Controls
     {
         BufferedGraphicsContext context;
         BufferedGraphics grafx;
+        Graphics grafxTarget;
 
         Color _lineColor = Constants.Colors.GrayBlue;
         Color _baseColor = Color.White;
@@ -36,7 +37,8 @@ namespace IXDARIA.Core.Controls
             // The buffer is one pixel larger than the control each way so a full-size buffer fits
             // within the limit.
             context.MaximumBuffer = new Size(this.Width + 1, this.Height + 1);
-            grafx = context.Allocate(this.CreateGraphics(), new Rectangle(0, 0, this.Width, this.Height));            
+            grafxTarget = this.CreateGraphics();
+            grafx = context.Allocate(grafxTarget, new Rectangle(0, 0, this.Width, this.Height));            
         }
 
         private void InitVisual()
@@ -48,7 +50,8 @@ namespace IXDARIA.Core.Controls
             // все прорисовать опять
             base.OnResize(eventargs);
 
-            PaintEventArgs ee = new PaintEventArgs(CreateGraphics(), ClientRectangle);
+            Graphics eg = CreateGraphics();
+            PaintEventArgs ee = new PaintEventArgs(eg, ClientRectangle);
             // The buffer tracks the size, so the old one is disposed and a new one allocated at
             // every resize.
             context.MaximumBuffer = new Size(this.Width + 1, this.Height + 1);
@@ -57,10 +60,14 @@ namespace IXDARIA.Core.Controls
                 grafx.Dispose();
                 grafx = null;
             }
-            grafx = context.Allocate(CreateGraphics(), new Rectangle(0, 0, this.Width, this.Height));
+            if (grafxTarget != null)
+                grafxTarget.Dispose();
+            grafxTarget = CreateGraphics();
+            grafx = context.Allocate(grafxTarget, new Rectangle(0, 0, this.Width, this.Height));
             
             
             this.OnPaint(ee);// прорисовка
+            eg.Dispose();
             this.Refresh();  // отобразить при помощи graphics
         }
         protected override void OnPaint(PaintEventArgs e)
