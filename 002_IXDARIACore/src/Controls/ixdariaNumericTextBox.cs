@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace IXDARIA.Core.Controls
@@ -56,7 +57,8 @@ namespace IXDARIA.Core.Controls
             Decimal decimalValue = Convert.ToDecimal(e.Value);
             // The "n" format adds group separators; removing every character except digits, comma
             // and dot turns "1 234,50" into "1234,50".
-            e.Value = RemoveSpaces(decimalValue.ToString("n" + DecimalSigns));
+            e.Value = (decimalValue < 0 ? NumberFormatInfo.CurrentInfo.NegativeSign : String.Empty)
+                + RemoveSpaces(decimalValue.ToString("n" + DecimalSigns));
         }
 
         private String RemoveSpaces(String s)
