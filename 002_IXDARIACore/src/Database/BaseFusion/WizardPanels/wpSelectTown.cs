@@ -40,8 +40,8 @@ namespace IXDARIA.Core.Database.BaseFusion.WizardPanels
 		}
 
 		/// <summary>
-		/// The list is filled only when the engine action is Install. lbTown is cleared on each
-		/// show, but lbOutTown is not, so outside items would be added again if this ran twice.
+		/// The list is filled only when the engine action is Install. lbTown and lbOutTown are
+		/// cleared on each show.
 		/// </summary>
 		public override void BeforeShow()
 		{
@@ -49,6 +49,7 @@ namespace IXDARIA.Core.Database.BaseFusion.WizardPanels
 			{
 				Forms.WaitForm.Show("Загрузка списка объектов для импорта...");
 				lbTown.Items.Clear();
+				lbOutTown.Items.Clear();
                 SetLabels();
                 //Список всех объектов в дочерней базе
 				var dataAdapter = new FbDataAdapter(SQL_ADDRESS, FusionData.ChildBase.ConnectionString);
@@ -180,11 +181,14 @@ namespace IXDARIA.Core.Database.BaseFusion.WizardPanels
 						// match okato values against.
 						FusionData.TownOkato.Add(AddressItem.NormalizeOkato(row["okato"].ToString()) + "%");
 						// Dictionary.Add throws on a duplicate key. SQL_ADDRESS uses DISTINCT over
-						// name, id and okato together, so two rows with the same okato but
-						// different names or ids would make this throw. This call also never
-						// clears DatabaseIdList, so entries from an earlier pass through this step
-						// stay in it.
-						FusionData.DatabaseIdList.Add(row["okato"].ToString(), int.Parse(row["id"].ToString()));
+						// name, id and okato together, so two rows may share the same okato with
+						// different names or ids; the key is checked before adding. This call
+						// never clears DatabaseIdList, so entries from an earlier pass through
+						// this step stay in it.
+						if (!FusionData.DatabaseIdList.ContainsKey(row["okato"].ToString()))
+						{
+							FusionData.DatabaseIdList.Add(row["okato"].ToString(), int.Parse(row["id"].ToString()));
+						}
 					}
 				}
 			    foreach (var row in allTownsExclude)
@@ -193,8 +197,8 @@ namespace IXDARIA.Core.Database.BaseFusion.WizardPanels
                     {
                         FusionData.TownOkato.Add(AddressItem.NormalizeOkato(row["okato"].ToString()) + "%");
                         // An outside okato may already be in the dictionary from the inside loop
-                        // or from an earlier pass, so it is checked before adding. The inside loop
-                        // has no such check.
+                        // or from an earlier pass, so it is checked before adding, as in the
+                        // inside loop.
                         if (!FusionData.DatabaseIdList.ContainsKey(row["okato"].ToString()))
                         {
                             FusionData.DatabaseIdList.Add(row["okato"].ToString(), int.Parse(row["id"].ToString()));
@@ -293,7 +297,7 @@ namespace IXDARIA.Core.Database.BaseFusion.WizardPanels
             }
             dataAdapter.Fill(table);
 
-            var unreportedAddresses = townRowsExclude.Select(x => new KeyValuePair<string, string>(x["okato"] as string, x["name"] as string)).ToDictionary(x => x.Key, y => y.Value);
+            var unreportedAddresses = townRowsExclude.Select(x => new KeyValuePair<string, string>(x["okato"] as string, x["name"] as string)).GroupBy(x => x.Key).ToDictionary(g => g.Key, g => g.First().Value);
 
             var fmHtml = new Forms.fmHTMLViewer();
             var htmlText = new Forms.HTMLTextCreator();
