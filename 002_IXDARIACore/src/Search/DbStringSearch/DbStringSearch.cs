@@ -160,20 +160,26 @@ namespace IXDARIA.Core.Search.DbStringSearch
 
         private DataSet GetDataFromDatabase(Dictionary<String, String> queries)
         {
-            // All per-table queries run inside one transaction, which is committed after the last
-            // one.
+            // All per-table queries run inside one transaction, which is committed once they
+            // finish, also when one of them fails.
             this.Database.BeginTransaction();
             DataSet result = new DataSet();
             DataTable table = result.Tables.Add();
             table.TableName = "Data";
-            foreach (String s in queries.Keys)
+            try
             {
-                // Every table's rows are loaded into the single "Data" table, and DataTable.Load
-                // matches columns by name. Tables whose result aliases match therefore share
-                // columns, for example the default field1, field2 names.
-                table.Load(this.Database.ExecuteSQL(queries[s]));
+                foreach (String s in queries.Keys)
+                {
+                    // Every table's rows are loaded into the single "Data" table, and DataTable.Load
+                    // matches columns by name. Tables whose result aliases match therefore share
+                    // columns, for example the default field1, field2 names.
+                    table.Load(this.Database.ExecuteSQL(queries[s]));
+                }
             }
-            this.Database.Commit();
+            finally
+            {
+                this.Database.Commit();
+            }
             return result;
         }
 
@@ -282,6 +288,7 @@ namespace IXDARIA.Core.Search.DbStringSearch
 
         private void SearchUpdate()
         {
+            if (this.cboxSearch.Text.Trim() == String.Empty) { return; }
             this.TryReadData();
             DbStringSearchQueryBuilder QB = new DbStringSearchQueryBuilder(this.Data);
 
