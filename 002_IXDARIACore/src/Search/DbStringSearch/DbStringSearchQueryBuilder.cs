@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml.Schema;
+using System.Globalization;
 
 namespace IXDARIA.Core.Search.DbStringSearch
 {
@@ -86,6 +87,17 @@ namespace IXDARIA.Core.Search.DbStringSearch
             return type;
         }
 
+        private static String FormatNumberLiteral(String word)
+        {
+            Decimal value;
+            NumberStyles style = NumberStyles.Float | NumberStyles.AllowThousands;
+            if (!Decimal.TryParse(word, style, CultureInfo.CurrentCulture, out value) && !((word.IndexOf('.') == word.LastIndexOf('.')) && Decimal.TryParse(word.Replace(".", ","), style, CultureInfo.CurrentCulture, out value)))
+            {
+                return null;
+            }
+            return value.ToString(CultureInfo.InvariantCulture);
+        }
+
         public Dictionary<String,String> GetQuery(String searchString)
         {
             this.Words = this.ParseSearchWords(searchString);
@@ -136,14 +148,15 @@ namespace IXDARIA.Core.Search.DbStringSearch
                 expression = String.Empty;
                 // Single quotes are doubled so the word stays inside its SQL string literal.
                 String literal = word.Name.Replace("'", "''");
+                String number = FormatNumberLiteral(word.Name);
                 foreach (DbStringSearchField field in table.ConditionFields)
                 {
                     switch (field.Type)
                     {
                         case DbStringSearchFieldType.Number:
-                            if (word.Type == DbStringSearchFieldType.Number)
+                            if ((word.Type == DbStringSearchFieldType.Number) && (number != null))
                             {
-                                expression = expression + " or " + field.Name + " = " + word.Name;
+                                expression = expression + " or " + field.Name + " = " + number;
                             }
                             break;
                         case DbStringSearchFieldType.MostlyNumber:
@@ -159,7 +172,7 @@ namespace IXDARIA.Core.Search.DbStringSearch
                         case DbStringSearchFieldType.Date:
                             if (word.Type == DbStringSearchFieldType.Date)
                             {
-                                expression = expression + " or " + field.Name + " = '%" + literal + "%'";
+                                expression = expression + " or " + field.Name + " = '" + literal + "'";
                             }
                             break;
                         case DbStringSearchFieldType.String:
@@ -176,7 +189,7 @@ namespace IXDARIA.Core.Search.DbStringSearch
                             break;
                     }
                 }
-                where = where + " and (" + expression.Substring(3) + ")";
+                where = where + " and (" + (expression == String.Empty ? "1=0" : expression.Substring(3)) + ")";
             }
             // Substring(5) removes the leading " and " from the first word's group.
             return "\r\nWHERE " + where.Substring(5);
