@@ -33,11 +33,11 @@ namespace IXDARIA.Books.DataSets.dstPKnigaBooksTableAdapters {
         /// Copies the current transaction onto every command, including the SELECT held in
         /// CommandCollection. Reading Adapter and CommandCollection here builds them first if
         /// needed, so no command is left without the transaction. Nothing happens while no
-        /// transaction is set, so assigning null leaves each command with the transaction it last
-        /// received.
+        /// transaction is set and no command has been built yet; once commands exist, assigning
+        /// null clears the transaction from each of them.
         /// </summary>
         public void UpdateTransactions() {
-            if ((this._tr != null)) {
+            if (((this._tr != null) || (this._adapter != null)) || (this._commandCollection != null)) {
                 if ((this.Adapter != null)) {
                     if ((this.Adapter.SelectCommand != null)) {
                         this.Adapter.SelectCommand.Transaction = this._tr;
