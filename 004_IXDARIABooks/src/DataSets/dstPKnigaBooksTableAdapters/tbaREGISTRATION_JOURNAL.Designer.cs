@@ -21,7 +21,7 @@ namespace IXDARIA.Books.DataSets.dstPKnigaBooksTableAdapters {
         private bool _clearBeforeFill;
         
         public void UpdateTransactions( ) {
-		if(_tr != null) {
+		if(_tr != null || this._adapter != null || this._commandCollection != null) {
 			if(this.Adapter != null) {
 				if(this.Adapter.SelectCommand != null) {
 					this.Adapter.SelectCommand.Transaction = this._tr;
