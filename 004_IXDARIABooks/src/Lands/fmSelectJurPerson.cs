@@ -32,6 +32,12 @@ namespace IXDARIA.Books.Lands
         {
             // Needs a selected row; with full-row select and single selection, setting CurrentCell
             // keeps exactly that row selected.
+            if (dgvJurPersons.SelectedRows.Count == 0)
+            {
+                // Nothing to take: the dialog stays open rather than close with OK and empty values.
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             outTitle = dgvJurPersons.SelectedRows[0].Cells["dgvtitle"].Value.ToString();
             outOKTMO = dgvJurPersons.SelectedRows[0].Cells["dgvOktmo"].Value.ToString();
             outINN = dgvJurPersons.SelectedRows[0].Cells["dgvinn"].Value.ToString();
@@ -66,14 +72,14 @@ namespace IXDARIA.Books.Lands
             if (e.KeyCode == Keys.Up)
             {
                 // Up stops at the first row and Down at the last.
-                if (dgvJurPersons.CurrentCell.RowIndex != 0 && dgvJurPersons.CurrentCell.RowIndex != -1)
+                if (dgvJurPersons.CurrentCell != null && dgvJurPersons.CurrentCell.RowIndex != 0 && dgvJurPersons.CurrentCell.RowIndex != -1)
                 {
                     dgvJurPersons.CurrentCell = dgvJurPersons.Rows[dgvJurPersons.CurrentCell.RowIndex - 1].Cells["dgvtitle"];
                 }
             }
             if (e.KeyCode == Keys.Down)
             {
-                if (dgvJurPersons.CurrentCell.RowIndex != dgvJurPersons.Rows.Count - 1 && dgvJurPersons.CurrentCell.RowIndex != -1)
+                if (dgvJurPersons.CurrentCell != null && dgvJurPersons.CurrentCell.RowIndex != dgvJurPersons.Rows.Count - 1 && dgvJurPersons.CurrentCell.RowIndex != -1)
                 {
                     dgvJurPersons.CurrentCell = dgvJurPersons.Rows[dgvJurPersons.CurrentCell.RowIndex + 1].Cells["dgvtitle"];
                 }
