@@ -282,7 +282,7 @@ namespace IXDARIA.Books.MP
             if (frm.ShowDialog() == DialogResult.OK)
                 Database.CommitRetaining();
             else
-                Database.Rollback();
+                Database.RollbackRetaining();
 
             frm.Dispose();
         }
