@@ -505,6 +505,7 @@ namespace IXDARIA.Books.PKniga
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Редактирование записи журнала регистрации";
 			this.Load += new System.EventHandler(this.fmEditJournal_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fmEditJournal_FormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.tbCount)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -730,6 +731,14 @@ namespace IXDARIA.Books.PKniga
             }
 
             this.DialogResult = DialogResult.Cancel;
+        }
+
+        private void fmEditJournal_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK && Rec.GetType() != typeof(CertJournalData))
+            {
+                (this._rec as DataRowView).Row.RejectChanges();
+            }
         }
 
 		/// <summary>
