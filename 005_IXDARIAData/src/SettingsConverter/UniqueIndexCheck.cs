@@ -24,7 +24,12 @@ namespace IXDARIA.Data.SettingsConverter
 			object o = db.ExecuteSQLScalar("SELECT COUNT(s.VAL) FROM APP_SETTINGS s WHERE s.ID = 'IXDARIA.DATABASE.ID'");
 			// COUNT skips NULL VAL, so a row holding NULL counts as not set.
 			if ((int)o > 0)
+			{
+				db.Commit();
+				db.Close();
+				db.Dispose();
 				return;
+			}
 			if (!NullOrEmpty(Licensing.Settlement))
 				fmUniqueIndexSelect.Show(Licensing.Settlement, true, db);
 			else
