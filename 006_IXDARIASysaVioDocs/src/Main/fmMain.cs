@@ -463,12 +463,12 @@ namespace IXDARIA.SysaVio.Docs.Main
                 LoadTemplates();
 
             // WasAnswer triggers a full reload of years and list instead of a single-row refresh.
-            // The id read before the reload is then used to restamp that row's icon.
+            // Every reloaded row's icon is then restamped.
             if (m.Parameters["WasAnswer"] != null)
             {
                 LoadYear();
                 LoadDocsList();
-                SetImages(id);
+                SetImages();
             }
             else
                 UpdateRow(id, EditFlag.Modify);
@@ -549,7 +549,9 @@ namespace IXDARIA.SysaVio.Docs.Main
             bs.Position = bs.Find("id", id);
 
             // Переустанавливаем годы
+            string selectedYear = cboxYear.Text;
             LoadYear();
+            cboxYear.Text = selectedYear;
 
             // перезагружаем иконки
             SetImages(id);
