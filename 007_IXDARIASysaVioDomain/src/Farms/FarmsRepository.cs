@@ -55,11 +55,11 @@ namespace IXDARIA.SysaVio.Domain.Farms
             var ungrouped = joined.SelectMany(x => x.Shifts.DefaultIfEmpty(), (x, s) => new { x.Farm, Shift = s });
 
             return ungrouped
-                .Where(x => x.Shift == null || (x.Shift.SHIFT_DATE >= onDate) && (
-                    x.Shift.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING
-                    || x.Shift.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING_CERCHIN
-                    || x.Shift.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING_POSTPONE
-                    || x.Shift.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING_SEAL_NOT_FOUND))
+                .Where(x => !shifts.Any(s => s.FARM_ID == x.Farm.ID && (s.SHIFT_DATE < onDate) && (
+                    s.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING
+                    || s.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING_CERCHIN
+                    || s.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING_POSTPONE
+                    || s.SHIFT_TYPE_ID == (long)SHIFT_TYPE.CLOSING_SEAL_NOT_FOUND)))
                 .Select(x => x.Farm)
                 .Distinct()
                 .AsNoTracking();
