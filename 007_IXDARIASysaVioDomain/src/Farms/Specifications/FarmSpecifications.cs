@@ -38,10 +38,10 @@ namespace IXDARIA.SysaVio.Domain.Farms.Specifications
         {
             if (!onDate.HasValue)
             {
-                return new AdHocSpecification<PKNIGA_FARMS>(farm => farm.PKNIGA_FARM_SHIFTS.Any(PKNIGA_FARM_SHIFTS.IsClosingShift));
+                return new AdHocSpecification<PKNIGA_FARMS>(farm => !farm.PKNIGA_FARM_SHIFTS.Any(PKNIGA_FARM_SHIFTS.IsClosingShift));
             }
 
-            return new AdHocSpecification<PKNIGA_FARMS>(farm => farm.PKNIGA_FARM_SHIFTS.Where(x => x.SHIFT_DATE <= onDate).Any(PKNIGA_FARM_SHIFTS.IsClosingShift));
+            return new AdHocSpecification<PKNIGA_FARMS>(farm => !farm.PKNIGA_FARM_SHIFTS.Where(x => x.SHIFT_DATE <= onDate).Any(PKNIGA_FARM_SHIFTS.IsClosingShift));
         }
 
         /// <summary>
