@@ -37,7 +37,7 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
             Expression<Func<PERSON, bool>> ext =
                 person =>
                     person.BIRTHDATE.HasValue && (month < person.BIRTHDATE.Value.Month || (month == person.BIRTHDATE.Value.Month && day < person.BIRTHDATE.Value.Day)
-                    ? year - person.BIRTHDATE.Value.Year - 1 > 0 ? year - person.BIRTHDATE.Value.Year - 1 : year - person.BIRTHDATE.Value.Year : year - person.BIRTHDATE.Value.Year + 1) > age;
+                    ? year - person.BIRTHDATE.Value.Year - 1 : year - person.BIRTHDATE.Value.Year) > age;
             return new AdHocSpecification<PERSON>(ext);
         }
 
