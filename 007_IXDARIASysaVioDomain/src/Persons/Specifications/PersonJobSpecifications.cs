@@ -42,10 +42,9 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
         /// </summary>
         public static Specification<PERSON> UnengagedInEconomics(DateTime onDate)
         {
-            // Matches anyone with at least one job record not in force on the date, so a person
-            // employed now but with any past job also matches.
+            // Matches anyone with job records, none of which is in force on the date.
             return new AdHocSpecification<PERSON>(person =>
-                                                  (person.PERSON_WORK.Any(
+                                                  (person.PERSON_WORK.Any() && person.PERSON_WORK.All(
                                                    job =>
                                                    !(
                                                     (job.TAKING_DATE <= onDate) && (job.FIRED_DATE == null || job.FIRED_DATE >= onDate)))));
