@@ -158,7 +158,7 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
             && (x.Person.MILITARY_ID.HasValue && x.Person.MILITARY_ID == 21)
             && (x.WarReg != null && x.WarReg.REG_DATE.HasValue && x.WarReg.REG_DATE <= date && x.WarReg.REG_DATE >= dateFrom
                 && (string.IsNullOrEmpty(x.WarReg.REG_PLACE)))
-            && (x.WarCard.GROUP_ID.HasValue && x.WarCard.GROUP_ID == 2 && !x.WarCard.JUDGEMENT_DATE1.HasValue && !x.WarCard.JUDGEMENT_DATE2.HasValue);
+            && (x.WarCard != null && x.WarCard.GROUP_ID.HasValue && x.WarCard.GROUP_ID == 2 && !x.WarCard.JUDGEMENT_DATE1.HasValue && !x.WarCard.JUDGEMENT_DATE2.HasValue);
 
         /// <summary>
         /// This matches the same conditions as CameFromArmy, except that GROUP_ID must be 3, so the
@@ -181,7 +181,7 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
             && (x.Person.MILITARY_ID.HasValue && x.Person.MILITARY_ID == 21)
             && (x.WarReg != null && x.WarReg.REG_DATE.HasValue && x.WarReg.REG_DATE <= date && x.WarReg.REG_DATE >= dateFrom
                 && (string.IsNullOrEmpty(x.WarReg.REG_PLACE)))
-            && (x.WarCard.GROUP_ID.HasValue && x.WarCard.GROUP_ID == 3 && !x.WarCard.JUDGEMENT_DATE1.HasValue && !x.WarCard.JUDGEMENT_DATE2.HasValue);
+            && (x.WarCard != null && x.WarCard.GROUP_ID.HasValue && x.WarCard.GROUP_ID == 3 && !x.WarCard.JUDGEMENT_DATE1.HasValue && !x.WarCard.JUDGEMENT_DATE2.HasValue);
 
         /// <summary>
         /// A null GROUP_ID takes the remaining arrivals, so the army, navy and this row are
@@ -204,7 +204,7 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
             && (x.Person.MILITARY_ID.HasValue && x.Person.MILITARY_ID == 21)
             && (x.WarReg != null && x.WarReg.REG_DATE.HasValue && x.WarReg.REG_DATE <= date && x.WarReg.REG_DATE >= dateFrom
                 && (string.IsNullOrEmpty(x.WarReg.REG_PLACE)))
-            && (!x.WarCard.GROUP_ID.HasValue && !x.WarCard.JUDGEMENT_DATE1.HasValue && !x.WarCard.JUDGEMENT_DATE2.HasValue);
+            && (x.WarCard == null || (!x.WarCard.GROUP_ID.HasValue && !x.WarCard.JUDGEMENT_DATE1.HasValue && !x.WarCard.JUDGEMENT_DATE2.HasValue));
 
         /// <summary>
         /// There are two alternatives, each limited to male or unknown sex with an empty REG_PLACE
@@ -289,7 +289,7 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
                 && (x.Person.MILITARY_ID.HasValue && (x.Person.MILITARY_ID == 2 || x.Person.MILITARY_ID >= 21))
                     && (x.WarReg != null && x.WarReg.REG_DATE.HasValue && x.WarReg.REG_DATE <= date && x.WarReg.REG_DATE >= dateFrom
                         && (string.IsNullOrEmpty(x.WarReg.REG_PLACE)))
-                    && (x.WarCard.JUDGEMENT_DATE1.HasValue && x.WarCard.JUDGEMENT_DATE2.HasValue && x.WarCard.JUDGEMENT_DATE2 <= date && x.WarCard.JUDGEMENT_DATE2 >= dateFrom
+                    && (x.WarCard != null && x.WarCard.JUDGEMENT_DATE1.HasValue && x.WarCard.JUDGEMENT_DATE2.HasValue && x.WarCard.JUDGEMENT_DATE2 <= date && x.WarCard.JUDGEMENT_DATE2 >= dateFrom
                           && x.WarCard.JUDGEMENT_DATE2 <= x.WarReg.REG_DATE);
 
         /// <summary>
@@ -329,9 +329,9 @@ namespace IXDARIA.SysaVio.Domain.Persons.Specifications
             (!x.Person.SEX.HasValue || x.Person.SEX == 1)
                     && (x.Person.MILITARY_ID.HasValue && x.Person.MILITARY_ID == 26)
                     && (x.WarReg != null && x.WarReg.REG_DATE.HasValue && x.WarReg.REG_DATE <= date && x.WarReg.REG_DATE >= dateFrom && string.IsNullOrEmpty(x.WarReg.REG_PLACE))
-                    && !(
+                    && (x.WarCard == null || !(
                         x.WarCard.JUDGEMENT_DATE1.HasValue && x.WarCard.JUDGEMENT_DATE2.HasValue
-                        );
+                        ));
 
         /// <summary>
         /// The whole gathering must lie within the period: DATE_FROM on or after dateFrom, DATE_TO
