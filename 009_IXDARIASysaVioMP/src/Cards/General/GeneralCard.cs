@@ -102,7 +102,7 @@ namespace IXDARIA.SysaVio.MP.Cards.General
         {
             get
             {
-                if (((DataRowView)gENERALBindingSource.Current).Row["TABLE_NAME"] != null)
+                if (gENERALBindingSource.Current != null && ((DataRowView)gENERALBindingSource.Current).Row["TABLE_NAME"] != null)
                 {
                     return ((DataRowView)gENERALBindingSource.Current).Row["TABLE_NAME"].ToString();
                 }
