@@ -44,7 +44,7 @@ namespace IXDARIA.SysaVio.MP.Filter
                 0, 0, 1).SetTYPE_IDNull();
 
             cboxType.DataSource = Database.Connection
-                .Query<DictionaryItem<int>>("select * from MP_ENGINEERING_TYPES", Database.Transaction)
+                .Query<DictionaryItem<int>>("select * from MP_ENGINEERING_TYPES", transaction: Database.Transaction)
                 .ToList();
 
             atc.InitTree(Database);
@@ -115,6 +115,7 @@ namespace IXDARIA.SysaVio.MP.Filter
 
             cboxType.SelectedIndex = -1;
             cboxType.Text = "";
+            row["TYPE_ID"] = DBNull.Value;
 
             cbOperation.SelectedIndex = -1;
             cbOperation.Text = "";
