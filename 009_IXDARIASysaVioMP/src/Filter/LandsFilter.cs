@@ -572,7 +572,7 @@ namespace IXDARIA.SysaVio.MP.Filter
             this.tbNazn.ReadOnly = true;
             this.tbNazn.Size = new System.Drawing.Size(194, 21);
             this.tbNazn.TabIndex = 5;
-            this.tbNazn.ButtonClick += new IXDARIA.Core.Controls.ixdariaTextBoxButtons.ButtonClickEventHandler(this.tbwCadastral_ButtonClick);
+            this.tbNazn.ButtonClick += new IXDARIA.Core.Controls.ixdariaTextBoxButtons.ButtonClickEventHandler(this.tbNazn_ButtonClick);
             this.tbNazn.TextChanged += new System.EventHandler(this.tbNazn_TextChanged);
             // 
             // tbNaznSelect
@@ -1059,15 +1059,21 @@ namespace IXDARIA.SysaVio.MP.Filter
             if(fmTreeBookEdit.SelectedItem.Result == DialogResult.OK)
             {
                 this.tbNazn.Text = fmTreeBookEdit.SelectedItem.Title;
-                // FUNCTIONS_ID comes from the Tag binding of tbNazn. The text is only for display,
-                // since the box is read-only.
+                // FUNCTIONS_ID is written to the row together with the Tag of tbNazn. The text is
+                // only for display, since the box is read-only.
                 this.tbNazn.Tag = fmTreeBookEdit.SelectedItem.Id;
+                (tpLandsBindingSource.Current as DataRowView).Row["FUNCTIONS_ID"] = fmTreeBookEdit.SelectedItem.Id;
             }
         }
 
         private void tbNazn_TextChanged(object sender, EventArgs e)
         {
             this.tbNaznClear.Enabled = !string.IsNullOrEmpty(this.tbNazn.Text);
+        }
+
+        private void tbNazn_ButtonClick(ixdariaTextBoxButtons textBox, int buttonIndex)
+        {
+            // The select and clear buttons are handled by their own Click handlers.
         }
 
         public override bool LoadChildObjects()
