@@ -426,6 +426,7 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 
 			XmlTextWriter xtrWrite = new XmlTextWriter(folderBrowserDialog1.SelectedPath+"\\"+ReleaseFileName, Encoding.Default);
 			xtrWrite.Namespaces = true;
+			Exception _error = null;
 
 			try
 			{
@@ -436,12 +437,15 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 				WriteXMLNode(txtr, xtrWrite, string.Empty, WorkPart, activeLands);
 				xtrWrite.WriteEndDocument();
 			}
-			catch
+			catch(Exception ex)
 			{
+				_error = ex;
 				if(txtr!=null)
 					txtr.Close();
 				if(xtrWrite!=null)
 					xtrWrite.Close();
+				if(File.Exists(folderBrowserDialog1.SelectedPath+"\\"+ReleaseFileName))
+					File.Delete(folderBrowserDialog1.SelectedPath+"\\"+ReleaseFileName);
 			}
 			finally
 			{
@@ -451,7 +455,10 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 					xtrWrite.Close();
 
 				WaitForm.Close();
-				MessageBox.Show("Выгрузка данных успешно завершена!","Выгрузка",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				if(_error == null)
+					MessageBox.Show("Выгрузка данных успешно завершена!","Выгрузка",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				else
+					MessageBox.Show(_error.Message,"Выгрузка",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
 
