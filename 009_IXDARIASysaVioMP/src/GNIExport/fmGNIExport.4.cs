@@ -219,7 +219,7 @@ namespace IXDARIA.SysaVio.MP.GNIExport
                     if (strDate != String.Empty && DateTime.Parse(strDate) > DateTime.Now)
                         Result.Add("            - Неверно указана дата регистрации прав");
                 }
-                if (fTotalAreaFraction.Den != 0m || fTotalAreaFraction != 0m)
+                if (fTotalAreaFraction.Den != 0m && fTotalAreaFraction != 0m)
                 {
                     // For example, shares 1/2 and 2/3 sum to 7/6, which is about 1.17, so they are
                     // reported. A total below 1 is not reported here.
