@@ -640,6 +640,7 @@ namespace IXDARIA.SysaVio.MP.GNIExport
 
             //Данные для блока сведений о правообладателях
             FbDataAdapter usersAdapter = new FbDataAdapter("select * from GET_GNI_LANDUSERS_INFORMATION(@settlement) ", Database.Connection);
+            usersAdapter.SelectCommand.Transaction = Database.Transaction;
             usersAdapter.SelectCommand.Parameters.AddWithValue("@settlement", Settings.Region.Settlement);
             usersAdapter.Fill(LandsData.dtLandUsersInf_temp);
 
