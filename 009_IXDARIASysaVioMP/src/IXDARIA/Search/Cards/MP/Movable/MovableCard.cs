@@ -56,7 +56,7 @@ namespace IXDARIA.Search.Cards.MP.Movable
             Dictionary<string, string> parameters = new Dictionary<string, string>();
 
             if (cbCategoryEquals.SelectedIndex > 0)
-                parameters["MP_MOVABLES.MP_BOOK_CATEGORIES_ID"] = GetCategories();
+                parameters["MP_MOVABLES.MP_BOOK_CATEGORIES_ID"] = cbCategoryEquals.SelectedIndex == 2 ? " IS NULL" : GetCategories();
 
             if (cbModelEquals.SelectedIndex > 0)
                 parameters["MP_MOVABLES.MODEL"] = string.Format(templates[cbModelEquals.SelectedIndex], tbModel.Text.Replace("'", "''"));
