@@ -44,11 +44,11 @@ namespace IXDARIA.Search.Cards.MP.Shared
                 param["MP_GENERAL.OKOF"] = string.Format(templates[cbOkofEquals.SelectedIndex], tbOkof.Text.Replace("'", "''"));
             if (cbBalance.SelectedIndex > 0)
             {
-                float fl;
-                float fh = 0;
-                if (!float.TryParse(tbBalanceBegin.Text, out fl))
+                decimal fl;
+                decimal fh = 0;
+                if (!decimal.TryParse(tbBalanceBegin.Text, out fl))
                     fl = int.MinValue;
-                if (!float.TryParse(tbBalanceEnd.Text, out fh))
+                if (!decimal.TryParse(tbBalanceEnd.Text, out fh))
                     fh = int.MaxValue;
                 param["MP_GENERAL.BALANCE_COST"] = string.Format(CultureInfo.InvariantCulture, costs[cbBalance.SelectedIndex], fl, fh);
             }
