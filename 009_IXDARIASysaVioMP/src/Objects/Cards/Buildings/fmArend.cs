@@ -85,6 +85,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Buildings
                     }
                 }
 
+                dt.Close();
                 _Inited = true;
             }
             return true;
