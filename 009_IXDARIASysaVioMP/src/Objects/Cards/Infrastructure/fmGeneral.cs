@@ -40,7 +40,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Infrastructure
             if (Int32.TryParse(ComponentContainer.Parameters["PARENTID"]?.ToString() ?? "NULL", out parentId)) {
                 // The parent can be a land plot, a building or another engineering object; the
                 // land address wins, then the building's, then the engineering one.
-                int? addridToInsert = Database.Query<int>(
+                int? addridToInsert = Database.Query<int?>(
                 @"SELECT FIRST 1 coalesce(ln.address_id, bl.address_id, eng.address_id) as ADDRESS_ID
 									FROM mp_general g
 									    left join mp_lands ln ON (ln.gid = g.id)
