@@ -198,6 +198,7 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
             // A missing IsLands parameter counts as false. A value that is present must be a bool,
             // or the cast throws.
             bool isLands = (bool)(ComponentContainer.Parameters["IsLands"] ?? false);
+            postr = false;
 
             // A land plot that already holds a dwelling may still receive an object, but only
             // after the user agrees to add an outbuilding.
@@ -215,8 +216,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
                 }
                 else
                 {
-                    // postr is not cleared anywhere in this form. Once set, every later NewElement
-                    // call here passes PostrOnly.
+                    // postr is cleared at the start of each NewElement call, so PostrOnly applies
+                    // only to the call in which the user agreed.
                     postr = true;
                 }
             }
@@ -314,7 +315,8 @@ namespace IXDARIA.SysaVio.MP.Objects.Cards.Lands
                     sql = string.Format(
                                 @"select count(mpg.eliminated) from mp_buildings mpb 
             left join mp_general mpg on(mpg.id = mpb.gid)
-            where mpb.farm_id = {0} and mpg.eliminated = 1",
+            left join mp_book_buildings bb on bb.id = mpb.buildings_id
+            where mpb.farm_id = {0} and mpg.eliminated = 1 and bb.CATEGORY IN (0, 4, 5)",
                                 idFarm);
 
                     object countElim = Database.ExecuteSQLScalar(sql) ?? 0;
