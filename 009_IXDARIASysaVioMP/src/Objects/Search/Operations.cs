@@ -287,6 +287,12 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
                 rdr.Close();
                 cmd.Dispose();
                 rdr.Dispose();
+
+                // A category with no operations gives "(null)", which matches no rows.
+                if (operids == "")
+                {
+                    operids = "null";
+                }
             }
             else
             {
