@@ -26,8 +26,8 @@ namespace IXDARIA.SysaVio.MP.Operations.Calculations.Arend
           INNER JOIN MP_BUILDINGS b ON b.GID = o.GID
           WHERE o.ID = {0}", System.Convert.ToInt64(this.OperationID));
             double zone_cost = 0;
-            // No matching building row gives a null scalar, and calling ToString on it throws.
-            double.TryParse(val_zone_cost.ToString(), out zone_cost);
+            // No matching building row gives a null scalar, which counts as a zero cost.
+            double.TryParse(System.Convert.ToString(val_zone_cost), out zone_cost);
             return zone_cost;
         }
 
