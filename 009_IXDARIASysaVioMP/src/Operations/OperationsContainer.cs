@@ -318,7 +318,7 @@ namespace IXDARIA.SysaVio.MP.Operations
                 return;
 
             ExecuteQuery("DELETE FROM MP_OPERATION WHERE ID = @p0", id);
-            if (!this.noClosed)
+            if (!this.noClosed && Convert.ToString(this.Parameters["Operation.TypeID"]) != "28")
             {
                 this.Database.Commit();
                 this.Database.Close();
@@ -383,7 +383,10 @@ namespace IXDARIA.SysaVio.MP.Operations
             {
                 // CommitRetaining keeps the transaction open so editing can continue. Work applied
                 // this way stays stored even if the dialog is later cancelled.
-                this.Database.CommitRetaining();
+                if (!this.noClosed)
+                {
+                    this.Database.CommitRetaining();
+                }
                 this.Parameters["OkResult"] = true;
             }
         }
