@@ -39,24 +39,34 @@ namespace IXDARIA.SysaVio.MP.Operations
     public static class WaitProgress_bar
     {
         private static Progress_bar _progressBar;
+        private static readonly object _sync = new object();
+        private static bool _closeRequested;
 
         public static void Show_progress()
         {
             // ShowDialog runs its own message loop on a pool thread, so the bar keeps moving while
             // the calling thread is busy.
+            lock (_sync) { _closeRequested = false; }
             System.Threading.ThreadPool.QueueUserWorkItem(a =>
             {
-                _progressBar = new Progress_bar();
-                _progressBar.ShowDialog();
+                var bar = new Progress_bar();
+                bar.Shown += (s, e) => { lock (_sync) { if (_closeRequested) bar.Close(); } };
+                lock (_sync) { _progressBar = bar; }
+                bar.ShowDialog();
             });
         }
 
         public static void Close_progressbar()
         {
-            // Close is marshalled to the thread that created the form. A call made before the pool
-            // thread has assigned the form does nothing.
-            if (_progressBar != null)
-                _progressBar.BeginInvoke(new MethodInvoker(() => { _progressBar.Close(); }));
+            // Close is marshalled to the thread that created the form. A call made before the form
+            // is shown is recorded and the form closes itself once shown.
+            lock (_sync)
+            {
+                _closeRequested = true;
+                var bar = _progressBar;
+                if (bar != null && bar.IsHandleCreated)
+                    bar.BeginInvoke(new MethodInvoker(() => { bar.Close(); }));
+            }
         }
     }
 
