@@ -18,6 +18,8 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
     {
         public List<DateTime> Dates { get; set; }
 
+        private List<DateTime> editDates = new List<DateTime>();
+
         private IContainer components = null;
         private ListBox list;
         private ixdariaButton btAdd;
@@ -39,6 +41,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
             // Dates has been set.
             if (Dates != null)
             {
+                editDates = new List<DateTime>(Dates);
                 list.Items.Clear();
                 foreach (DateTime d in Dates)
                 {
@@ -54,7 +57,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
             if (Core.Forms.DialogDate.Run(null))
             {
                 // No check is made for duplicates, so the same due date can be added twice.
-                Dates.Add(Core.Forms.DialogDate.Value);
+                editDates.Add(Core.Forms.DialogDate.Value);
                 Sort();
             }
         }
@@ -66,14 +69,14 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
                 return;
             }
 
-            // A list index can address Dates directly because Sort keeps both lists in the same
+            // A list index can address editDates directly because Sort keeps both lists in the same
             // order.
-            if (Core.Forms.DialogDate.Run(Dates[list.SelectedIndex]))
+            if (Core.Forms.DialogDate.Run(editDates[list.SelectedIndex]))
             {
                 // The old date is removed and the new one appended, then everything is re-sorted,
                 // so the edited date may move to another position.
-                Dates.RemoveAt(list.SelectedIndex);
-                Dates.Add(Core.Forms.DialogDate.Value);
+                editDates.RemoveAt(list.SelectedIndex);
+                editDates.Add(Core.Forms.DialogDate.Value);
                 Sort();
             }
         }
@@ -85,7 +88,7 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
                 return;
             }
 
-            Dates.RemoveAt(list.SelectedIndex);
+            editDates.RemoveAt(list.SelectedIndex);
             Sort();
 
         }
@@ -109,13 +112,13 @@ namespace IXDARIA.SysaVio.MP.Operations.Service.CalculationWizards.ArendWizard
         }
 
         /// <summary>
-        /// Must run after every change to Dates, or list indices stop matching Dates.
+        /// Must run after every change to editDates, or list indices stop matching editDates.
         /// </summary>
         private void Sort()
         {
-            Dates.Sort();
+            editDates.Sort();
             list.Items.Clear();
-            foreach (DateTime d in Dates)
+            foreach (DateTime d in editDates)
             {
                 list.Items.Add(d);
             }
