@@ -62,7 +62,8 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // with.
             SetEvents();
 
-            cboxSpec.SelectedIndex = -1;
+            if (_flag == EditFlag.NewRecord)
+                cboxSpec.SelectedIndex = -1;
             
         }
 
