@@ -73,7 +73,15 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
                 base.Parameters["PERSON_ID"] = Create();
                 // A null id means the quick-create dialog was cancelled and nothing was inserted,
                 // so the editor is not opened.
-                if (base.Parameters["PERSON_ID"] == null) return;
+                if (base.Parameters["PERSON_ID"] == null)
+                {
+                    if (!true.Equals(base.Parameters["PARENT_DATABASE"]))
+                    {
+                        Database.Rollback();
+                        Database.Close();
+                    }
+                    return;
+                }
 
                 WaitForm.Show("Загрузка информации о физическом лице...");
             }
@@ -440,8 +448,9 @@ namespace IXDARIA.SysaVio.PKniga.FormsPerson
             // prefix before btnOk_Click saves and closes.
             if (!CheckThis(false, "Перед открытием хозяйства необходимо исправить ошибки:\r\n")) return;
             btnOk_Click(this, EventArgs.Empty);
+            if (DialogResult != DialogResult.OK) return;
 
-            Database.Commit();
+            Database.CommitRetaining();
 
             // The form is hidden before the household module runs.
             this.Visible = false;
