@@ -251,7 +251,7 @@ namespace IXDARIA.SysaVio.PKniga.FormsWar
             // 
             // FALL_FROM_VKR_DATE
             // 
-            this.FALL_FROM_VKR_DATE.DataPropertyName = "FALL_FROM_VKR_DATE";
+            this.FALL_FROM_VKR_DATE.DataPropertyName = "FALL_PLACE";
             this.FALL_FROM_VKR_DATE.HeaderText = "Место, куда выбыл";
             this.FALL_FROM_VKR_DATE.Name = "FALL_FROM_VKR_DATE";
             this.FALL_FROM_VKR_DATE.ReadOnly = true;
