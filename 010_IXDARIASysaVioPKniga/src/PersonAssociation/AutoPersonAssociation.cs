@@ -30,15 +30,21 @@ namespace IXDARIA.SysaVio.PKniga.PersonAssociation
 
             WaitFormProgress.Show("Автоматическая корректировка справочника физических лиц...", 0, Data.Rows.Count);
             List<object> PrimaryIDs = new List<object>();
-            foreach (System.Data.DataRow dr in Data.Rows)
+            try
             {
-                if (Run(dr))
+                foreach (System.Data.DataRow dr in Data.Rows)
                 {
-                    PrimaryIDs.Add(dr["ID"]);
+                    if (Run(dr))
+                    {
+                        PrimaryIDs.Add(dr["ID"]);
+                    }
+                    WaitFormProgress.Increment();
                 }
-                WaitFormProgress.Increment();
             }
-            WaitFormProgress.Close();
+            finally
+            {
+                WaitFormProgress.Close();
+            }
             return PrimaryIDs;
         }
 
@@ -73,36 +79,30 @@ namespace IXDARIA.SysaVio.PKniga.PersonAssociation
                 if (assocObj.SlavePeronsIDs != null)
                 {
                     // Запускаем процесс ассоциации
-                    try
-                    {
-                        PersonAssociator pa = new PersonAssociator(this.Database, assocObj);
+                    PersonAssociator pa = new PersonAssociator(this.Database, assocObj);
 
-                        pa.MarkupFarms();
-                        pa.AssociateDocument();
-                        pa.AssociateRegistration();
-                        pa.AssociateTempRegistration();
-                        pa.AssociateSurname();
-                        pa.AssociateEducation();
-                        pa.AssociatePension();
-                        pa.AssociatePriv();
-                        pa.AssociateService();
-                        pa.AssociateTeaching();
-                        pa.AssociateTempfall();
-                        pa.AssociateWork();
-                        pa.AssociateProperty();
+                    pa.MarkupFarms();
+                    pa.AssociateDocument();
+                    pa.AssociateRegistration();
+                    pa.AssociateTempRegistration();
+                    pa.AssociateSurname();
+                    pa.AssociateEducation();
+                    pa.AssociatePension();
+                    pa.AssociatePriv();
+                    pa.AssociateService();
+                    pa.AssociateTeaching();
+                    pa.AssociateTempfall();
+                    pa.AssociateWork();
+                    pa.AssociateProperty();
 
-                        // Последняя операция, удаляем выбранные записи
-                        pa.RemoveSlaves();
+                    // Последняя операция, удаляем выбранные записи
+                    pa.RemoveSlaves();
 
-                        // Для другого способа обработки заодно запишем 1 в поле corrected
-                        // (при обработке WinForms будем запрашивать записи (в данном случае одну) с corrected = 0)
-                        personRow["corrected"] = 1;
+                    // Для другого способа обработки заодно запишем 1 в поле corrected
+                    // (при обработке WinForms будем запрашивать записи (в данном случае одну) с corrected = 0)
+                    personRow["corrected"] = 1;
 
-                        return true;
-                    }
-                    catch
-                    {
-                    }
+                    return true;
                 }
             }
 
