@@ -145,7 +145,7 @@ namespace IXDARIA.SysaVio.PKniga.PersonSelect
             // Если мигранты найдены то выводим предупреждение и оставляем пользователя на текущей странице
             if (msg != string.Empty)
             {
-                if (MessageBox.Show(msg + "Подолжить добавление жителя?", "Добавление жителя", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                if (MessageBox.Show(msg + "Подолжить добавление жителя?", "Добавление жителя", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No || GetCurrentRow() == null)
                     return false;
             }
             
