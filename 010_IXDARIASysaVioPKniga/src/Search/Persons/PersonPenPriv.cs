@@ -85,9 +85,12 @@ namespace IXDARIA.SysaVio.PKniga.Search.Persons
                 foreach (CustomCollectionItem cItem in clbPriv.CheckedItems)
                 {
                     // Each checked id becomes the key and the column the value, so each term reads
-                    // "id = person_privilege.privilege_id". The dictionary also keeps one entry
+                    // "id = person_privilege.privilege_id", or with AND, tests the id against all
+                    // privileges of the person. The dictionary also keeps one entry
                     // per id even if it is checked twice.
-                    parameters1[cItem.Object.ToString()] = " = person_privilege.privilege_id";
+                    parameters1[cItem.Object.ToString()] = btl.Tag.ToString() == "and"
+                        ? " in (select pp.privilege_id from person_privilege pp where pp.person_id = persons.id)"
+                        : " = person_privilege.privilege_id";
                 }
                 // The checked privileges are combined with the AND/OR word held in btl.Tag and
                 // wrapped in parentheses as a single key, so the group joins the other conditions
