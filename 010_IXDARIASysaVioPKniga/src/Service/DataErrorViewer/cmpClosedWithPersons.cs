@@ -52,7 +52,7 @@ where
     or
     (ptr.fact_dept_date >= current_date and pr.fall_date is not null and pr.fall_date <= current_date)
     or
-    (ptr.fact_dept_date is not null and ptr.fact_dept_date <= current_date and pr.fall_date >= current_date)
+    (ptr.fact_dept_date is not null and ptr.fact_dept_date <= current_date and (pr.fall_date >= current_date or (pr.person_id is not null and pr.fall_date is null)))
 
 )
  and p.farm_id = pf.id) >= 1
