@@ -147,12 +147,12 @@ namespace IXDARIA.SysaVio.PKniga.Service
 
             if (hfrom != string.Empty)
             {
-                sql += Environment.NewLine + sql.Insert(sql.Length - 1, @"and (select num from strnum_to_int(a.house_number)) >=@hfrom");
+                sql = sql.Insert(sql.Length - 1, @" and (select num from strnum_to_int(a.house_number)) >=@hfrom");
             }
 
             if (hto != string.Empty)
             {
-                sql += Environment.NewLine + sql.Insert(sql.Length - 1, @"and(select num from strnum_to_int(a.house_number)) <=@hto");
+                sql = sql.Insert(sql.Length - 1, @" and(select num from strnum_to_int(a.house_number)) <=@hto");
             }
 
             // Range parameters are added only when the matching clause was added, so placeholders
@@ -395,7 +395,7 @@ namespace IXDARIA.SysaVio.PKniga.Service
 
 			try
 			{
-				if (strTemp != string.Empty)
+				if (tbHouseFrom.Text.Trim() != string.Empty)
 				{
 					hfrom = int.Parse(tbHouseFrom.Text).ToString();
 				}
@@ -408,7 +408,7 @@ namespace IXDARIA.SysaVio.PKniga.Service
 			//проверим конечный номер диапазона домов
 			try
 			{
-				if (strTemp != string.Empty)
+				if (tbHouseTo.Text.Trim() != string.Empty)
 				{
 					hto = int.Parse(tbHouseTo.Text).ToString();									 
 				}
@@ -421,7 +421,7 @@ namespace IXDARIA.SysaVio.PKniga.Service
 			//проверим корректность диапазона
 			try
 			{
-				if (strTemp != string.Empty && hto != string.Empty)
+				if (hfrom != string.Empty && hto != string.Empty)
 				{
 					if (int.Parse(tbHouseTo.Text) < int.Parse(tbHouseFrom.Text))
 					{
