@@ -80,6 +80,9 @@ namespace IXDARIA.SysaVio.PKniga
             if (!InitPKniga())
             {
                 base.Parameters["Fail"] = true;
+                RollbackData();
+                Database.Close();
+                Database.Dispose();
                 return;
             }
             WaitFormProgress.Increment();
@@ -182,6 +185,7 @@ namespace IXDARIA.SysaVio.PKniga
                     // without showing the form.
                     Database.ExecuteSQLNonQuery("delete from pkniga_farms where id = " + Parameters["FarmID"].ToString());
                     Database.CommitRetaining();
+                    WaitFormProgress.Close();
                 }
                 return createPersonResult;
             }
