@@ -145,7 +145,7 @@ namespace IXDARIA.SysaVio.PKniga
         {
             // Enter submits only from controls whose exact type is not ixdariaComboBox, which
             // leaves Enter to the combo boxes.
-            if (Keys.Return == e.KeyCode && sender.GetType() != typeof(Core.Controls.ixdariaComboBox))
+            if (Keys.Return == e.KeyCode && sender.GetType() != typeof(Core.Controls.ixdariaComboBox) && ValidateChildren())
                 btOK_Click(this, EventArgs.Empty);
             if (Keys.Escape == e.KeyCode)
                 DialogResult = DialogResult.Cancel;
@@ -218,8 +218,8 @@ namespace IXDARIA.SysaVio.PKniga
                 // Уникальность лицевого счёта
                 if (bookId != string.Empty && AppData.Settings.PKniga.UseAccountNumerationByBook)
                 {
-                    sa = " and book_id = @book_id";
-                    sp = new FbParameter[] { new FbParameter("@account", Account ?? string.Empty), new FbParameter("@book_id", bookId) };
+                    sa = " and upper(book_id) = @book_id";
+                    sp = new FbParameter[] { new FbParameter("@account", Account ?? string.Empty), new FbParameter("@book_id", bookId.ToUpper()) };
                 }
                 if (ExecuteCount(db, "select count(id) from list_opened_farms(current_date) where account_number = @account" + sa, sp) != 0)
                     result += "- Хозяйство с лицевым счётом " + Account + " уже существует.\r\n";
