@@ -72,7 +72,7 @@ namespace IXDARIA.Reports.ВУ.Ведомости
                 .ToList();
             // This count ignores the chosen date, registration type and Okato; it covers every
             // person with military id 4 that has at least one war card row.
-            var dataReg = "select count(p.id) from persons p left join war_card wr on wr.person_id = p.id where p.military_id = 4 and wr.id is not null";
+            var dataReg = "select count(distinct p.id) from persons p left join war_card wr on wr.person_id = p.id where p.military_id = 4 and wr.id is not null";
             // A null result stays null in RecCount rather than becoming zero.
             var recordCount = Database.ExecuteSQLScalar(dataReg).ToNullableInt();
             // Officers are rows with STUFF_ID 4 and warrant officers are all other rows. GroupBy
