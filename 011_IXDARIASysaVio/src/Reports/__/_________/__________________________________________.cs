@@ -117,6 +117,8 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Ведомости
                 // folder path, with the file name spaces kept. Renaming or moving the .mrt file
                 // changes this name.
                 var resourceName = "IXDARIA.SysaVio.Reports.ВУ.Ведомости.Сведения об изменениях УД граждан в запасе.mrt";
+                var pad12 = new string(' ', 12);
+                var pad30 = new string(' ', 30);
                 // Keys are matched case-insensitively, but the spelling, including the space after
                 // the first underscore, must equal the data source name in the template, or the
                 // template gets no rows. The rows come from result, not groups, so there is one
@@ -139,11 +141,13 @@ namespace IXDARIA.SysaVio.Reports.ВУ.Ведомости
                                     wc.Person.Documents
                                         .OrderByDescending(w => w.ISSUEDATE)
                                         .Where(x => x.IsMainRow == WhatDocumentIsOpened.yes && x.DOCKIND.TYPE == "USER_ID" && (x.ISSUSEFULL == 1 || x.ISSUSEFLAG == 1))
-                                        .Select(d => d.DOCSERIES.PadRight(12) + "№ " + d.DOCNUMBER.PadRight(30)).FirstOrDefault(),
+                                        .Select(d => (d.DOCSERIES.Length >= 12 ? d.DOCSERIES : (d.DOCSERIES + pad12).Substring(0, 12)) + "№ " +
+                                                     (d.DOCNUMBER.Length >= 30 ? d.DOCNUMBER : (d.DOCNUMBER + pad30).Substring(0, 30))).FirstOrDefault(),
                             LICHN_ID = wc.Person.Documents
                                             .OrderByDescending(w => w.ISSUEDATE)
                                             .Where(x => x.IsMainRow == WhatDocumentIsOpened.yes && x.DOCKIND.TYPE == "USER_ID" && (x.ISSUSEFULL == 1 || x.ISSUSEFLAG == 1))
-                                            .Select(d => d.DOCSERIES.PadRight(12) + "№ " + d.DOCNUMBER.PadRight(30)).FirstOrDefault(),
+                                            .Select(d => (d.DOCSERIES.Length >= 12 ? d.DOCSERIES : (d.DOCSERIES + pad12).Substring(0, 12)) + "№ " +
+                                                         (d.DOCNUMBER.Length >= 30 ? d.DOCNUMBER : (d.DOCNUMBER + pad30).Substring(0, 30))).FirstOrDefault(),
                             PROCYHE = wc.Person.WarCards.OrderByDescending(w => w.UPDDATE)
                                             .FirstOrDefault(w => w.UPDDATE >= wc.WarRegDate && w.UPDDATE <= wc.WarFallDate).ReasonMCode,
                             CATEGORY = wc.Person.WarCards.OrderByDescending(w => w.UPDDATE)
