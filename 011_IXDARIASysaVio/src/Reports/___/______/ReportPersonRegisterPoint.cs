@@ -51,10 +51,11 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
 					return;
 			}
 
-			// Keeps the first six characters of the current date and time string and appends the
-			// chosen year, so the date sent to the procedure depends on the machine's date format;
-			// with a "dd.MM.yyyy" culture, 15.03.2024 and year 2023 give "15.03.2023".
-			String strDate = DateTime.Now.ToString().Substring(0, 6) + fmDYQ.Year.ToString();
+			// Takes today's day and month in the chosen year (the day is capped at the month's
+			// length) and writes it as "dd.MM.yyyy"; 15.03.2024 and year 2023 give "15.03.2023".
+			DateTime now = DateTime.Now;
+			int year = Convert.ToInt32(fmDYQ.Year);
+			String strDate = new DateTime(year, now.Month, Math.Min(now.Day, DateTime.DaysInMonth(year, now.Month))).ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 			String strOkato = this.Parameters["Okato"].ToString();
 			// Quarter is passed zero-based (quarter 1 becomes 0), and the date and the
 			// all-households flag are spliced into the SQL text; only the OKATO code goes as a
