@@ -100,7 +100,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты {
                 // Street mode. There is one pass per book that has matching farms on the selected
                 // street, in book id order. Each pass adds a title page with that book's farm
                 // count, followed by the book's forms.
-                foreach (dynamic x in Database.Connection.Query(CreateSQLUsingAddressItemId(f), Database.Transaction, null, true)) {
+                foreach (dynamic x in Database.Connection.Query(CreateSQLUsingAddressItemId(f), null, Database.Transaction, true)) {
                     string sql = CreateSQLUsingBookId(f, x.BOOK_ID);
                     // The count query is made by text replacement on the list query, so these
                     // strings must match CreateSQLUsingBookId character for character, including
@@ -724,10 +724,10 @@ end";
             if (f.cbSkipClosedFarms.Checked) sql += string.Format(" and (cpf.id is null OR '{0}' < cpf.dt)", f.GetClosingDateFarms().DateToString());
             sql += " and a.address_item_id = " + Convert.ToInt64(Parameters["AddressItemID"]);
 
-            // Ordering by book id first keeps the books in a stable sequence for the per-book loop
+            // Ordering by book id keeps the books in a stable sequence for the per-book loop
             // in Run.
-            if (!f.cbOrderByHouseNumbers.Checked) sql += " order by pf.book_id, pf.book_page";
-            else sql += " order by pf.book_id, gt.house, gt.flat";
+            if (!f.cbOrderByHouseNumbers.Checked) sql += " order by pf.book_id";
+            else sql += " order by pf.book_id";
 
             sql = string.Format(sql, f.dtpDateBegin.ShortDateTime, f.dtpDateEnd.ShortDateTime);
             return sql;
