@@ -46,10 +46,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты.Справочники.П�
             public int CompareTo(Data b)
             {
                 // The sort key is the digits of the book number run together, so "A-12" and "12"
-                // both give 12. A number with no digits gives an empty string, and Convert.ToInt32
-                // throws on that, as it does when the digits overflow Int32.
-                int _this = Convert.ToInt32(new string(BookNumber.Where(char.IsDigit).ToArray()));
-                int _that = Convert.ToInt32(new string(b.BookNumber.Where(char.IsDigit).ToArray()));
+                // both give 12. A number with no digits gives an empty key and sorts first; keys of
+                // any length are compared by their digit count and then digit by digit.
+                int _this = CompareDigits(BookNumber, b.BookNumber);
+                int _that = 0;
                 
                 if (_this > _that)
                 {
@@ -65,6 +65,17 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты.Справочники.П�
                     // comparison, so "12" and "12а" still get a fixed order.
                     return BookNumber.CompareTo(b.BookNumber);
                 }
+            }
+
+            private static int CompareDigits(string a, string b)
+            {
+                string x = new string(a.Where(char.IsDigit).ToArray()).TrimStart('0');
+                string y = new string(b.Where(char.IsDigit).ToArray()).TrimStart('0');
+                if (x.Length != y.Length)
+                {
+                    return x.Length.CompareTo(y.Length);
+                }
+                return string.CompareOrdinal(x, y);
             }
         }
 
@@ -138,7 +149,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты.Справочники.П�
                 });
             }
 
-            // The sort uses CompareTo above, so it throws if any book number has no digits.
+            // The sort uses CompareTo above.
             Books.Sort();
 
             var header = _reportRepository.CreateHeader("Список похозяйственных книг");
