@@ -18,7 +18,7 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
     /// Both must be unique, path should be consistent with our architecture by now.
     /// </summary>
     [Report("ПВС.Отчеты.Сведения для регистра избирателей", "Сведения для регистра избирателей")]
-    public class Сведения_для_регистра_избирателей : Report
+    public partial class Сведения_для_регистра_избирателей : Report
     {          
     }
 }
