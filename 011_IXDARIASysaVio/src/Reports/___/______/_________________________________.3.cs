@@ -51,7 +51,7 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
                     RegDateFrom = g.OrderByDescending(y => y.RegDateFrom).FirstOrDefault()?.RegDateFrom,
                     RegDateTo = g.OrderByDescending(y => y.RegDateTo).FirstOrDefault()?.RegDateTo,
                 })
-                .Where(x => x.CurrentDoc.DISTRIB_DATE != null && x.CurrentDoc.DISTRIB_DATE >= dateFrom && x.CurrentDoc.DISTRIB_DATE <= dateTo);//выдан новый документ 
+                .Where(x => x.CurrentDoc != null && x.CurrentDoc.DISTRIB_DATE != null && x.CurrentDoc.DISTRIB_DATE >= dateFrom && x.CurrentDoc.DISTRIB_DATE <= dateTo);//выдан новый документ 
 
             var dataReport = new DataSet();
             var table = dataReport.Tables.Add("Persons");
