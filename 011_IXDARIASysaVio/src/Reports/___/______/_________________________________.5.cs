@@ -192,7 +192,7 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
 
 
                             // исключить из выводе лиц досрочного голосования
-                            if (!ed.cbPrevVoting.Checked)
+                            if (!ed.cbPrevVotingEx.Checked)
                             {
                                 q = (from per in q
                                      from doc in ctx.PERSON_DOCUMENTSs
@@ -553,7 +553,7 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
             }
             // Rows that agree on person, address, current document, old FIO and dates are merged
             // into one. Doc is taken from the row with the latest DocDate; rows without DocDate
-            // sort last.
+            // sort last, and without a Doc the current document stands in.
             ds1 = (
                     from z in ds1
                     group z by new { z.Person, z.LivingPlace, z.CurrentDoc, z.OldFio, z.RegDateFrom, z.RegDateTo } into g
@@ -561,8 +561,9 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
                     {
                         Person = g.Key.Person,
                         LivingPlace = g.Key.LivingPlace,
-                        Doc = g.OrderByDescending(pd => pd.DocDate).FirstOrDefault()?.Doc,
+                        Doc = g.OrderByDescending(pd => pd.DocDate).FirstOrDefault()?.Doc ?? g.Key.CurrentDoc,
                         CurrentDoc = g.Key.CurrentDoc,
+                        CameFrom = g.First().CameFrom,
                         OldFio = g.Key.OldFio,
                         RegDateFrom = g.Key.RegDateFrom,
                         RegDateTo = g.Key.RegDateTo
@@ -572,12 +573,6 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
                 ).ToList();
             List<Data> data;
 
-            if (ed.rdNoDocs.Checked)
-            {
-
-                return true;
-            }
-            else
             {
                 if (ed.cbDocs.Checked)
                 {
