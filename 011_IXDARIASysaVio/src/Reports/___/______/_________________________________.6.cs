@@ -78,14 +78,16 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
                 .Where<PERSON>(
                 Q.Field(p => p.MoOrgs.ID) == this.MoId);
 
-            // All three name parts are applied together as prefix matches. An empty part becomes
-            // "%", which matches any non-null value.
+            // Each name part that is set is applied as a prefix match. An empty part adds no
+            // condition.
             if (this.Params["FIO_FAM"].HasValue() || this.Params["FIO_IM"].HasValue() || this.Params["FIO_SNAME"].HasValue())
             {
-                query.Where(
-                    Q.Field(p => p.FIRST_NAME).IsLike(this.Params["FIO_IM"].Value + '%') &&
-                    Q.Field(p => p.LAST_NAME).IsLike(this.Params["FIO_FAM"].Value + '%') &&
-                    Q.Field(p => p.SECOND_NAME).IsLike(this.Params["FIO_SNAME"].Value + '%'));
+                if (this.Params["FIO_IM"].HasValue())
+                    query.Where(Q.Field(p => p.FIRST_NAME).IsLike(this.Params["FIO_IM"].Value + '%'));
+                if (this.Params["FIO_FAM"].HasValue())
+                    query.Where(Q.Field(p => p.LAST_NAME).IsLike(this.Params["FIO_FAM"].Value + '%'));
+                if (this.Params["FIO_SNAME"].HasValue())
+                    query.Where(Q.Field(p => p.SECOND_NAME).IsLike(this.Params["FIO_SNAME"].Value + '%'));
             }
 
             if (this.Params["ddl_Sex"].HasValue() == true)
@@ -157,10 +159,10 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
 
                 var list = DB.Execute(query2).Cast<ADDRESS_OBJECT_LINK>().Select(p => p.ParentKladrCode).ToList();
 
-                // The parent codes are joined with '%' into a single LIKE pattern, so TERR_CODE
-                // must contain them in that order. For example, codes A and B give "A%B%". An
-                // empty list gives "%", which matches every non-null code.
-                query.Where(Q.Field(p => p.ADDRESS.ADRESS_EX.TERR_CODE).IsLike(String.Join("%",list)+"%"));
+                // Each parent code becomes its own prefix pattern, and the patterns are combined
+                // with OR, so TERR_CODE may start with any of them. An empty list gives "%", which
+                // matches every non-null code.
+                query.Where(list.DefaultIfEmpty().Select(c => Q.Field(p => p.ADDRESS.ADRESS_EX.TERR_CODE).IsLike(c + "%")).Aggregate((a, b) => a || b));
             }
 
             if (this.Params["lvi_DelReasonList"].CheckedItems.Count > 0)
@@ -325,7 +327,7 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
                 .Select(x => new
                 {
                     Person = x.Person,
-                    LivingPlace = x.HistLiving != null ? x.HistLiving : x.Person.FARM_ID.HasValue ? x.Person.Farm.ADDRESS.AddressTextView.Text : null,
+                    LivingPlace = !string.IsNullOrWhiteSpace(x.HistLiving) ? x.HistLiving : x.Person.FARM_ID.HasValue ? x.Person.Farm.ADDRESS.AddressTextView.Text : null,
                     Docs = x.Docs,
                     CameFrom = x.CameFrom,
                     RegDateFrom = x.RegDateFrom,
@@ -364,7 +366,7 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
                     Sex = i.Person.SEX == 0 ? "ж." : "м.",
                     Citizenship = i.Person.CITEZENSHIP_ID == 1 ? "РФ" : null,
                     LivingPlace = i.LivingPlace,
-                    DocType = i.Doc != null ? i.Doc.DOC_TYPE != null ? i.Doc.BOOK_DOCUMENT.TITLE : null : null,
+                    DocType = i.Doc != null ? i.Doc.DOC_TYPE != null && i.Doc.DOC_TYPE != 0 ? i.Doc.BOOK_DOCUMENT.TITLE : null : null,
                     DocNum = i.Doc != null ? i.Doc.SERIA + " " + i.Doc.NUMBER : null,
                     DocDistr = i.Doc != null ? i.Doc.DISTRIB_WHO : null,
                     DocDate = i.Doc != null ? (i.Doc.DISTRIB_DATE.HasValue ? i.Doc.DISTRIB_DATE.Value.ToShortDateString() : null) : null,
