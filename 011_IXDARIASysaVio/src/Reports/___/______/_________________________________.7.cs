@@ -36,11 +36,11 @@ namespace IXDARIA.SysaVio.Reports.ПВС.Отчеты
             // Every row is limited to this region code.
             var RegionCode = context.GetLoggedOnUserRegionCode();
 
-            // The three conditions are joined with Or, so a person stays in the list if any one of
-            // them holds.
+            // The three conditions are joined with And, so a person stays in the list only if all
+            // of them hold.
             var excludeLogicalDeletedLinq = specAccessRight.
-                Or(specNotDied).
-                Or(specNotDisqualified).
+                And(specNotDied).
+                And(specNotDisqualified).
                 IsSatisfiedBy();
 
             // Only people in the user's region who have a VOTER row are listed. A person with
