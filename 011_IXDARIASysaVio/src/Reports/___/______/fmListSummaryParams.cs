@@ -534,17 +534,32 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Отчеты
             // end), keeping the years already typed in the boxes.
             if (this.halfYear.Checked)
             {
-                this.dtpDateEnd.Value = System.DateTime.Parse("01.07." + this.mtbYearEnd.Text);
-                this.dtpDateBegin.Value = System.DateTime.Parse("01.07." + this.mtbYearBegin.Text);
-                this.dtpDate.Value = System.DateTime.Parse("01.07." + this.mtbYearBegin.Text);
-                this.wDTPicClosingDateFarms.Value = System.DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                if (this.mtbYearEnd.Text.Length == 4)
+                {
+                    this.dtpDateEnd.Value = System.DateTime.Parse("01.07." + this.mtbYearEnd.Text);
+                }
+
+                if (this.mtbYearBegin.Text.Length == 4)
+                {
+                    this.dtpDateBegin.Value = System.DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                    this.dtpDate.Value = System.DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                    this.wDTPicClosingDateFarms.Value = System.DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                }
+
                 return;
             }
 
-            this.dtpDateEnd.Value = System.DateTime.Parse("31.12." + this.mtbYearEnd.Text);
-            this.dtpDateBegin.Value = System.DateTime.Parse("01.01." + this.mtbYearBegin.Text);
-            this.dtpDate.Value = System.DateTime.Parse("01.01." + this.mtbYearBegin.Text);
-            this.wDTPicClosingDateFarms.Value = System.DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+            if (this.mtbYearEnd.Text.Length == 4)
+            {
+                this.dtpDateEnd.Value = System.DateTime.Parse("31.12." + this.mtbYearEnd.Text);
+            }
+
+            if (this.mtbYearBegin.Text.Length == 4)
+            {
+                this.dtpDateBegin.Value = System.DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+                this.dtpDate.Value = System.DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+                this.wDTPicClosingDateFarms.Value = System.DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+            }
         }
 
         protected override void Dispose(bool disposing)
