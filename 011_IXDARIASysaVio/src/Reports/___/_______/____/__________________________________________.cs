@@ -106,7 +106,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Акты {
                         dr["WORKPLACE"] = "Работает. " + worksrow.POST;
                     } else {
                         var eduRow = Database.Connection.Query<dynamic>(@"SELECT pt.TECH_DATE, pt.TEACH_PLACE, be.TITLE FROM PERSON_TEACHING pt LEFT JOIN BOOK_EDUCORG be ON (pt.EDUCORG_ID = be.ID) WHERE (pt.PERSON_ID = @pid) 
-                                                                            AND (pt.ARCHIVED = 0)and pt.archived <> 0 and (pt.tech_date is not null or pt.TEACH_PLACE is not null or be.title is not null) ORDER BY pt.TECH_DATE DESC ", new {
+                                                                            AND (pt.ARCHIVED = 0) and (pt.tech_date is not null or pt.TEACH_PLACE is not null or be.title is not null) ORDER BY pt.TECH_DATE DESC ", new {
                                                                              pid = item["ID"]
                                                                          }).FirstOrDefault();
                         if (eduRow != null) {
