@@ -134,7 +134,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
         }.ExecuteScalar();
 
         // The building title is lowercased and put in parentheses after the address.
-        base.DataSet.Tables["Address"].Rows[0]["Building"] = "(" + title.ToString().ToLower() + ")";
+        base.DataSet.Tables["Address"].Rows[0]["Building"] = "(" + Convert.ToString(title).ToLower() + ")";
 
         var buildingCategory = new FbCommand(@"
         SELECT 
