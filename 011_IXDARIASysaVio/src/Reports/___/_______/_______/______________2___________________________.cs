@@ -159,22 +159,21 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
 
             // Syncs with the family list: entries with a relation overwrite the matching row's
             // relation by name, and entries without one remove the first row with that name. The
-            // name is quoted straight into the filter, so an apostrophe in a name breaks the
-            // Select expression.
+            // name is quoted into the filter with its apostrophes doubled.
             foreach (DataRow row in _familyList.dsFamily.Tables["Family"].Rows)
             {
                 if (row["FAMILYRELATION"].ToString() != string.Empty)
                 {
-                    if (DataSet.Tables["Family"].Select("fio = '" + row["fio"] + "'").Length != 0)
+                    if (DataSet.Tables["Family"].Select("fio = '" + row["fio"].ToString().Replace("'", "''") + "'").Length != 0)
                     {
-                        DataSet.Tables["Family"].Select("fio = '" + row["fio"] + "'")[0]["FAMILYRELATION"] = row["FAMILYRELATION"];
+                        DataSet.Tables["Family"].Select("fio = '" + row["fio"].ToString().Replace("'", "''") + "'")[0]["FAMILYRELATION"] = row["FAMILYRELATION"];
                     }
                 }
                 else
                 {
-                    if (DataSet.Tables["Family"].Select("fio = '" + row["fio"] + "'").Length != 0)
+                    if (DataSet.Tables["Family"].Select("fio = '" + row["fio"].ToString().Replace("'", "''") + "'").Length != 0)
                     {
-                        DataSet.Tables["Family"].Rows.Remove(DataSet.Tables["Family"].Select("fio = '" + row["fio"] + "'")[0]);
+                        DataSet.Tables["Family"].Rows.Remove(DataSet.Tables["Family"].Select("fio = '" + row["fio"].ToString().Replace("'", "''") + "'")[0]);
                     }
                 }
             }
