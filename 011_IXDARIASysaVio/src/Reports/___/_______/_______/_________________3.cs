@@ -149,7 +149,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
 
                 // Compares only the first five characters, ignoring case, with "Выбыл". When it
                 // matches, the other family members are not listed.
-                apv = string.Compare(Convert.ToString(newRow["OTHER"]), 0, "Выбыл", 0, 5, true) == 0;
+                apv = string.Compare(Convert.ToString(row["OTHER"]), 0, "Выбыл", 0, 5, true) == 0;
 
                 // The Family row holds up to four people in columns suffixed 1 to 4. Slot 1 is
                 // always the head. The row is added to the table by the loop below, not here.
@@ -347,7 +347,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
 
                 if (addBull)
                 {
-                    result.RemoveAt(50);
+                    result.RemoveAt(result.Count - 2);
                     addBull = false;
                 }
             }
@@ -509,7 +509,7 @@ where
 
             // The total's own FilterIndex is also 4. It is still not counted in itself, because it
             // is added to the list only after the sum is taken.
-            result.Add(GetTotalValue("4. Сельхозугодия", 4, 4, result, sortIndexForFarming));
+            result.Add(GetTotalValue("4. Сельхозугодия", 4, 4, result.Where(x => !x.IsRoot).ToList(), sortIndexForFarming));
 
             result.Add(LandFillItem(GetLandFunctionSquare, new KeyValuePair<string, string>("5. Лесные земли", "''"), 5, sortIndex++));
             result.Add(LandFillItem(GetBuildingSquare, new KeyValuePair<string, string>("6. Земли под постройки", "''"), 6, sortIndex++));
