@@ -179,12 +179,12 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 
             // Unparsable or empty areas count as 0. Invariant culture means a comma decimal
             // separator does not parse.
-            if (!float.TryParse(DataSet.Tables["get_rep_charcoal"].Rows[0]["BANYA_SQUARE"].ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out banyaarea))
+            if (!float.TryParse(Convert.ToString(DataSet.Tables["get_rep_charcoal"].Rows[0]["BANYA_SQUARE"], CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out banyaarea))
             {
                 banyaarea = 0;
             }
 
-            if (!float.TryParse(DataSet.Tables["get_rep_charcoal"].Rows[0]["SQUARE"].ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out surface))
+            if (!float.TryParse(Convert.ToString(DataSet.Tables["get_rep_charcoal"].Rows[0]["SQUARE"], CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out surface))
             {
                 surface = 0;
             }
