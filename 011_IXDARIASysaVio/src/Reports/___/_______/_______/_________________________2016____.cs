@@ -53,7 +53,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Выписки
 				DataSet.Tables["TableTo"].Rows.Add(row_to);
 				// Case-insensitive match on the first five characters only, so any value starting
 				// with "Выбыл" sets the flag.
-				owner_exclusion = string.Compare(Convert.ToString(row_to["OTHER"]), 0, "Выбыл", 0, 5, true) == 0;
+				owner_exclusion = string.Compare(Convert.ToString(r["OTHER"]), 0, "Выбыл", 0, 5, true) == 0;
 				row = DataSet.Tables["Family"].NewRow();
 				row["FIO1"] = r["FIO"];
 				row["BIRTHDATE1"] = r["BIRTHDATE"];
