@@ -244,9 +244,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
             FbDataAdapter adapter = new FbDataAdapter(strSql, Database.Connection);
             adapter.SelectCommand.Transaction = Database.Transaction;
             adapter.Fill(DataSet.Tables["Address"]);
-            // Row 0 must exist, so the person needs a registration row in the view or this line
-            // throws.
-            var addrId = DataSet.Tables["Address"].Rows[0]["Text"].ToString();
+            // When the person has no registration row in the view, addrId stays null.
+            var addrId = DataSet.Tables["Address"].Rows.Count > 0 ? DataSet.Tables["Address"].Rows[0]["Text"].ToString() : null;
 
             DataSet.Tables["Address"].Clear();
             strSql = $"select address_id text from pkniga_farms where id={_familyList.FarmId}";
