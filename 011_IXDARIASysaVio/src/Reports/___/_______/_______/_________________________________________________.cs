@@ -426,10 +426,11 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
                 {
                     var familyRow = DataSet.Tables["livingPriv"].NewRow();
 
-                    // A missing ID becomes 0. With no member of that id, FirstOrDefault returns
-                    // null and the property access throws, so the rows in FamilyOnPrivDate must
-                    // match GetFamilyMembers(DateType.PrivatisationDate).
+                    // A missing ID becomes 0. A row whose id has no member in
+                    // GetFamilyMembers(DateType.PrivatisationDate) is skipped.
                     int id = row["ID"].ToNullableInt() ?? 0;
+                    if (!familyMembers.Any(x => x.Id == id))
+                        continue;
 
                     familyRow["FIO"] = (familyMembers.Where(x => x.Id == id).FirstOrDefault()).Fio;
                     familyRow["BIRTHDATE"] = (familyMembers.Where(x => x.Id == id).FirstOrDefault()).BirthDate + " г.р.";
@@ -478,6 +479,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
                         var familyRow = DataSet.Tables["livingDeath"].NewRow();
 
                         int id = row["ID"].ToNullableInt() ?? 0;
+                        if (!familyMembers.Any(x => x.Id == id))
+                            continue;
 
                         familyRow["FIO"] = (familyMembers.Where(x => x.Id == id).FirstOrDefault()).Fio;
                         familyRow["BIRTHDATE"] = (familyMembers.Where(x => x.Id == id).FirstOrDefault()).BirthDate + " г.р.";
