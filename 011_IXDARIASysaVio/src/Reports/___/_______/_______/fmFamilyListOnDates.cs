@@ -447,14 +447,12 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
     public fmFamilyListOnDates UseFamilyMembersSourceOnPrivDate(Func<FamilyMemberParameters, IEnumerable<FamilyMember>> getFamilyMembersFn)
     {
       _getFamilyMembersOnPrivDateFn = getFamilyMembersFn;
-      _getFamilyMembersSqlQuery = null;
       return this;
     }
 
     public fmFamilyListOnDates UseFamilyMembersSourceOnDeathDate(Func<FamilyMemberParameters, IEnumerable<FamilyMember>> getFamilyMembersFn)
     {
       _getFamilyMembersOnDeathDateFn = getFamilyMembersFn;
-      _getFamilyMembersSqlQuery = null;
       return this;
     }
 
@@ -537,7 +535,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 
     public DateTime ReportDate
     {
-      get { return ((DateTime?)dtpOnDate.Value ?? ((DateTime?)dtpReportDate.Value ?? DateTime.Now)); }
+      get { return ((DateTime?)dtpReportDate.Value ?? DateTime.Now); }
       set { dtpReportDate.Value = value; }
     }
 
