@@ -134,8 +134,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Справки
 
         private void LoadReferenceTo(object sender, EventArgs e)
         {
-            // Nothing is loaded until both the person and the farm are known.
-            if (string.IsNullOrEmpty(PersonID) || string.IsNullOrEmpty(FarmID))
+            // Nothing is loaded until the person is known.
+            if (string.IsNullOrEmpty(PersonID))
                 return;
             dsFamily.Tables["TableTo"].Clear();
             if (PersonID == string.Empty)
