@@ -276,9 +276,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
             adapter.SelectCommand.Parameters.AddWithValue("@FarmID", farmIdValue);
             adapter.Fill(DataSet.Tables["HEADER"]);
 
-            // Writes into the first header row. This block still runs when FarmID is null rather
-            // than "NULL".
-            if (FarmID != "NULL")
+            // Writes into the first header row, when the header query returned one.
+            if (FarmID != "NULL" && DataSet.Tables["HEADER"].Rows.Count > 0)
             {
                 DataSet.Tables["HEADER"].Rows[0]["YEAR"] = DateTime.Today.Year.ToString();
                 DataSet.Tables["HEADER"].Rows[0]["AdmTitle"] = AppData.Settings.Administration.Title;
