@@ -757,6 +757,7 @@ begin
     fetch c into :lid;
     if (row_count = 0) then
       leave;
+    tsq = null;
     select first 1 l.square from lands_using l where l.land_id = :lid and l.using_id = {2} and l.add_date<='{1}' and (l.archive_date > '{1}' or l.archive_date is null) order by l.add_date desc into :tsq;
     if (tsq is not null) then
       square = square+tsq;
