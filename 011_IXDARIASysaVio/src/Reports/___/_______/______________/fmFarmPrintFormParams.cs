@@ -83,12 +83,11 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
         /// </summary>
         protected override void SaveData()
         {
-            // TryParse leaves 0 on failure, so an incomplete year box yields year 0 here.
-            // CheckData reads the pickers instead.
+            // The years come from the pickers, as in CheckData, so they agree with the saved dates.
             int yearFrom = 0;
-            int.TryParse(mtbYearBegin.Text, out yearFrom);
+            int.TryParse(dtpDateBegin.Year, out yearFrom);
             int yearTo = 0;
-            int.TryParse(mtbYearEnd.Text, out yearTo);
+            int.TryParse(dtpDateEnd.Year, out yearTo);
 
             // PrintOnlyFirstYear is always true, whatever the form shows.
             this.DataResult = new SummaryParamsFormData
@@ -161,17 +160,25 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
         {
             if (halfYear.Checked)
             {
-                // This parses whatever text the year boxes hold, so it expects both boxes to
-                // contain complete four-digit years.
-                this.dtpDateEnd.Value = DateTime.Parse("01.07." + this.mtbYearEnd.Text);
-                this.dtpDateBegin.Value = DateTime.Parse("01.07." + this.mtbYearBegin.Text);
-                this.dtpDate.Value = DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                // Only a year box holding a complete four-digit year is re-applied; the other
+                // box is applied by its TextChanged handler once completed.
+                if (this.mtbYearEnd.Text.Length == 4)
+                    this.dtpDateEnd.Value = DateTime.Parse("01.07." + this.mtbYearEnd.Text);
+                if (this.mtbYearBegin.Text.Length == 4)
+                {
+                    this.dtpDateBegin.Value = DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                    this.dtpDate.Value = DateTime.Parse("01.07." + this.mtbYearBegin.Text);
+                }
             }
             else
             {
-                this.dtpDateEnd.Value = DateTime.Parse("31.12." + this.mtbYearEnd.Text);
-                this.dtpDateBegin.Value = DateTime.Parse("01.01." + this.mtbYearBegin.Text);
-                this.dtpDate.Value = DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+                if (this.mtbYearEnd.Text.Length == 4)
+                    this.dtpDateEnd.Value = DateTime.Parse("31.12." + this.mtbYearEnd.Text);
+                if (this.mtbYearBegin.Text.Length == 4)
+                {
+                    this.dtpDateBegin.Value = DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+                    this.dtpDate.Value = DateTime.Parse("01.01." + this.mtbYearBegin.Text);
+                }
             }
         }
 
