@@ -101,10 +101,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Нотариальные
                 newrow["PassDistribDate"] = row["PassDistribDate"];
                 newrow["Address"] = row["Address"];
 
-                // Unlike the testator rows, Sex here has no null check, so a missing value throws.
+                // As with the testator rows, a missing Sex is treated as masculine.
                 // 1 gives masculine endings; any other value gives feminine ones and also sets
                 // Ends3, which stays unset for the masculine case.
-                if (Convert.ToInt32(row["Sex"]) == 1)
+                if (row["Sex"] == DBNull.Value || Convert.ToInt32(row["Sex"]) == 1)
                 {
                     newrow["Ends1"] = "его";
                     newrow["Ends2"] = "ого";
