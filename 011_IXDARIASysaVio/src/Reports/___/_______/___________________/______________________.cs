@@ -64,14 +64,29 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Персональные
             // the last row read ends up in the report.
             while (readerPersonDoc.Read())
             {
-                // GetString throws on a NULL column, so a document with an empty series, number,
-                // issuer or date stops the report here.
-                Seria = readerPersonDoc.GetString(0);
-                Number = readerPersonDoc.GetString(1);
-                distrib_who = readerPersonDoc.GetString(2);
-                date_doc = readerPersonDoc.GetString(3);
-                other = readerPersonDoc.GetString(4);
-                doc_date = readerPersonDoc.GetString(5);
+                // A NULL column is read as an empty string, so a document with an empty series,
+                // number, issuer or date still gives a report.
+                Seria = readerPersonDoc[0].ToString();
+                Number = readerPersonDoc[1].ToString();
+                distrib_who = readerPersonDoc[2].ToString();
+                date_doc = readerPersonDoc[3].ToString();
+                other = readerPersonDoc[4].ToString();
+                doc_date = readerPersonDoc[5].ToString();
+            }
+            // Without a document row the report date and the registration are read alone.
+            if (date_doc.Length == 0)
+            {
+                var commandDate = new FbCommand(
+                    @"select (select dwm.strdate from datewithmonth(@reportDate) dwm),
+                             (select text from GET_ADDRESS_TEXT((select ADDRESS_ID from REGISTRATION_ON_DATE(@personId, @onDate))))
+                      from rdb$database", Database.Connection, Database.Transaction);
+                commandDate.Parameters.Add(new FbParameter("@reportDate", ReportDate));
+                commandDate.Parameters.Add(new FbParameter("@onDate", OnDate));
+                commandDate.Parameters.Add(new FbParameter("@personId", (object)personId ?? DBNull.Value));
+                var readerDate = commandDate.ExecuteReader();
+                readerDate.Read();
+                date_doc = readerDate[0].ToString();
+                other = readerDate[1].ToString();
             }
 
             var recipient = _familyList.GetRecipient();
@@ -83,8 +98,8 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Персональные
             {
                 DataRow row_to = DataSet.Tables["TableTo"].NewRow();
                 row_to["FIO"] = row["FIO"];
-                // SplitName needs at least three space-separated words in the name, otherwise
-                // indexing past the end throws.
+                // SplitName takes the surname and the initials of whichever of the first and
+                // patronymic names are present.
                 row_to["FIOsignature"] = SplitName(row["FIO"].ToString());
                 row_to["OTHER"] = other;
                 DataSet.Tables["TableTo"].Rows.Add(row_to);
@@ -118,10 +133,11 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Персональные
             row_doc["second_distrib_who"] = DistribWho[1];
             row_doc["RegAddrs"] = recipient.FarmAddress;
             // Expects the date string from datewithmonth as exactly three space-separated parts,
-            // for example "05 марта 2020"; fewer parts throw here.
-            row_doc["Day"] = date_doc.Split(' ')[0];
-            row_doc["Month"] = date_doc.Split(' ')[1];
-            row_doc["Year"] = date_doc.Split(' ')[2];
+            // for example "05 марта 2020"; missing parts are left empty.
+            string[] dateParts = date_doc.Split(' ');
+            row_doc["Day"] = dateParts[0];
+            row_doc["Month"] = dateParts.Length > 1 ? dateParts[1] : string.Empty;
+            row_doc["Year"] = dateParts.Length > 2 ? dateParts[2] : string.Empty;
             row_doc["allresponsible"] = allresponsible;
             DataSet.Tables["Docs"].Rows.Add(row_doc);
 
@@ -162,10 +178,13 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Персональные
         /// </summary>
         private string SplitName(string name)
         {
-            string[] res = name.Split(' ');
+            string[] res = name.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
            
             // Result is surname plus two initials, so "Иванов Иван Петрович" gives "Иванов И. П.".
-            return String.Format("{0} {1}. {2}.", res[0], res[1].Substring(0, 1), res[2].Substring(0, 1));
+            string result = res.Length > 0 ? res[0] : string.Empty;
+            for (int i = 1; i < res.Length && i < 3; i++)
+                result += " " + res[i].Substring(0, 1) + ".";
+            return result;
         }
 
     }
