@@ -77,12 +77,12 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
 
                 if (rdr.Read())
                 {
-                    dr["odoctype"] = rdr.GetString(0);
-                    dr["odocseria"] = rdr.GetString(1);
-                    dr["odocnum"] = rdr.GetString(2);
-                    dr["odocwho"] = rdr.GetString(3);
-                    dr["odocdate"] = rdr.GetDateTime(4);
-                    dr["odep_code"] = rdr.GetString(5);
+                    dr["odoctype"] = rdr[0];
+                    dr["odocseria"] = rdr[1];
+                    dr["odocnum"] = rdr[2];
+                    dr["odocwho"] = rdr[3];
+                    dr["odocdate"] = rdr[4];
+                    dr["odep_code"] = rdr[5];
                 }
             }
             else
