@@ -98,7 +98,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
             string[] strArray;
             StrAddress sa = new StrAddress("");
             // A NULL column arrives as DBNull, passes this test and is parsed as an empty string.
-            if (results.Rows?[0]?["BIRTHPLACE"] != null)
+            if (this.DataSet.Tables["Form"].Rows.Count > 0 && results.Rows?[0]?["BIRTHPLACE"] != null)
             {
                 sa.parse(results.Rows?[0]?["BIRTHPLACE"].ToString());
                 this.DataSet.Tables["Form"].Rows[0]["BGOS"] = sa.country;
@@ -123,7 +123,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
                 }
             }
 
-            if (results.Rows?[0]?["NEWCOMER_FROM"] != null)
+            if (this.DataSet.Tables["Form"].Rows.Count > 0 && results.Rows?[0]?["NEWCOMER_FROM"] != null)
             {
                 sa.parse(results.Rows?[0]?["NEWCOMER_FROM"].ToString());
                 this.DataSet.Tables["Form"].Rows[0]["PGOS"] = sa.country;
