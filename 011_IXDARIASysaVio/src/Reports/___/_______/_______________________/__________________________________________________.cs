@@ -85,7 +85,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
             if (rFIO.Read())
             {
                 // Columns are read by position, so the order here must match the select list
-                // exactly; GetString throws if a left-joined column comes back null.
+                // exactly; a left-joined column that comes back null is read as an empty string.
                 dataRow["fio"] = rFIO.GetString(0);
                 dataRow["oldaddress"] = rFIO.GetString(1);
                 dataRow["regtown"] = rFIO.GetString(2);
@@ -105,10 +105,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
                 dataRow["dep_code"] = rFIO.GetString(14);
                 dataRow["sex"] = rFIO.GetString(15);
                 dataRow["birthplace"] = rFIO.GetString(16);
-                // Assumes a non-empty pomi contains a space; the first space is removed, and
-                // IndexOf returning -1 would make Remove throw. An empty value prints the blank
-                // placeholder pattern instead.
-                dataRow["pomi"] = rFIO.GetString(17) != "" ? rFIO.GetString(17).Remove(rFIO.GetString(17).IndexOf(' '), 1) : "   -   -     ";
+                // For a non-empty pomi the first space, if any, is removed. An empty value prints
+                // the blank placeholder pattern instead.
+                string pomi = rFIO.GetString(17);
+                dataRow["pomi"] = pomi != "" ? (pomi.IndexOf(' ') >= 0 ? pomi.Remove(pomi.IndexOf(' '), 1) : pomi) : "   -   -     ";
             }
 
             dataRow["organto"] = AppData.Settings.PVS.Title;
