@@ -489,6 +489,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки
             {
                 Title = TitleReference.StartFromUpperCase();
             }
+            if (rbTitleCallExtract.Checked)
+            {
+                Title = TitleExtract.StartFromUpperCase();
+            }
 
             if (_executeFormChange != null) _executeFormChange.Invoke();
         }
