@@ -135,7 +135,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Льготники
                             Id = g.Key,
                             Fullname = g.FirstOrDefault()?.Fullname,
                             Birthdate = g.FirstOrDefault()?.Birthdate,
-                            FarmHistory = g.FirstOrDefault()?.FarmHistory,
+                            FarmHistory = g.OrderBy(x => x.FarmHistoryDate).FirstOrDefault()?.FarmHistory,
                             Account = g.FirstOrDefault()?.Account,
                             Priveleges = g.FirstOrDefault()?.Priveleges,
                             FarmAdressText = g.FirstOrDefault()?.FarmAdressText,
