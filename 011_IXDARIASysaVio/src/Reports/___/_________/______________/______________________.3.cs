@@ -172,6 +172,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Семьи_с_дет
                             select pf.id from pkniga_farms pf where (select res from compare_addresses(pf.address_id, :address_id)) = 1 and (pf.closed = 0 or pf.closed is null) 
                             into :farmid
                             do begin
+                            temp = '';
                             select first 1 coalesce(p.fullname, '') from persons p
                             where p.farm_id = :farmid and p.relation_id = 0
                             into :temp;
