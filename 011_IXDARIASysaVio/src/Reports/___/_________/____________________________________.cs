@@ -25,21 +25,20 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости
             if (AppData.Service.AuthType == AuthTypes.PHKAdmin)
             {
                 MessageBox.Show("Формирование отчета выполняет из модуля Похозяйственная книга. В отчет войдут только те данные о недвижимом имуществе, у которых имеется привзяка к хозяйствам.", "Формирование отчета", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // This filter is replaced right after by the individual or company clause and
-                // never reaches the query.
-                notArPpz = " farmid is not null";
+                // This filter is appended right after to the individual or company clause.
+                notArPpz = " and farmid is not null";
             }
             // Each branch sets the header label and the WHERE clause together, so the title always
             // matches the rows selected.
             if (fm.rbPhis.Checked)
             {
                 isJur = "(Физические лица)";
-                notArPpz = " where isphis = 1";
+                notArPpz = " where isphis = 1" + notArPpz;
             }
             else
             {
                 isJur = "(Юридические лица)";
-                notArPpz = " where isjur = 1";
+                notArPpz = " where isjur = 1" + notArPpz;
             }
             InitReportInstance();
             // Despite its name, this holds the full short date; it is both the procedure's date
