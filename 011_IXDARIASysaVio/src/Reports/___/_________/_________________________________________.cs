@@ -22,15 +22,15 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости
             if (AppData.Service.AuthType == AuthTypes.PHKAdmin)
             {
                 MessageBox.Show("Формирование отчета выполняет из модуля Похозяйственная книга. В отчет войдут только те данные о земельных участках, у которых имеется привзяка к хозяйствам.", "Формирование отчета", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // This filter is overwritten just below by the individual or company choice, so it
-                // never reaches the query.
-                notArPpz = " farmid is not null";
+                // This filter is appended just below to the individual or company choice, so it
+                // reaches the query.
+                notArPpz = " and farmid is not null";
             }
             // The text after the procedure call is a WHERE clause that keeps only rows for
             // individuals or only rows for companies, as chosen.
             if(fm.rbPhis.Checked)
-                notArPpz = " where isphis = 1";
-            else notArPpz = " where isjur = 1";
+                notArPpz = " where isphis = 1" + notArPpz;
+            else notArPpz = " where isjur = 1" + notArPpz;
             InitReportInstance();
             var adapter = new FbDataAdapter("SELECT * FROM GET_LIST_BY_LANDTAX_ALT (@okato, @onDate) " + notArPpz, Database.Connection)
             {
