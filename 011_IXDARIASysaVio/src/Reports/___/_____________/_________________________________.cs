@@ -78,6 +78,7 @@ returns (
 )
 as
 declare variable okato varchar(255);
+declare variable ordname varchar(500);
 begin
   for
     select
@@ -89,7 +90,11 @@ begin
       case ai.address_item_street_flag
         when 0 then (select okato from set_okato_like(ai.address_item_okato))
         when 1 then (select okato from set_okato_like(pai.address_item_okato))
-      end as okt
+      end as okt,
+      case ai.address_item_street_flag
+        when 0 then ai.address_item_name
+        when 1 then pai.address_item_name
+      end as ordname
     from
       list_opened_farms(null) pf
       left join address a on (a.address_id = pf.address_id)
@@ -97,11 +102,8 @@ begin
       left join address_item pai on (pai.address_item_id = ai.address_item_parent_id)
     where
       pf.book_id = :bookid
-     order by (case ai.address_item_street_flag
-        when 0 then ai.address_item_name
-        when 1 then pai.address_item_name
-      end)
-    into :title, :okato
+     order by ordname
+    into :title, :okato, :ordname
   do
   begin
     select
