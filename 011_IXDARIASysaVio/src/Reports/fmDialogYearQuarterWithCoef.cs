@@ -77,9 +77,16 @@ namespace IXDARIA.SysaVio.Reports
         private void button1_Click(object sender, EventArgs e)
         {
             int year=0;
-            // Only the first year and quarter are checked here. The year must be from 1900 to the
-            // current year.
+            // The first year must be from 1900 to the current year. The agricultural year must be
+            // a number.
             if (!int.TryParse(maskedTextBox1.Text, out year) || year < 1900 || year > DateTime.Now.Year)
+            {
+                MessageBox.Show("Неверно указан год.", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            int yearForAgricultural;
+            if (!int.TryParse(maskedTextBox2.Text, out yearForAgricultural))
             {
                 MessageBox.Show("Неверно указан год.", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
