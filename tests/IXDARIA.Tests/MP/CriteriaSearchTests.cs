@@ -30,6 +30,7 @@ namespace IXDARIA.Tests.MP
                 "INSERT INTO MP_GENERAL (ID, PARENT_ID, MP_BOOK_OBJECTS_ID, NOT_VISIBLE, EXCLUDE, ELIMINATED) VALUES (95101, NULL, 3, 0, 0, 0)",
                 "INSERT INTO MP_BUILDINGS (GID, BUILDINGS_ID, NONLIVING, CONDOMINIUM_ID, FARM_ID) VALUES (95101, 10, 0, NULL, NULL)",
                 "UPDATE MP_BUILDINGS SET NAME = 'Клуб', ADDRESS_ID = 95101, SQUARE = 300 WHERE GID = 95101",
+                "UPDATE MP_GENERAL SET BALANCE_COST = 1234567.89 WHERE ID = 95101",
                 "INSERT INTO MP_GENERAL (ID, PARENT_ID, MP_BOOK_OBJECTS_ID, NOT_VISIBLE, EXCLUDE, ELIMINATED) VALUES (95102, NULL, 5, 0, 0, 0)",
                 "INSERT INTO MP_ENGINEERING (GID) VALUES (95102)",
                 "UPDATE MP_ENGINEERING SET TYPE_ID = 2, TITLE = 'Котельная клуба', ADDRESS_ID = 95102 WHERE GID = 95102");
@@ -68,6 +69,11 @@ namespace IXDARIA.Tests.MP
                     var tree = (ixdariaComboTreeBox)TestForms.Field(buildings, "tvAddr");
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text.StartsWith("Кедровка"));
                     Assert.Equal(new[] { "Клуб" }, find("Наименование"));
+                    // and its balance cost, typed as the user's culture writes it
+                    ((ComboBox)TestForms.Field(general, "cbBalance")).SelectedIndex = 1;
+                    ((TextBox)TestForms.Field(general, "tbBalanceBegin")).Text = 1234567.89m.ToString();
+                    Assert.Equal(new[] { "Клуб" }, find("Наименование"));
+                    ((ComboBox)TestForms.Field(general, "cbBalance")).SelectedIndex = 0;
                     s.Node("IXDARIA.Search.MP.Buildings").Checked = false;
                     ((ComboBox)TestForms.Field(general, "cbTypeEquals")).SelectedIndex = 0;
 
