@@ -164,6 +164,29 @@ namespace IXDARIA.Tests.PKniga
         }
 
         [Fact]
+        public void AnEducationDialogOkUnchangedKeepsItsSpecialty()
+        {
+            Assert.True(farms.Value);
+            using (var db = Open())
+            using (var card = new fmMain())
+            using (var page = new Education { Database = db, ComponentContainer = card })
+            {
+                // Среднее профессиональное, Агрономия
+                db.ExecuteSQLNonQuery("INSERT INTO PERSON_EDUCATION (ID, PERSON_ID, EDUCATION_ID, SPECIALITY_ID, DIPLOMA_TYPE_ID) VALUES (91002, 91002, 1, 2, 1)");
+                page.SetParentControl(card);
+                card.Show();
+                page.InitComponent(91001, 91002, 91001);
+                page.ShowComponent();
+                // Изменить, OK in its dialog as it opened, then the card's OK
+                TestForms.Answering(f => ((fmEditEducation)f).OkClick(),
+                    () => typeof(Education).GetMethod("btEduEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty }));
+                page.SaveComponent();
+                Assert.Equal("1, 2", db.ExecuteSQLScalar("select education_id || ', ' || speciality_id from person_education where id = 91002"));
+                db.Rollback();
+            }
+        }
+
+        [Fact]
         public void TheReopenedPersonCardListsItsRowsByNameAndItsPagesKeepThePersonsChoices()
         {
             Assert.True(farms.Value);
