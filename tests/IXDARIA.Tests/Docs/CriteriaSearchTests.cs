@@ -26,7 +26,10 @@ namespace IXDARIA.Tests.Docs
             TestDatabase.Execute("INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (99301, 'Ивановская школа')",
                 "INSERT INTO ORGS_LIST (ORG_ID, ORG_NAME) VALUES (99302, 'Почта')",
                 $"INSERT INTO PERSON_WORK (ID, PERSON_ID, WORK_PLACE_ID, POST, ARCHIVED) VALUES (99301, {farm.HeadId}, 99301, 'Учитель', 0)",
-                $"INSERT INTO PERSON_SERVICE (ID, PERSON_ID, SERVICE_ID, SERVICE_DATE) VALUES (99301, {farm.WifeId}, 1, '2020-03-03')");
+                $"INSERT INTO PERSON_SERVICE (ID, PERSON_ID, SERVICE_ID, SERVICE_DATE) VALUES (99301, {farm.WifeId}, 1, '2020-03-03')",
+                // and the wife has two privileges, the head one of them
+                $"INSERT INTO PERSON_PRIVILEGE (ID, PERSON_ID, PRIVILEGE_ID, ARCHIVED) VALUES (99301, {farm.WifeId}, 8, 0)",
+                $"INSERT INTO PERSON_PRIVILEGE (ID, PERSON_ID, PRIVILEGE_ID, ARCHIVED) VALUES (99302, {farm.WifeId}, 10, 0)");
             SystemManager.Init(TestProgram.Container);
             TestProgram.SetLicenceLocation();
             CriteriaSearch.Run("IXDARIA.Search.Docs", p => { p["MailList"] = true; p["AddressItemID"] = AppData.Settings.Region.District; }, s =>
@@ -57,7 +60,13 @@ namespace IXDARIA.Tests.Docs
                 var (served, till) = ((ixdariaDateTimePicker)Field(pen, "dtpServFrom"), (ixdariaDateTimePicker)Field(pen, "dtpServTo"));
                 Assert.Equal(new[] { farm.WifeId }, Find(() => served.Value = till.Value = new DateTime(2020, 3, 3)));
                 Assert.Empty(Find(() => served.Value = till.Value = new DateTime(2020, 3, 4)));
+                served.Value = till.Value = null;
+                // «Пенсии и льготы»: both privileges ticked, [ И ]
+                var priv = (System.Windows.Forms.CheckedListBox)Field(pen, "clbPriv");
+                void Tick(string title) => priv.SetItemChecked(priv.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(title), true);
+                Assert.Equal(new[] { farm.WifeId }, Find(() => { Tick("Ветеран труда"); Tick("Инвалид II группы"); }).Distinct());
             });
+            TestDatabase.Execute("DELETE FROM PERSON_PRIVILEGE WHERE ID IN (99301, 99302)");
         }
     }
 }
