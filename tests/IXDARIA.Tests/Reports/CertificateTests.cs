@@ -188,6 +188,15 @@ namespace IXDARIA.Tests.Reports
         }
 
         [Fact]
+        public void CoalCertificateReckonsTheFuelByTheHousesArea()
+        {
+            // the house of 64,5 sq. m: 0,08515 t a sq. m, and a fifth more in all
+            var text = Run("ПХК.Справки.Справки.Справка на получение угля");
+            Assert.Contains("5.49", text);
+            Assert.Contains("6.59", text);
+        }
+
+        [Fact]
         public void HouseBookListsTheRegistrationsAtTheAddress()
         {
             var text = Run("ПХК.Справки.Выписки.Домовая (поквартирная) книга");
