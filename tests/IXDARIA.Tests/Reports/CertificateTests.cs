@@ -197,6 +197,28 @@ namespace IXDARIA.Tests.Reports
         }
 
         [Fact]
+        public void ResidentsOnADateCertificateIsIssuedToday()
+        {
+            // the user picks a past date to list the residents on; the certificate is still issued today
+            ReportTests.Fill = f =>
+            {
+                if (f.GetType().GetField("dtpOnDate")?.GetValue(f) is IXDARIA.Core.Controls.ixdariaDateTimePicker onDate)
+                    onDate.Value = new DateTime(2023, 6, 1);
+            };
+            string text;
+            try
+            {
+                text = Run("ПХК.Справки.Справки.Справка о проживающих и зарегистрированных (на определенный момент)");
+            }
+            finally
+            {
+                ReportTests.Fill = null;
+            }
+            Assert.Contains("| " + DateTime.Today.ToString("dd.MM.yyyy") + " |", text);
+            Assert.Contains("Соколова Нина Павловна | 30.09.1964 г.р. | Жена", text);
+        }
+
+        [Fact]
         public void HouseBookListsTheRegistrationsAtTheAddress()
         {
             var text = Run("ПХК.Справки.Выписки.Домовая (поквартирная) книга");
