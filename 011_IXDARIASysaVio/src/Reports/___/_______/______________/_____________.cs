@@ -323,17 +323,26 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Обходные_лис�
 		/// </summary>
 		private void halfYear_CheckedChanged(object sender, EventArgs e)
 		{
+			// A year box not yet complete is applied by its TextChanged handler once completed.
 			if (halfYear.Checked)
 			{
-				dtpDateEnd.Value = DateTime.Parse("01.07." + mtbYearEnd.Text);
-				dtpDateBegin.Value = DateTime.Parse("01.07." + mtbYearBegin.Text);
-				dtpDate.Value = DateTime.Parse("01.07." + mtbYearBegin.Text);
+				if (mtbYearEnd.Text.Length == 4)
+					dtpDateEnd.Value = DateTime.Parse("01.07." + mtbYearEnd.Text);
+				if (mtbYearBegin.Text.Length == 4)
+				{
+					dtpDateBegin.Value = DateTime.Parse("01.07." + mtbYearBegin.Text);
+					dtpDate.Value = DateTime.Parse("01.07." + mtbYearBegin.Text);
+				}
 			}
 			else
 			{
-				dtpDateEnd.Value = DateTime.Parse("31.12." + mtbYearEnd.Text);
-				dtpDateBegin.Value = DateTime.Parse("01.01." + mtbYearBegin.Text);
-				dtpDate.Value = DateTime.Parse("01.01." + mtbYearBegin.Text);
+				if (mtbYearEnd.Text.Length == 4)
+					dtpDateEnd.Value = DateTime.Parse("31.12." + mtbYearEnd.Text);
+				if (mtbYearBegin.Text.Length == 4)
+				{
+					dtpDateBegin.Value = DateTime.Parse("01.01." + mtbYearBegin.Text);
+					dtpDate.Value = DateTime.Parse("01.01." + mtbYearBegin.Text);
+				}
 			}
 		}
 
