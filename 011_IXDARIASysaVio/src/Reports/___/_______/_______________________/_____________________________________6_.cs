@@ -162,9 +162,10 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Справки.Формы_паспор�
                 dr["dep_code"] = reader.GetString(14);
                 dr["sex"] = reader.GetString(15);
                 dr["BIRTHPLACE"] = reader.GetString(16);
-                // The first space is removed from pomi. A blank value is replaced with a fixed
-                // dash template so the form's boxes still line up.
-                dr["pomi"] = (reader.GetString(17) != "" ? reader.GetString(17).Remove(reader.GetString(17).IndexOf(' '), 1) : "   -   -     ");
+                // The first space, if any, is removed from pomi. A blank value is replaced with a
+                // fixed dash template so the form's boxes still line up.
+                string pomi = reader.GetString(17);
+                dr["pomi"] = (pomi != "" ? (pomi.IndexOf(' ') >= 0 ? pomi.Remove(pomi.IndexOf(' '), 1) : pomi) : "   -   -     ");
                 // Whether the leading comma is added depends on column 16, the birthplace, not on
                 // the phone.
                 dr["PHONE"] = (reader.GetString(16) == "" ? "" : ", ") + "тел. " + (reader.GetString(18) != "" ? reader.GetString(18) : "");
