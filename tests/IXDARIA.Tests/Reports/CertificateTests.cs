@@ -250,6 +250,15 @@ namespace IXDARIA.Tests.Reports
         }
 
         [Fact]
+        public void ConsentOfAResidentWithoutADocumentGivesHisRegistrationAndTheDate()
+        {
+            // the son has no identity document
+            var text = Run("ПХК.Справки.Персональные данные.Согласие_о_перс_данных", Household.Farm.SonId);
+            Assert.Contains("Соколов Олег Андреевич | Соколов О. А. | обл. Северная, р-н Заречный, с/п Ивановское, с. Ивановка, ул. Садовая, д. 12, кв. 1", text);
+            Assert.Contains($"| «{DateTime.Today:dd}» | ", text);
+        }
+
+        [Fact]
         public void RosreestrInformationGivesTheAddressByLevels()
         {
             var text = Run("ПХК.Справки.СМЭВ.Алтайский край.Росреестр");
