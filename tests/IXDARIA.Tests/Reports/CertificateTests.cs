@@ -137,6 +137,30 @@ namespace IXDARIA.Tests.Reports
         }
 
         [Fact]
+        public void MinistrySheetCountsTheSownAreaOfEachPlotOnce()
+        {
+            // a farm with two plots sown with potatoes; the sowing on the second was archived long ago
+            int farm;
+            using (var db = new IXDARIA.Core.Database.FbDatabase(TestDatabase.ConnectionString))
+            {
+                db.Open();
+                db.BeginTransaction();
+                farm = db.GenID("gen_pkniga_farms_id");
+                db.Execute("insert into pkniga_farms (ID, ACCOUNT_NUMBER, CREATE_DATE) values (@farm, 'ЛС-306', '2000-01-01')", new { farm });
+                foreach (var (square, archived) in new[] { (1000m, (DateTime?)null), (400m, new DateTime(2001, 1, 1)) })
+                {
+                    int land = db.GenID("GEN_LANDS_ITEM_ID");
+                    db.Execute("INSERT INTO LANDS_ITEM (ID, GENERAL_ID, TITLE, FUNCTIONS_ID) VALUES (@land, @farm, 'Огород', '0101001')", new { land, farm });
+                    db.Execute(@"INSERT INTO LANDS_USING (LAND_ID, USING_ID, ADD_DATE, SQUARE, ARCHIVED, ARCHIVE_DATE)
+                        VALUES (@land, '020002', '2000-01-01', @square, @flag, @archived)", new { land, square, flag = archived == null ? 0 : 1, archived });
+                }
+                db.Commit();
+            }
+            var text = ReportTests.Run("ПХК.Справки.Обходные листы.Обходной лист (Минсельхоз)", ("FarmID", farm), ("ToWord", true));
+            Assert.Contains("  картофеля | 10 | 10 | 10 | 10 | 10", text);
+        }
+
+        [Fact]
         public void MinistrySheetOfTenYearsPrintsTheirColumns()
         {
             // the user types a start year nine years back in the dialog: ten years take the 10-year sheet
