@@ -21,8 +21,7 @@ namespace IXDARIA.SysaVio.Domain.PKnigaBooks
             => Context.Set<PKNIGA_FARMS>().Where(x => x.BOOK_ID == id).Distinct().AsNoTracking();
 
         /// <summary>
-        /// Lists the book's farms with no shift at all, or with at least one shift of the listed
-        /// types dated on or after onDate.
+        /// Lists the book's farms with no shift of the listed types dated before onDate.
         /// </summary>
         public IQueryable<PKNIGA_FARMS> GetOpenedFarms(DateTime? onDate, string id)
         {
@@ -34,12 +33,13 @@ namespace IXDARIA.SysaVio.Domain.PKnigaBooks
 
             // The left join keeps farms that have no shifts; each such farm appears once, with
             // Shift null.
-            return Context.Set<PKNIGA_FARMS>().GroupJoin(Context.Set<PKNIGA_FARM_SHIFTS>(), f => f.ID, s => s.FARM_ID, (f, s) => new { Farm = f, Shifts = s })
+            var shifts = Context.Set<PKNIGA_FARM_SHIFTS>();
+            return Context.Set<PKNIGA_FARMS>().GroupJoin(shifts, f => f.ID, s => s.FARM_ID, (f, s) => new { Farm = f, Shifts = s })
                 .SelectMany(x => x.Shifts.DefaultIfEmpty(), (x, s) => new { x.Farm, Shift = s })
-                .Where(x => x.Farm.BOOK_ID == id && (x.Shift == null || x.Shift.SHIFT_DATE >= onDate && (x.Shift.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.Commutation
-                                                 || x.Shift.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.CommutationCupable
-                                                 || x.Shift.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.Cancel
-                                                 || x.Shift.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.Mortgage)))
+                .Where(x => x.Farm.BOOK_ID == id && !shifts.Any(s => s.FARM_ID == x.Farm.ID && s.SHIFT_DATE < onDate && (s.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.Commutation
+                                                 || s.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.CommutationCupable
+                                                 || s.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.Cancel
+                                                 || s.SHIFT_TYPE_ID == PKnigaConst.FarmShiftTypes.Mortgage)))
                 .Select(x => x.Farm).Distinct().AsNoTracking();
         }
     }
