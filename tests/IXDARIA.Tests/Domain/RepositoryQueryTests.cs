@@ -104,6 +104,33 @@ namespace IXDARIA.Tests.Domain
         }
 
         [Fact]
+        public void APersonWhoTurns60OnTheDateIsNotOlderThan60()
+        {
+            Exec("INSERT INTO PERSONS (ID, SURNAME, NAME, BIRTHDATE) VALUES (97304, @p0, @p1, '1960-06-01')", "Сидоров", "Павел");
+            using (var context = RmoContextTests.CreateContext())
+            {
+                var person = new PersonsRepository(context).All().Where(p => p.ID == 97304);
+                Assert.Equal(1, person.Count(PersonAgeSpecifications.AgeGreaterThan(59, OnDate)));
+                Assert.Equal(0, person.Count(PersonAgeSpecifications.AgeGreaterThan(60, OnDate)));
+            }
+        }
+
+        [Fact]
+        public void AFarmWithAShiftThatDoesNotCloseItStaysOpen()
+        {
+            Assert.True(farms.Value);
+            // farm 97034 in Сосновка (OKATO 97903) was split in 2019 and stays open
+            Exec("INSERT INTO ADDRESS_ITEM (ADDRESS_ITEM_ID, ADDRESS_ITEM_NAME, ADDRESS_ITEM_TYPE_ID, ADDRESS_ITEM_OKATO, ADDRESS_ITEM_CODE, ADDRESS_ITEM_STREET_FLAG, ADDRESS_ITEM_VISIBLE) VALUES (97014, @p0, 97001, '97903000001', '97903000001', 0, 1)", "Сосновка");
+            Exec("INSERT INTO ADDRESS (ADDRESS_ID, ADDRESS_ITEM_ID) VALUES (97023, 97014)");
+            Exec("INSERT INTO PKNIGA_FARMS (ID, BOOK_ID, ADDRESS_ID, FARM_TYPE_ID, BOOK_PAGE) VALUES (97034, 'T97', 97023, 97101, 11)");
+            Exec("INSERT INTO PKNIGA_FARM_SHIFTS (ID, FARM_ID, SHIFT_TYPE_ID, SHIFT_DATE) VALUES (97043, 97034, 3, '2019-03-01')");
+            using (var context = RmoContextTests.CreateContext())
+            {
+                Assert.Equal(new[] { 97034 }, new FarmsRepository(context).GetOpened("97903000000", OnDate).Select(f => f.ID).ToList());
+            }
+        }
+
+        [Fact]
         public void GroupByDistinctUnionAndFirst()
         {
             Assert.True(farms.Value);
