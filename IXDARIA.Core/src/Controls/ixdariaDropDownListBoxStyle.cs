@@ -5,8 +5,13 @@ using System.ComponentModel.Design;
 
 namespace IXDARIA.Core.Controls
 {
-        /// <summary>
-        /// Takes the Windows Forms LinkClickedEventArgs together with a sender.
-        /// </summary>
-        public delegate void LinkClickedDelegate(object sender, LinkClickedEventArgs e);
+    /// <summary>
+    /// Default is the first member and so the zero value.
+    /// </summary>
+    public enum ixdariaDropDownListBoxStyle
+    {
+        Default,
+        Simple,
+        MenuList
+    }
 }
