@@ -839,7 +839,7 @@ namespace IXDARIA.SysaVio.Docs.Card
             }
             else
             {
-                fmv.Run(HTMLCreator.GetHTML(Database.ExecuteSQLScalar("select text from d_cor_phis_info(" + (bs.Current as DataRowView).Row["cor_id"].ToString() + ")").ToString()));
+                fmv.Run(HTMLCreator.GetHTML(Database.ExecuteSQLScalar("select text from d_cor_jur_info(" + (bs.Current as DataRowView).Row["cor_id"].ToString() + ")").ToString()));
             }
             
             fmv.Dispose();
