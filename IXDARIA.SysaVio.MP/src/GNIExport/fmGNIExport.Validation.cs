@@ -129,7 +129,7 @@ namespace IXDARIA.SysaVio.MP.GNIExport
                 }
                 // Narrows the users binding source to this plot, so the inner loop enumerates only
                 // its rights holders.
-                bsLandUsersInf.Filter = "LAND_ID = " + drLand["KADASTR_NOMER"].ToString();
+                bsLandUsersInf.Filter = "LAND_ID = " + drLand["LAND_ID"].ToString();
                 bsLandUsersInf.MoveFirst();
                 if (bsLandUsersInf.Count == 0 && !isFirst)
                 {
