@@ -165,7 +165,7 @@ namespace IXDARIA.SysaVio.Reports
                     Id = personId,
                     Fio = personsInfo.Where(x => x.Id == personId).FirstOrDefault().Fio,
                     HeadRelation = personsInfo.Where(x => x.Id == personId).FirstOrDefault().HeadRelation,
-                    FamilyRelation = personsInfo.Where(x => x.Id == personId).FirstOrDefault().FamilyRelation,
+                    FamilyRelation = fm.Where(x => x.Id == personId).FirstOrDefault().FamilyRelation,
                     Person = personsInfo.Where(x => x.Id == personId).FirstOrDefault().Person,
                     PrimaryByFarmAddress = GetPersonPrimaryRegByFarmAddress(personsInfo, personId, farmAddress, regData),
                     Primary = GetPersonPrimaryReg(personsInfo, personId, regData),

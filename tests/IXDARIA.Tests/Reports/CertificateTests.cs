@@ -223,11 +223,15 @@ namespace IXDARIA.Tests.Reports
         [Fact]
         public void ResidentsOnADateCertificateIsIssuedToday()
         {
-            // the user picks a past date to list the residents on; the certificate is still issued today
+            // the user picks a past date to list the residents on; the certificate is still issued today. He names the
+            // wife's relation to the applicant in the dialog's list
             ReportTests.Fill = f =>
             {
                 if (f.GetType().GetField("dtpOnDate")?.GetValue(f) is IXDARIA.Core.Controls.ixdariaDateTimePicker onDate)
                     onDate.Value = new DateTime(2023, 6, 1);
+                if (f.GetType().GetField("dsFamily")?.GetValue(f) is System.Data.DataSet family)
+                    foreach (System.Data.DataRow row in family.Tables["Family"].Select("FIO = 'Соколова Нина Павловна'"))
+                        row["FAMILYRELATION"] = "Супруга";
             };
             string text;
             try
@@ -239,7 +243,7 @@ namespace IXDARIA.Tests.Reports
                 ReportTests.Fill = null;
             }
             Assert.Contains("| " + DateTime.Today.ToString("dd.MM.yyyy") + " |", text);
-            Assert.Contains("Соколова Нина Павловна | 30.09.1964 г.р. | Жена", text);
+            Assert.Contains("Соколова Нина Павловна | 30.09.1964 г.р. | Супруга", text);
         }
 
         [Fact]
