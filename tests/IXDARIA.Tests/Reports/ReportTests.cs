@@ -186,6 +186,9 @@ namespace IXDARIA.Tests.Reports
             Assert.Contains("Иванов Иван Иванович", text);
             Assert.Contains("По старости", text);
             Assert.DoesNotContain("Иванова Мария Петровна", text);
+            // their summary by kind of pension is shown as a finished document
+            var summary = Run("ПХК.Ведомости.Пенсионеры.Сводная ведомость по видам пенсий", ("Okato", "01201801000"), ("AddressTitle", "Берёзовка"));
+            Assert.Contains("По старости", summary);
         }
     }
 }

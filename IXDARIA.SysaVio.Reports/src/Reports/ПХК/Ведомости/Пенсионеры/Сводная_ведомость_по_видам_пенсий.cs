@@ -205,7 +205,7 @@ namespace IXDARIA.SysaVio.Reports.ПХК.Ведомости.Пенсионеры
                 )
             });
             WaitForm.Close();
-            ShowReport(ReportExportFormat.DesignReport, true);
+            ShowReport();
         }
     }
 }
