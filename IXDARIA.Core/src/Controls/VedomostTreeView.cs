@@ -118,7 +118,11 @@ namespace IXDARIA.Core.Controls
             }
             else
             {
-                int idx = Nodes.Add(FillRoot(StartAddressItemID, StartOKATOID));
+                // A start item the database does not hold gives an empty tree.
+                TreeNode root = FillRoot(StartAddressItemID, StartOKATOID);
+                if (root == null)
+                    return;
+                int idx = Nodes.Add(root);
                 FillTree(StartAddressItemID, StartOKATOID, Nodes[idx].Nodes);
             }
         }
@@ -215,7 +219,11 @@ namespace IXDARIA.Core.Controls
             if (parent_okato != "null") parent_okato = "'" + (parent_okato ?? "").Replace("'", "''") + "'";
             string sql = "SELECT * FROM LIST_ADDRESS_ITEM_NODE(" + parent + "," + parent_okato + ",1)";
             FirebirdSql.Data.FirebirdClient.FbDataReader dr = Database.ExecuteSQL(sql);
-            dr.Read();
+            if (!dr.Read())
+            {
+                dr.Close();
+                return null;
+            }
             AddressItem ai = new AddressItem();
             ai.FullName = dr.GetString(0);
             ai.OKATO = dr.GetString(1);

@@ -20,10 +20,14 @@ namespace IXDARIA.Tests.Core
             using (var roots = new SettelmentTreeView())
             using (var settlement = new SettelmentTreeView { StartOKATOID = "99201804000" })
             using (var district = new SettelmentTreeView { StartAddressItemID = "2" })
+            using (var missing = new SettelmentTreeView { StartAddressItemID = "99999" })
             {
                 roots.InitTree(TestDatabase.ConnectionString);
                 settlement.InitTree(TestDatabase.ConnectionString);
                 district.InitTree(TestDatabase.ConnectionString);
+                // a start item the database does not hold (a district setting of another database)
+                missing.InitTree(TestDatabase.ConnectionString);
+                Assert.Empty(missing.Nodes);
 
                 Assert.Contains("обл. Северная", Texts(roots.Nodes));
                 Assert.Equal(new[] { "с/п Ивановское" }, Texts(settlement.Nodes));
