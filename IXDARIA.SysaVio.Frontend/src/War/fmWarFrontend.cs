@@ -600,10 +600,11 @@ namespace IXDARIA.SysaVio.Frontend.War
         private void GotoPerson(object personid)
         {
             IXDARIA.Core.Forms.WaitForm.Show("Переход к созданному жителю...");
-            // Node 1 is selected while filtering is suppressed. ResetFilters then applies the
-            // filter once with defaults, so the new person is not hidden by earlier choices.
+            // Node 2 (Все жители) is selected while filtering is suppressed. ResetFilters then
+            // applies the filter once with defaults, so the new person is not hidden by earlier
+            // choices.
             isFiltering = true;
-            tvSettle.SelectedNode = tvSettle.Nodes[1];
+            tvSettle.SelectedNode = tvSettle.Nodes[2];
             isFiltering = false;
             ResetFilters();
             IXDARIA.Core.Forms.WaitForm.Show("Переход к созданному жителю...");
@@ -652,10 +653,13 @@ namespace IXDARIA.SysaVio.Frontend.War
         private void cbShowPlanningStructure_CheckedChanged(object sender, EventArgs e)
         {
             tvSettle.HiddenNodesIds.Clear();
-            // The tree is rebuilt with the checkbox value. The first root is expanded and the last
-            // grid selection is restored.
+            // The tree is rebuilt with the checkbox value, the three fixed nodes put back ahead of it.
+            // The first root is expanded and the last grid selection is restored.
+            var fixedNodes = tvSettle.Nodes.Cast<TreeNode>().Take(3).ToArray();
             tvSettle.InitTree(AppData.Settings.Database.GetConnectionString(), cbShowPlanningStructure.Checked);
-            var root = tvSettle.Nodes.Cast<TreeNode>().FirstOrDefault();
+            for (int i = 0; i < fixedNodes.Length; i++)
+                tvSettle.Nodes.Insert(i, fixedNodes[i]);
+            var root = tvSettle.Nodes.Cast<TreeNode>().Skip(3).FirstOrDefault();
             root?.Expand();
             updateSelectedItem();
         }

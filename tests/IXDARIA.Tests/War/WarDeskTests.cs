@@ -75,6 +75,19 @@ namespace IXDARIA.Tests.War
                 // no current registration: left out while «Исключить выбывших» is checked
                 Assert.DoesNotContain("Сидорова Ольга Ивановна", names);
                 Assert.True(AppContainer.Instance.MainMenu.Items[2].Enabled);
+
+                // «Скрыть территории» rebuilds the tree behind the three fixed nodes
+                var territories = (CheckBox)form.FindControl("cbShowPlanningStructure");
+                territories.Checked = !territories.Checked;
+                Assert.Equal(new[] { "Главная", "Вне поселения", "Все жители" }, tree.Nodes.Cast<TreeNode>().Take(3).Select(n => n.Text).ToArray());
+                Assert.Contains("Ивановское", tree.Nodes[3].Text);
+                territories.Checked = !territories.Checked;
+
+                // a person made on the settlement's node is shown when made (CreateNewPerson ends in GotoPerson)
+                tree.SelectedNode = tree.Nodes[3];
+                form.GetType().GetMethod("GotoPerson", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { 97001 });
+                var current = (DataRowView)((BindingSource)TestForms.Field(form, "bs")).Current;
+                Assert.Equal(97001, Convert.ToInt32(current["person_id"]));
             }
             finally
             {
