@@ -33,6 +33,13 @@ namespace IXDARIA.Tests.Frontend
                     $"INSERT INTO MP_OPERATION (ID, OPER_TYPE, GID, BEGIN_DATE) VALUES ({id}, {type}, {id}, '2020-03-01')",
                     $"INSERT INTO MP_DOCS (ID, OID, DOC_DATE, NUM, DOC_TYPE, STOP_RIGHT) VALUES ({id}, {id}, '2020-03-01', '{doc}', 1, 0)",
                     $"INSERT INTO MP_OPERATION_PERSON (ID, OID, PID, ISJUR, SHARE, FROM_FACE, DOCUMENT_ID) VALUES ({id}, {id}, {id}, 0, '1', 0, {id})");
+            // the crops of the year: wheat and barley on the first plot, wheat alone on the second
+            TestDatabase.Execute("INSERT INTO BOOK_LANDS_USING (ID, TITLE) VALUES ('920000', 'Зерновые')",
+                "INSERT INTO BOOK_LANDS_USING (ID, TITLE) VALUES ('920100', 'Пшеница')",
+                "INSERT INTO BOOK_LANDS_USING (ID, TITLE) VALUES ('920200', 'Ячмень')",
+                "INSERT INTO LANDS_USING (ID, LAND_ID, USING_ID, ADD_DATE, SQUARE, ARCHIVED) VALUES (92001, 92001, '920100', '2024-05-01', 500, 0)",
+                "INSERT INTO LANDS_USING (ID, LAND_ID, USING_ID, ADD_DATE, SQUARE, ARCHIVED) VALUES (92002, 92001, '920200', '2024-05-01', 500, 0)",
+                "INSERT INTO LANDS_USING (ID, LAND_ID, USING_ID, ADD_DATE, SQUARE, ARCHIVED) VALUES (92003, 92002, '920100', '2024-05-01', 1000, 0)");
             SystemManager.Init(TestProgram.Container);
             TestProgram.SetLicenceLocation();
             // a new session: no address chosen on any card before
@@ -82,6 +89,21 @@ namespace IXDARIA.Tests.Frontend
                 Assert.Empty(Find());
                 Back();
                 cadastre.Text = "";
+
+                // two crops ticked with [ И ]: the plot that has both; with [ ИЛИ ]: each plot that has one
+                ((ComboBox)Field(lands, "cboxYear")).SelectedItem = "2024";
+                var crops = (TreeView)Field(lands, "tv");
+                foreach (TreeNode crop in crops.Nodes.Cast<TreeNode>().Single(n => n.Text == "Зерновые").Nodes)
+                    crop.Checked = true;
+                Assert.Equal(new[] { "95:01:0000001:1" }, Find());
+                Back();
+                var link = (LinkLabel)Field(lands, "btl");
+                link.Tag = "or";
+                Assert.Equal(new[] { "95:01:0000001:1", "95:02:0000002:2" }, Find().OrderBy(c => c));
+                Back();
+                link.Tag = "and";
+                foreach (TreeNode crop in crops.Nodes.Cast<TreeNode>().Single(n => n.Text == "Зерновые").Nodes)
+                    crop.Checked = false;
 
                 // a settlement of the card's address tree (its streets listed), with the plots' addresses shown; then its okrug
                 Show("Адрес участка");

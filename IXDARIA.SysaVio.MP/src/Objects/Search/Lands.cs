@@ -375,9 +375,15 @@ namespace IXDARIA.SysaVio.MP.Objects.Search
                 base.ChildJoins.Add("left join lands_using on (lands_using.land_id = mp_lands.id)");
                 foreach (CustomCollectionItem item in arrCL)
                 {
-                    // Each key is a quoted using id compared with the joined lands_using row. The
+                    // Each key is a quoted using id compared with the joined lands_using row, or with
+                    // "and" looked for among all the land's crop rows (of the year, and not archived
+                    // unless the archive box is ticked), since one row holds one crop. The
                     // conditions are joined with the word held in btl.Tag, "and" or "or".
-                    c["'" + item.Object.ToString() + "'"] = " = lands_using.using_id";
+                    c["'" + item.Object.ToString() + "'"] = this.btl.Tag.ToString() == "and"
+                        ? " in (select lu.using_id from lands_using lu where lu.land_id = mp_lands.id"
+                          + (this.cbSearchCulturesInArch.Checked ? "" : " and coalesce(lu.archived,0) = 0")
+                          + (this.cboxYear.Text != string.Empty ? " and extract(year from lu.add_date) = " + this.cboxYear.Text : "") + ")"
+                        : " = lands_using.using_id";
 
                     if (this.ShowSquare)
                     {
