@@ -17,7 +17,7 @@ namespace IXDARIA.Core.Controls
         /// 1945.
         /// </summary>
         public int ShortYearDelimiter { get; set; } = DateTime.Now.Year % 100 + 20;
-        private bool isNull;
+        private bool isNull = true;
         /// <summary>
         /// While true, ValueChanged leaves the editor text alone so the setter's own text is kept.
         /// </summary>
@@ -219,7 +219,7 @@ namespace IXDARIA.Core.Controls
                     return "NULL";
                 if (DBNull.Value.Equals(Value))
                     return "NULL";
-                return "'" + ((DateTime)Value).ToString("d") + "'";
+                return "'" + ((DateTime)Value).ToString("dd.MM.yyyy") + "'";
             }
         }
         public string NullValue

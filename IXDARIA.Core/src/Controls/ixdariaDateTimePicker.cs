@@ -17,7 +17,7 @@ namespace IXDARIA.Core.Controls
         /// "34" gives 2034 and "35" gives 1935.
         /// </summary>
         public int ShortYearDelimiter { get; set; } = DateTime.Now.Year % 100 + 10;
-        private bool isNull;
+        private bool isNull = true;
         private string _NullFormat = "__.__.____";
         private string _NotNullFormat = "dd.MM.yyyy";
         public ixdariaDateTimePicker()
@@ -245,9 +245,9 @@ namespace IXDARIA.Core.Controls
                     return "NULL";
                 if (DBNull.Value.Equals(Value))
                     return "NULL";
-                // Quoted literal in the current culture's short date format, or the unquoted word
-                // NULL for an empty date.
-                return "'" + ((DateTime)Value).ToString("d") + "'";
+                // Quoted literal in the day.month.year form that Firebird reads whatever the client's
+                // culture, or the unquoted word NULL for an empty date.
+                return "'" + ((DateTime)Value).ToString("dd.MM.yyyy") + "'";
             }
         }
         public string NullValue
