@@ -92,8 +92,8 @@ namespace IXDARIA.Tests.Frontend
 
                 // two crops ticked with [ И ]: the plot that has both; with [ ИЛИ ]: each plot that has one
                 ((ComboBox)Field(lands, "cboxYear")).SelectedItem = "2024";
-                var crops = (TreeView)Field(lands, "tv");
-                foreach (TreeNode crop in crops.Nodes.Cast<TreeNode>().Single(n => n.Text == "Зерновые").Nodes)
+                var grains = ((TreeView)Field(lands, "tv")).Nodes.Cast<TreeNode>().Single(n => n.Text == "Зерновые").Nodes;
+                foreach (TreeNode crop in grains)
                     crop.Checked = true;
                 Assert.Equal(new[] { "95:01:0000001:1" }, Find());
                 Back();
@@ -102,7 +102,7 @@ namespace IXDARIA.Tests.Frontend
                 Assert.Equal(new[] { "95:01:0000001:1", "95:02:0000002:2" }, Find().OrderBy(c => c));
                 Back();
                 link.Tag = "and";
-                foreach (TreeNode crop in crops.Nodes.Cast<TreeNode>().Single(n => n.Text == "Зерновые").Nodes)
+                foreach (TreeNode crop in grains)
                     crop.Checked = false;
 
                 // a settlement of the card's address tree (its streets listed), with the plots' addresses shown; then its okrug
